@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// While a player is inside this trigger cameraName is shown; on leaving it goes to the fixed
+/// oldCameraName, not whatever view was live before.
+/// </summary>
+public class CameraTriggrt : MonoBehaviour {
+	SmoothFollow scamera;
+
+	public string cameraName = "Cam2";
+	string oldCameraName = "Dinosaur_BackFar";
+	// Use this for initialization
+	void Start () {
+		scamera = GameObject.FindGameObjectWithTag("LanvozaCamera").GetComponent<SmoothFollow>();
+	}
+
+
+    void OnTriggerExit(Collider other)
+    {
+        if (other.transform.root.tag == "Player")
+        {
+            scamera.ChangeCameraByName(oldCameraName, true);
+        }
+    }
+
+
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.transform.root.tag=="Player")
+		{
+			scamera.ChangeCameraByName(cameraName,true);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class DailyBonusExample : MonoBehaviour
+{
+
+    public int d = 0;
+
+    public void OnOpen()
+    {
+        GameObject dailyBonus = Instantiate(Resources.Load("DailyBonusCanvas")) as GameObject;
+    }
+
+    /// <summary>
+    ///after click the 领取
+    /// </summary>
+    public void OneDayLater()
+    {
+        System.DateTime origin = System.DateTime.Now;
+        // Post-increment: the first call shifts by 0 days, the next by -1, then -2.
+        System.DateTime OneDayLater = origin.AddDays(-(d++));
+        PlayerPrefs.SetInt("HasGotReward", 0);
+        PlayerPrefs.SetInt("NowDay", OneDayLater.DayOfYear);
+        Debug.Log("OneDayLater");
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using RootMotion.FinalIK;
+public class MapchildPosition : MonoBehaviour {
+    public Transform targetRoot;
+    public Transform poseRoot;
+    Transform[] targetchildren;
+    Transform[] poseChildren;
+
+    /// <summary>
+    /// Copies local poses by child index; both hierarchies must list children in the same order and
+    /// poseRoot needs at least as many, or indexing throws.
+    /// </summary>
+    [ContextMenu("Map")]
+    public void Map()
+    {
+        targetchildren = targetRoot.GetComponentsInChildren<Transform>();
+        poseChildren = poseRoot.GetComponentsInChildren<Transform>();
+        for (int i = 0; i < targetchildren.Length; i++)
+        {
+            // This object's own transform is skipped so the mapper does not move itself.
+            if (targetchildren[i] != transform)
+            {
+                targetchildren[i].localRotation = poseChildren[i].localRotation;
+                targetchildren[i].localPosition = poseChildren[i].localPosition;
+            }
+            Debug.Log("--" + targetchildren[i].name);
+        }
+    }
+}

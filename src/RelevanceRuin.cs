@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// Swaps this object for reobj in the same place and under the same parent.
+/// </summary>
+public class RelevanceRuin : MonoBehaviour {
+
+	public GameObject reobj;
+	Rigidbody rigi;
+	// Use this for initialization
+	void Start () 
+    {
+	
+	}
+
+	public void Replace()
+	{
+		GameObject newT = Instantiate(reobj, transform.position, transform.rotation )as GameObject;
+		newT.transform.parent = gameObject.transform.parent;
+		gameObject.SetActive(false);
+        // Copies under these parent names clean up after 5 seconds; others stay.
+        if (newT.transform.parent.name == "house" || newT.transform.parent.name == "Container" || newT.transform.parent.name == "Water_Tower" || newT.transform.parent.name== "SandBag" || newT.transform.parent.name== "Oildrum" || newT.transform.parent.name== "Wheel" || newT.transform.parent.name== "Box")
+        {
+            Destroy(newT, 5);
+        }
+
+        // Only these kinds are thrown; the copy must have a Rigidbody.
+        if (newT.transform.parent.name == "SandBag"|| newT.transform.parent.name == "Wheel")
+		{
+			rigi=newT.GetComponent<Rigidbody>();
+			rigi.AddForce(new Vector3(Random.Range(0,0), Random.Range(15,30), Random.Range(0,0)),ForceMode.Impulse);
+			rigi.maxAngularVelocity = 100;
+			rigi.drag = 0.6f;
+			rigi.AddTorque (new Vector3(Random.Range(250,500), Random.Range(250,500), Random.Range(250,500)),ForceMode.Impulse);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using milaTor.Widget;
+using SimpleJSON;
+
+/// <summary>
+/// Widget with no behaviour beyond the base class.
+/// </summary>
+public class SceneSelectW : milaTor.Widget.Widget {
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class WalkPoints : MonoBehaviour {
+
+    public List<Transform> walkInPathPoints;
+    public List<Transform> walkOutPathPoints;
+
+    // Use this for initialization
+    void Start () {
+	
+	}
+
+    
+
+    /// <summary>
+    /// Fills both lists from the children; the in-path is the out-path reversed.
+    /// </summary>
+    [ContextMenu("GetdriveInPathPoints")]
+    public void GetdriveInPathPoints()
+    {
+        walkInPathPoints.Clear();
+        walkOutPathPoints.Clear();
+        // GetComponentsInChildren includes this object's own Transform, so it is the first
+        // out-point and the last in-point.
+        Transform[] arr = this.GetComponentsInChildren<Transform>();
+        for (int i = 0; i < arr.Length; i++)
+        {
+            walkOutPathPoints.Add(arr[i]);
+        }
+        for(int i=arr.Length-1; i >= 0; i--)
+        {
+            walkInPathPoints.Add(arr[i]);
+        }
+    }
+}

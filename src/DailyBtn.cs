@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using milaTor.Widget;
 
 public class DailyBtn : MonoBehaviour {
     // Use this for initialization

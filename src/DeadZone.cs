@@ -1,4 +1,5 @@
 using UnityEngine;
+using TypeSafe;
 
 /// <summary>
 /// Both entering and leaving the zone end the run when the object on the dinosaur layer touches it.

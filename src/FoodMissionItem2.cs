@@ -1,5 +1,4 @@
 using UnityEngine;
-using ShippingPair;
 using DG.Tweening;
 
 /// <summary>

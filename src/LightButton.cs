@@ -1,7 +1,6 @@
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityStandardAssets.Effects;
 
 public class LightButton : MonoBehaviour {
     public Transform freash;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using TypeSafe;
 
 /// <summary>
 /// Starts its mission when the car trigger layer enters. It hides the mission a while after the car

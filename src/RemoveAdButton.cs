@@ -1,4 +1,5 @@
 using UnityEngine;
+using milaTor.Widget;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 

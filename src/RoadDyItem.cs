@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.Events;
+using TypeSafe;
 
 /// <summary>
 /// Roadside prop that reacts to the player car: plays a sound and particle, counts toward the crash

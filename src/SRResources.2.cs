@@ -12,6 +12,44 @@ public sealed partial class SRResources
 {
     public sealed partial class Skin_2
     {
+        private static IList<IResource> __ts_internal_resources ;
+        private static IList<IResource> __ts_internal_recursiveLookupCache;
+        private Skin_2()
+        {
+        }
+        static Skin_2()
+        {
+            // 26 entries (21 Texture2D, 5 GUISkin); only slots 20 to 25 have getters.
+            __ts_internal_resources = new ReadOnlyCollection<IResource>(new IResource[]
+             {
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Tree","Skin_2/UnityPlus_Icon_Tree"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Sprite","Skin_2/UnityPlus_Icon_Sprite"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Plane","Skin_2/UnityPlus_Icon_Plane"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Audioemitter","Skin_2/UnityPlus_Icon_Audioemitter"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Cylinder","Skin_2/UnityPlus_Icon_Cylinder"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Pointlight","Skin_2/UnityPlus_Icon_Pointlight"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Audioreverb","Skin_2/UnityPlus_Icon_Audioreverb"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Cameraviewport","Skin_2/UnityPlus_Icon_Cameraviewport"),
+                 new Resource<UnityEngine.GUISkin>("UnityPlusSkinHistory","Skin_2/UnityPlusSkinHistory"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Camera","Skin_2/UnityPlus_Icon_Camera"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Quad","Skin_2/UnityPlus_Icon_Quad"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Sunlight","Skin_2/UnityPlus_Icon_Sunlight"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Sphere","Skin_2/UnityPlus_Icon_Sphere"),
+                 new Resource<UnityEngine.GUISkin>("UnityPlusSkinHistoryLock","Skin_2/UnityPlusSkinHistoryLock"),
+                 new Resource<UnityEngine.GUISkin>("UnityPlusSkinShortcuts","Skin_2/UnityPlusSkinShortcuts"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Reflectionprobe","Skin_2/UnityPlus_Icon_Reflectionprobe"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Lightprobegroup","Skin_2/UnityPlus_Icon_Lightprobegroup"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Capsule","Skin_2/UnityPlus_Icon_Capsule"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Nullobject","Skin_2/UnityPlus_Icon_Nullobject"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Landscape","Skin_2/UnityPlus_Icon_Landscape"),
+                 new Resource<UnityEngine.GUISkin>("UnityPlusSkinHistoryFav","Skin_2/UnityPlusSkinHistoryFav"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Arealight","Skin_2/UnityPlus_Icon_Arealight"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Cube","Skin_2/UnityPlus_Icon_Cube"),
+                 new Resource<UnityEngine.GUISkin>("UnityPlusSkinIcons","Skin_2/UnityPlusSkinIcons"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Particlesystem","Skin_2/UnityPlus_Icon_Particlesystem"),
+                 new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Spotlight","Skin_2/UnityPlus_Icon_Spotlight"),
+             });
+        }
         /// <summary>
         /// These properties read indices 20 to 25 of this class's own resource list, not the list
         /// of Skin_1 or CarTex. Each index must point at an entry whose generic type matches the
@@ -427,7 +465,7 @@ public sealed partial class SRResources
             // the property for either one throws InvalidCastException on first read. If two
             // entries of the same type trade places, each property silently returns the other
             // asset. The array holds 26 entries, indices 0 to 25.
-            __ts_internal_resources = new ReadOnlyCollection<IResource>(new[]
+            __ts_internal_resources = new ReadOnlyCollection<IResource>(new IResource[]
              {
                  new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Tree","Skin_1/UnityPlus_Icon_Tree"),
                  new Resource<UnityEngine.Texture2D>("UnityPlus_Icon_Sprite","Skin_1/UnityPlus_Icon_Sprite"),

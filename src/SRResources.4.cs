@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TypeSafe;
-using TypeSafe.Popular;
 using UnityEngine;
 using UnityEngine.UI;
 

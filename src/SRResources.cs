@@ -9,6 +9,8 @@ public sealed partial class SRResources {
     #region Types
     public sealed partial class DefaultPrefabsForFirstInit {
         public sealed partial class DefaultPhysicsMaterials {
+            static IList<IResource> __ts_internal_resources;
+
             /// <summary>
             /// Getters here read slots 2 to 7 of __ts_internal_resources. Each index must stay in
             /// step with the order that list is built in, or the cast throws InvalidCastException
@@ -37,6 +39,23 @@ public sealed partial class SRResources {
 
             public static Resource<PhysicMaterial> RCCGrassPhysics {
                 get { return (Resource<PhysicMaterial>)__ts_internal_resources[7]; } 
+            }
+
+            static IList<IResource> __ts_internal_recursiveLookupCache;
+
+            DefaultPhysicsMaterials() {}
+
+            static DefaultPhysicsMaterials() {
+                // Slots 0 and 1 have no getter; slots 2 to 7 are read by the getters above.
+                __ts_internal_resources = new ReadOnlyCollection<IResource>(new IResource[] { 
+                    new Resource<PhysicMaterial>("RCCGrassPhysics_1", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCGrassPhysics_1"), 
+                    new Resource<PhysicMaterial>("RCCSandPhysics_1", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCSandPhysics_1"), 
+                    new Resource<PhysicMaterial>("RCCAsphaltPhysics_1", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCAsphaltPhysics_1"), 
+                    new Resource<PhysicMaterial>("RCCTerrainPhysics", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCTerrainPhysics"), 
+                    new Resource<PhysicMaterial>("New Physic Material", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/New Physic Material"), 
+                    new Resource<PhysicMaterial>("RCCSandPhysics", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCSandPhysics"), 
+                    new Resource<PhysicMaterial>("RCCAsphaltPhysics", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCAsphaltPhysics"), 
+                    new Resource<PhysicMaterial>("RCCGrassPhysics", "DefaultPrefabsForFirstInit/DefaultPhysicsMaterials/RCCGrassPhysics") });
             }
 
             public static IList<IResource> GetContents() {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using milaTor.Widget;
-using SimpleJSON;
 
 /// <summary>
 /// Widget with no behaviour beyond the base class.

@@ -1,14 +1,6 @@
-using ExtensityTool.Animation;
-using ExtensityTool.ControllerProcess;
-using ExtensityTool.ErrorExement;
 using System;
 using UnityEngine;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Core.Easing;
-using DG.Tweening.Core.Enums;
-using DG.Tweening.Plugins;
-using DG.Tweening.Plugins.Options;
 using UnityEngine.Events;
 
 public class VehicleTest : MonoBehaviour

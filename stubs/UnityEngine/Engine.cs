@@ -25,6 +25,8 @@ namespace UnityEngine
         public static Action<string> SceneBuilder;
         internal static Action<GameObject, PrimitiveType> Primitive;
         internal static event Action PhysicsStep;
+        /// <summary>Raised by Reset, for stand-ins that keep global state (e.g. MasterAudio).</summary>
+        internal static event Action Resetting;
 
         /// <summary>Runs one frame of the given length.</summary>
         public static void Step(float seconds)
@@ -74,6 +76,7 @@ namespace UnityEngine
             SceneManagement.SceneManager.Reset();
             Resources.placeholders.Clear();
             PlayerPrefs.Load();
+            Resetting?.Invoke();
             Log.Clear();
         }
 

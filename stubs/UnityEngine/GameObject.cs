@@ -58,6 +58,9 @@ namespace UnityEngine
                 ReplaceTransform(t);
                 return t;
             }
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (Type req in new[] { r.m_Type0, r.m_Type1, r.m_Type2 })
+                    if (req != null && !req.IsAbstract && GetComponent(req) == null) AddComponent(req);
             var c = (Component)Activator.CreateInstance(type, true);
             Attach(c);
             Engine.Serialize.FillDefaults(c);

@@ -10,7 +10,7 @@ namespace milaTor.FirstPurchase
     /// itemAnimDuration, then it pops itself; with the defaults it closes about 6.5 seconds after
     /// Start.
     /// </summary>
-    public class ItemsTipW : Widget
+    public class ItemsTipW : milaTor.Widget.Widget
     {
         public Image[] icons;
         public UiAnimation uiAnimation;

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// A component that buys through SDKManager.BillItem; the SDK calls BuySucceeded when a purchase is paid.
+/// </summary>
+public class SDKComponent : MonoBehaviour
+{
+    public void Start()
+    {
+    }
+
+    public virtual void BuySucceeded()
+    {
+        Debug.Log(name + " purchase succeeded");
+    }
+}

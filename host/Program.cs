@@ -1,28 +1,24 @@
-// The host: plays Unity's part for the game's scripts. It starts the engine stand-in, loads the game
-// data through the game's own Main, and prints what the player's save holds.
+// The host: plays Unity's part for the game's scripts. It starts the engine stand-in, builds the scene
+// as Unity would load it, runs frames and reads typed commands, one a line.
 using System;
-using UnityEngine;
 
 public static class Program
 {
     public static int Main(string[] args)
     {
-        Engine.Echo = true;
+        UnityEngine.Engine.Echo = true;
+        GameHost.Start(args.Length > 0 ? args[0] : "Cover");
         global::Main main = global::Main.Sington();
-        Engine.Step(1f / 60f);
         var user = main.GetUserData();
-        if (user == null)
+        Console.WriteLine("Money: " + user.money + ", level: " + user.nowlevel + ", dinosaur: " + user.nowcar + ", map: " + user.nowScene
+            + " (" + main.GetKeysBySchema("LevelData").Count + " levels, " + main.GetKeysBySchema("Car").Count + " dinosaurs)");
+        Console.WriteLine("Commands: click NAME | menu NAME COMMAND | axis NAME VALUE | wait SECONDS | scene NAME | quit");
+        string line;
+        while ((line = Console.ReadLine()) != null)
         {
-            Console.WriteLine("No UserData in gde_data.");
-            return 1;
+            if (!GameHost.Execute(line)) break;
         }
-        Console.WriteLine("Money: " + user.money);
-        Console.WriteLine("Level: " + user.nowlevel);
-        Console.WriteLine("Car: " + user.nowcar);
-        Console.WriteLine("Scene: " + user.nowScene);
-        Console.WriteLine("Levels: " + main.GetKeysBySchema("LevelData").Count);
-        Console.WriteLine("Cars: " + main.GetKeysBySchema("Car").Count);
-        PlayerPrefs.Save();
+        GameHost.Quit();
         return 0;
     }
 }

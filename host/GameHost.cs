@@ -79,10 +79,12 @@ public static partial class GameHost
             case "Cover": BuildCover(); break;
             case "Garage": BuildGarage(); break;
             case "ingame": BuildIngame(); break;
+            case "Editor": BuildEditor(); break;
         }
     }
 
     static partial void BuildCover();
     static partial void BuildGarage();
     static partial void BuildIngame();
+    static partial void BuildEditor();
 }

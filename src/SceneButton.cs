@@ -43,6 +43,11 @@ public class SceneButton : SDKComponent {
 		SceneSetUnchoosed();
 	}
 
+	void Start(){
+		// The tile shows the map "scene" + mapNumber.
+		LoadData("scene" + mapNumber);
+	}
+
 	public void SuccessFullyUpgradeCars(){
 		data.isunlcok = true;
 		Main.Sington().GetUserData().nowScene = data.Key;

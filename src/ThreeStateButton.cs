@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>A menu button that shows whether its panel is the chosen one.</summary>
+public class ThreeStateButton : MonoBehaviour
+{
+    public bool choosed;
+    public Image image;
+    public Sprite normalSprite;
+    public Sprite choosedSprite;
+
+    public void SetChoosed(bool b)
+    {
+        choosed = b;
+        if (image != null)
+        {
+            image.sprite = b ? choosedSprite : normalSprite;
+        }
+    }
+}

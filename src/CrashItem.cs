@@ -96,7 +96,7 @@ public class CrashItem : CrashItemBase {
 		{
 			MasterAudio.PlaySound("Cheer");
 			CarParkGameRule.single.ChangeCameraBack();
-            StuntDetector.single.AddStunts(itemName,gameObject);
+            StuntDetector.single.AddStunts(itemName,gameObject,1);
 		},true);
     }
 

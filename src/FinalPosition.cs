@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>Marks where reward numbers fly to (the money counter).</summary>
+public class FinalPosition : MonoBehaviour
+{
+}

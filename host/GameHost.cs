@@ -45,7 +45,7 @@ public static partial class GameHost
 
     public static void Quit() => PlayerPrefs.Save();
 
-    /// <summary>A tap on the active object of that name: its pointer handlers (Button, Toggle...), then a frame.</summary>
+    /// <summary>A tap on the active object of that name: its pointer handlers (Button, Toggle...), then a frame with the mouse button down, as a touch gives.</summary>
     public static void Click(string name)
     {
         GameObject go = GameObject.Find(name) ?? throw new ArgumentException("no active object named " + name);
@@ -53,6 +53,7 @@ public static partial class GameHost
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
+        Engine.Click();
         Engine.Step(1f / 60f);
     }
 

@@ -757,6 +757,7 @@ public class CarParkGameRule : MonoBehaviour
 
 	public void OnNextLevel()
 	{
+		TimeManager.scale = 1;
 		if (isFreeMode)
 		{
 			exitStoreCarPosition();

@@ -1,8 +1,9 @@
 // The host's ingame scene, built as Unity would load it: the level's rule with its managers, the follow
 // camera with its presets, the guide arrow, the map's crash props (every target kind, listed as the
-// editor's "getzll" command lists them), a dead zone and a camera zone, and the level UI. It registers
-// the prefabs the code loads by path: Level/Level<n> (the level's mission steps; level ChainLevel has a
-// small chain) and Bus/<car> (the dinosaurs).
+// editor's "getzll" command lists them), a dead zone, a camera zone, and the level UI with its fly paths.
+// It registers the prefabs the code loads by path: Level/Level<n> (the level's mission steps; level
+// ChainLevel has a small chain) and Bus/<car> (the dinosaurs).
+using BRAVONIA.UI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -166,6 +167,12 @@ public static class IngameScene
         ui.eggScreen = Obj("EggScreen", canvas, false);
         ui.pumpkinScreen = Obj("PumpkinScreen", canvas, false);
 
+        foreach (FlyPathType type in new[] { FlyPathType.AmericanStarPath, FlyPathType.AmericanCupPath })
+        {
+            FlyPaths paths = Add<FlyPaths>(type + "Paths", canvas);
+            paths.type = type;
+            Add<BezierSpline>(type + "Path", paths.transform);
+        }
         particles.congratulationParticle = Add<UiAnimation>("CongratulationParticle", canvas, false);
         particles.starParticle = Add<UiAnimation>("StarParticle", canvas, false);
         particles.vsParticle = Add<UiAnimation>("VsParticle", canvas, false);

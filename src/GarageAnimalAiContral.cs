@@ -47,12 +47,14 @@ public class GarageAnimalAiContral : MonoBehaviour {
             isIdleState = true;
             isWalkState = false;
             idleState.SetActive(true);
+            isWalk(false);
             idleTime = getRdTime();
         }
         else {
             isIdleState = false;
             isWalkState = true;
             idleState.SetActive(false);
+            isWalk(true);
             walkTime = getRdTime();
         }
     }

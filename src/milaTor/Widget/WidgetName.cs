@@ -7,5 +7,6 @@ namespace milaTor.Widget
         ShopPanle,
         DailyPanel,
         RemoveAdTipPanel,
+        FirstPurchasePanel,
     }
 }

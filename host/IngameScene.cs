@@ -14,7 +14,7 @@ public static partial class GameHost
     static partial void BuildIngame() => IngameScene.Build();
 }
 
-public static class IngameScene
+public static partial class IngameScene
 {
     /// <summary>The level whose steps are: spawn the dinosaur, a tip that waits for a tap, the level's end.</summary>
     public const int ChainLevel = 2;
@@ -74,6 +74,10 @@ public static class IngameScene
         Zone<CameraTriggrt>("CameraZone", CameraZoneAt, new Vector3(20f, 10f, 20f));
 
         BuildUI(rule, particles);
+        // Parts of the scene for the mission levels, the world's props and free mode, each in its own file.
+        BuildMissions(rule);
+        BuildWorld(rule);
+        BuildFreeMode(rule);
 
         foreach (Transform root in scene.GetComponentsInChildren<Transform>(true))
         {
@@ -85,6 +89,12 @@ public static class IngameScene
         Object.DestroyImmediate(holder);
         rule.GetTag_zll();
     }
+
+    static partial void BuildMissions(CarParkGameRule rule);
+    static partial void BuildWorld(CarParkGameRule rule);
+    static partial void BuildFreeMode(CarParkGameRule rule);
+    static partial void RegisterMissionLevels();
+    static partial void RegisterFreeModeLevel();
 
     static void BuildUI(CarParkGameRule rule, UIParticlesManage particles)
     {
@@ -269,6 +279,8 @@ public static class IngameScene
         {
             Engine.AddAsset("Level/Level" + n, n == ChainLevel ? chain : plain);
         }
+        RegisterMissionLevels();
+        RegisterFreeModeLevel();
     }
 
     // A level's mission steps: the dinosaur's spawn, then (in the chain level) a tip and the level's end.

@@ -97,7 +97,7 @@ public static partial class GameHost
         Transform panel = Ui.Tween(Ui.Add(c, "FreeModePanel"), "FreeModePanel", true).transform;
         FreeModePopPanel freeMode = panel.gameObject.AddComponent<FreeModePopPanel>();
         freeMode.LockFreemodeImage = Ui.Button(c, "FreeModeLock", panel.GetComponent<UITweenItem>(), "Show", "true").gameObject;
-        freeMode.nomalFreemodeImage = Ui.Add(c, "FreeMode");
+        freeMode.nomalFreemodeImage = Ui.Button(c, "FreeMode", freeMode, "EnterFreeMode").gameObject;
         freeMode.priceText = freeMode.freeModeFriceText = Ui.Text(panel, "FreeModePrice", freeMode.freeModePrice);
         Ui.Button(panel, "FreeModeBuy", freeMode, "OnRealMoneyBuy");
         freeMode.watchadUnlock = Ui.Add<Image>(panel, "FreeModeAd").gameObject.AddComponent<RewardWatchAdButton>();

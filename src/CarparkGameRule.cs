@@ -231,12 +231,19 @@ public class CarParkGameRule : MonoBehaviour
 		// the current car.
 		DOVirtual.DelayedCall(0.5f, () =>
 		   {
-			   UserVehicles.GetSington().ChangeVehicleByName(Main.Sington().GetUserData().nowcar, null);
+			   UserVehicles.GetSington().ChangeVehicleByName(Main.Sington().GetUserData().nowcar, FollowNowVehicle);
 			   SetCarNumber();
 				});
 		
 	}
 
+
+	// Attack, the hazards and the camera calls act on the dinosaur being driven.
+	void FollowNowVehicle()
+	{
+		dinosourMachineCon = UserVehicles.GetSington().nowUserCar.GetComponent<DinosourMachineCon>();
+		dinosaur = dinosourMachineCon.dinosaursControl;
+	}
 
 	public void exitStoreCarPosition()
 	{
@@ -828,6 +835,7 @@ public class CarParkGameRule : MonoBehaviour
 				carNumber = 0;
 			}			
 			UserVehicles.GetSington().ChangeVehicle(UserVehicles.GetSington().vehicles[carNumber].gameObject,()=> {
+				FollowNowVehicle();
 			});
 
 		}

@@ -105,6 +105,8 @@ public class FoodMissionItem : MissionItem {
         {
             return;
         }
+        // Waits at once, so the dinosaur's other colliders entering with it feed it no more.
+        SetWait();
 
 
         // isActive is not checked here, so an entry counts whether or not MissionStart has run.
@@ -154,9 +156,9 @@ public class FoodMissionItem : MissionItem {
     public void FreshFood()
     {
         PartyBus party = UserVehicles.GetSington().nowUserVehicleMachineCtrl.GetComponent<PartyBus>();
-        // Any diet other than Grass is fed meat. Exactly one food of the matching kind is shown
+        // Any diet other than Plant is fed meat. Exactly one food of the matching kind is shown
         // and every other food is hidden. An empty array shows none.
-        if (party.foodClassis == FoodClassis.Grass)
+        if (party.foodClassis == PartyBus.FoodClassis.Plant)
         {
             // Integer Random.Range excludes its upper bound. With 4 items, rand is 0 to 3.
             int rand = Random.Range(0, grassFoods.Length);

@@ -76,6 +76,11 @@ public class FreeModePopPanel : SDKComponent
         HideFreePanel(); CheckFreeModeIsUnlock();
     }
     #endregion
+    /// <summary>The unlocked image's tap: play on goes to free mode.</summary>
+    public void EnterFreeMode()
+    {
+        ModeInfo.GetSington().EnterFreeMode();
+    }
     public void HideFreePanel() {
         UITween.HideTween("FreeModePanel");
     }

@@ -67,6 +67,7 @@ public class MissionTrigger : MonoBehaviour
 
     public void StartMission()
     {
+        targetMissionItem.ShowMission();
         targetMissionItem.MissionStart();
     }
 

@@ -34,6 +34,12 @@ public class ModeInfo : MonoBehaviour
         return PlayerPrefs.GetInt(FreeModeIsUnLock, 0) == 1;
     }
 
+    /// <summary>A tap on the free-mode entry: free mode is on only while it is unlocked.</summary>
+    public void EnterFreeMode()
+    {
+        inFreeMode = UnlockFreeMode();
+    }
+
     public bool IsInFreeMode()
     {
         return inFreeMode;

@@ -1,0 +1,186 @@
+using GameDataEditor;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// Level extras: stunts (L8), hazards (L9), free mode (L10) and the way into free mode.
+public class ExtrasTests : GameTest
+{
+    static readonly Vector3 Z10 = new Vector3(0f, 0f, 10f);
+
+    static GDECarData Car(string key)
+    {
+        DictionaryExtensions.TryGetCustom(GDEDataManager.DataDictionary, key, out GDECarData car);
+        return car;
+    }
+
+    static CarParkGameRule StartFreeMode()
+    {
+        PlayerPrefs.SetInt(ModeInfo.GetSington().FreeModeIsUnLock, 1);
+        ModeInfo.GetSington().EnterFreeMode();
+        GameHost.Start("ingame");
+        Engine.Run(3f); // the dinosaurs come at 0.5 s, the driven one 0.5 s later; zones wait 3 s
+        return CarParkGameRule.single;
+    }
+
+    static bool Active(string name) => GameObject.Find(name) != null;
+    static int Money => Main.Sington().GetUserData().money;
+
+    [Fact]
+    public void L8_TwoSandbagGatesWithinTheKeepTimeGiveTheStuntOneAloneGivesNone()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(4);
+        LevelTests.MoveTo(rule, IngameScene.StuntGateAt);
+        Engine.Run(1.2f); // the keep time (1 s) runs out
+        LevelTests.MoveTo(rule, IngameScene.StuntGateAt - Z10);
+        Assert.Equal(0, rule.nowScore);
+        Assert.Empty(rule.uiCtrl.suntShow.list);
+
+        LevelTests.MoveTo(rule, IngameScene.StuntGateAt);
+        Assert.Equal(150, rule.nowScore);
+        Assert.Equal("Sandbag Hit+150", rule.uiCtrl.suntShow.list[0].info.text);
+        Assert.Equal("150", rule.uiCtrl.scoreText.text);
+
+        LevelTests.MoveTo(rule, IngameScene.StuntGateAt - 2 * Z10); // the ramp: one pass, slow motion
+        Assert.Equal(400, rule.nowScore);
+        Assert.Equal("Stunt Ramp+250", rule.uiCtrl.suntShow.list[0].info.text);
+        Assert.Equal(0.5f, Time.timeScale);
+        Engine.Run(1.2f);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void L9_PoisonSlowsTimeAndStunsTheDinosaurThenBothComeBack()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(4);
+        LevelTests.MoveTo(rule, IngameScene.HazardAt);
+        Assert.Equal(0.6f, Time.timeScale);
+        Assert.False(rule.dinosaur.canContral);
+        Assert.True(rule.uiCtrl.poisonScreen.activeSelf);
+        Engine.Run(2f);
+        Assert.True(rule.dinosaur.canContral);
+        Assert.Equal(0.6f, Time.timeScale);
+        LevelTests.MoveTo(rule, Vector3.zero);
+        LevelTests.MoveTo(rule, IngameScene.HazardAt); // the barrel poisons once
+        Engine.Run(8f);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void LightningAndTheCageTakeTheControlsForFiveSecondsSplatsCoverTheScreen()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(4);
+        HitEvents hits = Object.FindObjectOfType<HitEvents>();
+        hits.OnInjured();
+        Engine.Run(0.7f);
+        Assert.Equal(0.2f, Time.timeScale);
+        Assert.False(rule.uiCtrl.ctrls[0].activeSelf || rule.dinosaur.canContral);
+        Engine.Run(4.5f);
+        Assert.True(rule.uiCtrl.ctrls[0].activeSelf && rule.dinosaur.canContral);
+        Assert.Equal(1f, Time.timeScale);
+
+        hits.OnCaged();
+        Assert.True(Active("Cage(Clone)") && !rule.uiCtrl.ctrls[0].activeSelf);
+        hits.WatermelonHit();
+        hits.EggHit();
+        Assert.True(rule.uiCtrl.watermelonScreen.activeSelf && rule.uiCtrl.eggScreen.activeSelf);
+        Engine.Run(5.2f);
+        Assert.True(rule.uiCtrl.ctrls[0].activeSelf && !Active("Cage(Clone)"));
+        Assert.False(rule.uiCtrl.watermelonScreen.activeSelf || rule.uiCtrl.eggScreen.activeSelf);
+    }
+
+    [Fact]
+    public void L10_UnlockedDinosaursSpawnSwitchACheckpointPaysOnceAndPlacesAreKept()
+    {
+        Car("Dinosaur2").isunlcok = true;
+        CarParkGameRule rule = StartFreeMode();
+        UserVehicles vehicles = UserVehicles.GetSington();
+        Assert.Equal(2, vehicles.vehicles.Count);
+        Assert.Equal(IngameScene.LoadPosition(1), GameObject.Find("Dinosaur2").transform.position);
+        Assert.Equal("Dinosaur1", vehicles.nowUserCar.name);
+        Assert.Same(vehicles.nowUserCar, rule.dinosaur.gameObject);
+
+        GameHost.Click("ChangeDinosaur");
+        Assert.Equal("Dinosaur2", vehicles.nowUserCar.name);
+        Assert.Same(vehicles.nowUserCar, rule.dinosaur.gameObject);
+        Assert.False(GameObject.Find("Dinosaur1").GetComponent<DinosaursContral>().canContral);
+        GameHost.Click("ChangeDinosaur");
+        Assert.Equal("Dinosaur1", vehicles.nowUserCar.name);
+
+        int money = Money;
+        for (int pass = 0; pass < 2; pass++) // the second pass comes in the cool-down
+        {
+            LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 1.2f * Z10);
+            Assert.Equal(pass == 0, Active("CheckPointView"));
+            LevelTests.MoveTo(rule, IngameScene.CheckPointAt);
+            Engine.Run(2.5f);
+            LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 2f * Z10);
+        }
+        Assert.Equal(money + 150, Money);
+        Assert.Equal(1, rule.freeModeCheckPointNumber);
+
+        Vector3 left = new Vector3(150f, 0f, -30f);
+        LevelTests.MoveTo(rule, left);
+        GameHost.Click("Result");
+        GameHost.Click("Menu");
+        Engine.Run(0.1f);
+        Assert.Equal("Cover", SceneManager.GetActiveScene().name);
+        Restart();
+        StartFreeMode();
+        Assert.Equal(left, GameObject.Find("Dinosaur1").transform.position);
+        Assert.Equal(IngameScene.LoadPosition(1), GameObject.Find("Dinosaur2").transform.position);
+    }
+
+    [Fact]
+    public void FreeModeFoodFeedsAndGrowsOnceTheGiftFillsTheFuelTheResultSumsUp()
+    {
+        CarParkGameRule rule = StartFreeMode();
+        OilAdder.GetSington().oil = 40;
+        Engine.Run(0.1f);
+        Assert.Equal("40%", GameObject.Find("FuelPercent").GetComponent<UnityEngine.UI.Text>().text);
+
+        int money = Money;
+        LevelTests.MoveTo(rule, IngameScene.FoodPointAt - 1.2f * Z10);
+        Assert.True(Active("Grass") && !Active("Meat")); // Dinosaur1 eats plants
+        LevelTests.MoveTo(rule, IngameScene.FoodPointAt);
+        DinosourMachineCon dinosaur = rule.dinosourMachineCon;
+        Assert.False(dinosaur.dinosaursControl.canContral || rule.canChangeDinosaur);
+        Assert.Equal(3f, dinosaur.dinosaurGrowth.growth);
+        Engine.Run(2.5f);
+        Assert.True(dinosaur.dinosaursControl.canContral && rule.canChangeDinosaur);
+        Assert.Equal(money + 150, Money);
+
+        GameHost.Click("Gift");
+        Assert.False(Active("Gift"));
+        Assert.Equal("You got <color=green>100</color> % strength.", GameObject.Find("DialogText").GetComponent<UnityEngine.UI.Text>().text);
+        GameHost.Click("DialogOk");
+        Engine.Run(0.2f);
+        Assert.Equal(100f, OilAdder.GetSington().OilPesent());
+        Assert.True(Active("OilAddCanvas(Clone)") && !Active("FlyRewardDialog"));
+
+        GameHost.Click("Result");
+        Assert.Equal(new[] { " x1  x150", "150", " x0  x1", "0", "150" }, System.Array.ConvertAll(rule.uiCtrl.resultTexts, t => t.text));
+    }
+
+    [Fact]
+    public void FreeModeIsEnteredByTheUnlockedImageOnly()
+    {
+        GameHost.Start("Garage");
+        Object.FindObjectOfType<FreeModePopPanel>().EnterFreeMode(); // locked: its image is hidden
+        Assert.False(ModeInfo.GetSington().IsInFreeMode());
+        GameHost.Click("FreeModeLock");
+        GameHost.Click("FreeModeAd");
+        GameHost.Click("FreeMode");
+        Assert.True(ModeInfo.GetSington().IsInFreeMode());
+        GameHost.Click("Play");
+        Engine.Run(0.3f);
+        Assert.Equal("ingame", SceneManager.GetActiveScene().name);
+        Assert.True(CarParkGameRule.single.isFreeMode);
+        Assert.Equal("InFreeModeGame", MasterAudio.CurrentPlaylist);
+
+        GameHost.Click("Pause");
+        GameHost.Click("Levels"); // back in the garage, a new round starts outside free mode
+        Engine.Run(0.1f);
+        Assert.False(ModeInfo.GetSington().IsInFreeMode());
+    }
+}

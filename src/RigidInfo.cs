@@ -22,7 +22,7 @@ public class RigidInfo : MonoBehaviour {
 
 	public void ShowInfo()
 	{
-		info = "velocity:"+rigi.velocity+" /n angularVelocity:"+rigi.angularVelocity;
+		info = "velocity:"+rigi.velocity+" \n angularVelocity:"+rigi.angularVelocity;
 		Debug.Log(info);
 	}
 }

@@ -1,8 +1,10 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The world's moving props and effects.
+// The world: moving props, effects, footprints, breakable props, animal and NPC life, map skin, test scripts.
 public class WorldTests : GameTest
 {
     [Fact]
@@ -36,12 +38,11 @@ public class WorldTests : GameTest
     [Fact]
     public void TheBlackCanvasFadesOutAndInRunningItsActions()
     {
-        var go = new GameObject("BlackCanvas");
-        Canvas canvas = go.AddComponent<Canvas>();
-        Image image = go.AddComponent<Image>();
-        image.color = new Color(0, 0, 0, 0);
-        var black = go.AddComponent<BlackCanvas>();
-        Engine.Step(0.02f);
+        LevelTests.StartLevel(1);
+        GameObject go = GameObject.FindGameObjectWithTag("BlackCanvas");
+        Canvas canvas = go.GetComponent<Canvas>();
+        Image image = go.GetComponent<Image>();
+        var black = go.GetComponent<BlackCanvas>();
         string log = "";
         black.clearActions();
         black.startaction1 += () => log += "black ";
@@ -55,5 +56,158 @@ public class WorldTests : GameTest
         Assert.Equal("black clear", log);
         Assert.Equal(0, image.color.a, 2);
         Assert.Equal(-1, canvas.sortingOrder);
+    }
+
+    // A step as the walk animation makes it: the foot goes down into the footprint layer and up again.
+    static void Step(Transform foot)
+    {
+        foot.localPosition += Vector3.down * 0.5f;
+        Engine.Run(0.05f);
+        foot.localPosition += Vector3.up * 0.5f;
+        Engine.Run(0.05f);
+    }
+
+    [Fact]
+    public void L19_StepsStampAlternatePrintsFromAPoolThatRecyclesTheOldest()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(1);
+        Engine.Run(0.5f);
+        List<GameObject> pool = FootPrintManager.footPrint.footPrintPool;
+        Transform left = rule.dinosaur.transform.Find("LeftFoot"), right = rule.dinosaur.transform.Find("RightFoot");
+
+        Step(left);
+        Assert.Equal(2, pool.Count);
+        GameObject first = pool[0];
+        Assert.Equal("TriangleFoot(Clone)", first.name);
+        Assert.True(Vector3.Distance(new Vector3(-0.5f, 0f, 0.8f), first.transform.position) < 0.001f);
+        Assert.True(Vector3.Distance(new Vector3(-0.5f, 0f, -0.8f), pool[1].transform.position) < 0.001f);
+        Step(left);
+        Assert.Equal(2, pool.Count);
+        for (int i = 0; i < 7; i++)
+        {
+            Step(i % 2 == 0 ? right : left);
+        }
+        Assert.Equal(16, pool.Count);
+        Step(left);
+        Assert.Equal(16, pool.Count);
+        Assert.Same(first, pool[14]);
+        Engine.Run(0.5f);
+        Assert.Equal(-1000, pool[0].transform.position.y);
+
+        rule.dinosaur.GetComponent<DinosaurFootSound>().playFootSound();
+        Assert.True(MasterAudio.PlayingSounds.ContainsKey("FootSnow"));
+
+        LevelTests.User.nowScene = "scene2";
+        Vector3 last = pool[15].transform.position;
+        Step(right);
+        Assert.Equal(last, pool[15].transform.position);
+    }
+
+    [Fact]
+    public void L20_ALampHitByTheDinosaurFallsAndScoresACrateARuinAndACarBreak()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(1);
+        GameObject lamp = GameObject.Find("StreetLamp");
+        LevelTests.MoveTo(rule, IngameScene.LampAt);
+        Assert.False(lamp.GetComponent<BoxCollider>().isTrigger);
+        Assert.True(lamp.GetComponent<Rigidbody>().velocity.y > 500);
+        Assert.Equal(1, rule.nowScore);
+        Assert.Equal("1", rule.uiCtrl.scoreText.text);
+        Assert.Equal(1, MasterAudio.PlayingSounds["Crash_Metal"]);
+
+        HitedBox crate = Object.FindObjectOfType<HitedBox>();
+        LevelTests.MoveTo(rule, IngameScene.CrateAt);
+        Assert.True(crate.rigi.velocity.y > 500);
+        Assert.Equal(1, MasterAudio.PlayingSounds["Crash"]);
+        GameObject sandbags = GameObject.Find("SandBag");
+        LevelTests.MoveTo(rule, IngameScene.RuinAt);
+        Assert.False(sandbags.transform.GetChild(0).gameObject.activeSelf);
+        Transform broken = sandbags.transform.GetChild(1);
+        Assert.Equal("SandBagBroken(Clone)", broken.name);
+        Assert.Equal(1, rule.nowScore);
+
+        // A wheel that rolls onto the parked car crushes it after 0.1 s.
+        GameObject wheel = new GameObject("Wheel");
+        wheel.transform.position = IngameScene.CarAt + new Vector3(0, 1.35f, 0);
+        wheel.AddComponent<Rigidbody>().isKinematic = true;
+        wheel.AddComponent<WheelCollider>();
+        wheel.AddComponent<WheelColiiderEnter>();
+        Engine.Run(0.05f);
+        Assert.True(GameObject.Find("CarBody").activeSelf);
+        Engine.Run(0.1f);
+        Assert.Null(GameObject.Find("CarBody"));
+        Assert.NotNull(GameObject.Find("CarBroken(Clone)"));
+        Assert.Equal(1, MasterAudio.PlayingSounds["Explo_Small"]);
+
+        Engine.Run(5);
+        Assert.True(lamp == null && crate == null && broken == null);
+    }
+
+    [Fact]
+    public void L21_TheAnimalKnowsItsFenceTheSensorFindsNearPointsTheOrcLooksAndWhistles()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(1);
+        GameObject animal = GameObject.Find("Animal");
+        Assert.True(animal.GetComponent<AnimalTrigger>().isTrigger);
+        Engine.Run(3);
+        Assert.True(Vector3.Distance(IngameScene.FenceAt, animal.transform.position) > 1);
+        animal.transform.position = IngameScene.FenceAt + new Vector3(0, 0, 20);
+        Engine.Run(0.1f);
+        Assert.False(animal.GetComponent<AnimalTrigger>().isTrigger);
+
+        AreaSensor sensor = Object.FindObjectOfType<AreaSensor>();
+        sensor.FreshSentor(20);
+        Assert.Empty(sensor.point);
+        Engine.Run(0.6f);
+        Assert.Equal(new[] { "TrafficPoint1", "TrafficPoint2" }, sensor.point.Select(p => p.name));
+
+        OrcSitIK orc = Object.FindObjectOfType<OrcSitIK>();
+        LookAtIk look = orc.lookTargetPosition.GetComponent<LookAtIk>();
+        Assert.Equal(look.oldPos, orc.GetComponentInChildren<OrcBodyIkContral>().oldPos);
+        orc.playSoundForNPC();
+        Assert.Equal("OrcWhistle", orc.orcSounds.audioSource.clip.name);
+        Assert.True(orc.orcSounds.audioSource.isPlaying);
+        Vector3 rest = look.transform.position;
+        look.lookNPC(rule.dinosaur.transform.position);
+        Engine.Run(2.1f);
+        Assert.True(Vector3.Distance(look.transform.position, rule.dinosaur.transform.position + new Vector3(0, rest.y - 1, 0)) < 0.01f);
+        Engine.Run(4.1f);
+        Assert.True(Vector3.Distance(look.transform.position, rest) < 0.01f);
+    }
+
+    [Fact]
+    public void L22_TheSceneDataSetsTexturesAndLightAndTheRoadTilesKeepItsSkin()
+    {
+        LevelTests.User.nowScene = "scene2";
+        LevelTests.StartLevel(1);
+        SceneChanger skin = Object.FindObjectOfType<SceneChanger>();
+        Assert.Equal(new[] { "road", "cliff", "two", "ground", "bottom" }.Select(p => "SceneTex/scene2_" + p),
+            new[] { skin.road, skin.cliff, skin.two, skin.ground, skin.bottom }.Select(m => m.mainTexture.name));
+        Assert.Equal(1, GameObject.Find("Directional light").GetComponent<Light>().intensity);
+
+        Map[] tiles = Object.FindObjectsOfType<Map>();
+        Assert.Equal(new[] { 0f, -130f, -260f }, tiles.Select(t => t.transform.position.z - IngameScene.RoadAt.z).OrderByDescending(z => z));
+        Assert.All(tiles, t => Assert.Equal(new[] { "1" }, t.transform.Cast<Transform>().Where(c => c.gameObject.activeSelf).Select(c => c.name)));
+    }
+
+    [Fact]
+    public void X1_VehicleTestCyclesTheRegisteredVehicles()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(1);
+        DinosaursContral first = rule.dinosaur;
+        DinosaursContral second = rule.LoaderCar("Dinosaur2").dinosaursControl;
+        new GameObject("VehicleTest").AddComponent<VehicleTest>();
+        Engine.Run(0.1f);
+        UserVehicles vehicles = UserVehicles.GetSington();
+        Assert.Equal(2, vehicles.vehicles.Count);
+
+        foreach (DinosaursContral driven in new[] { first, second, first })
+        {
+            GameHost.Menu("VehicleTest", "ChangeVehicle");
+            Assert.Same(driven.gameObject, vehicles.nowUserCar);
+            Assert.Same(driven.transform, rule.followCamera.target);
+            Assert.True(driven.canContral);
+        }
+        Assert.False(second.canContral);
     }
 }

@@ -32,7 +32,7 @@ public static partial class GameHost
         levels.levelIcon = LevelIconPrefab();
         Ui.Button<SceneSelectControl>(c, "Back", "OnBack").levelPanel = levels;
 
-        Ui.Button<SettingBtn>(c, "Setting", "settingClick");
+        Ui.Button<SettingBtn>(c, "Setting", "settingClick").gameObject.AddComponent<ButtonSoundOnClick>();
         Ui.Button<ShopBtn>(c, "Shop", "shopClick");
         DailyBtn daily = Ui.Button<DailyBtn>(c, "Daily", "DailyClick");
         daily.gameObject.AddComponent<ThreeStateButton>().image = daily.GetComponent<Image>();
@@ -90,6 +90,10 @@ public static partial class GameHost
         particles.starParticle = Particle(rewards.transform, "StarParticle");
         BezierSpline path = Ui.Add<BezierSpline>(Ui.Add<FlyPaths>(rewards.transform, "CoinPaths").transform, "CoinPath");
         path.points = new[] { Vector3.zero, new Vector3(0f, 200f, 0f), new Vector3(200f, 300f, 0f), new Vector3(300f, 400f, 0f) };
+
+        // L24: the screen resolution set for the design size, the UI root scaled to the screen.
+        canvas.AddComponent<SetScreen>();
+        Ui.Add<ScreenResolutionManager>(c, "UIRoot");
 
         canvas.SetActive(true);
     }

@@ -150,6 +150,14 @@ public static partial class IngameScene
         black.AddComponent<Canvas>().sortingOrder = -1;
         black.AddComponent<Image>().color = new Color(0f, 0f, 0f, 0f);
         black.AddComponent<BlackCanvas>();
+
+        // L24: a back light that lights while the dinosaur turns its way, a scrolling water texture, one
+        // of the pitfalls shown at random, the sea's sound.
+        Add<SpriteRenderer>("BackLight", null).gameObject.AddComponent<BackLight>().isRight = true;
+        Add<moveee>("Water", null).me = Mat("Water");
+        RandomPitfall pitfalls = Add<RandomPitfall>("Pitfalls", null);
+        pitfalls.fitfalls = new[] { Obj("Pitfall1", pitfalls.transform), Obj("Pitfall2", pitfalls.transform) };
+        Add<SceneSoundPlay>("SeaSound", null);
     }
 
     // A stepping foot of the dinosaur (it stamps its own print and its hind foot's); feet rest above the footprint layer.

@@ -93,7 +93,9 @@ public static partial class GameHost
 
         // L24: the screen resolution set for the design size, the UI root scaled to the screen.
         canvas.AddComponent<SetScreen>();
-        Ui.Add<ScreenResolutionManager>(c, "UIRoot");
+        GameObject root = Ui.Add(c, "UIRoot");
+        root.AddComponent<RectTransform>();
+        root.AddComponent<ScreenResolutionManager>();
 
         canvas.SetActive(true);
     }

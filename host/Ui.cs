@@ -83,7 +83,9 @@ public class PersistentCall : MonoBehaviour
 
     public void Call()
     {
-        MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public);
+        // Of overloads, the one taking the inspector's argument (or none).
+        MethodInfo[] ms = Array.FindAll(target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public), x => x.Name == method);
+        MethodInfo m = Array.Find(ms, x => x.GetParameters().Length == (string.IsNullOrEmpty(arg) ? 0 : 1)) ?? ms[0];
         ParameterInfo[] ps = m.GetParameters();
         m.Invoke(target, ps.Length == 0 ? null : new[] { Convert.ChangeType(arg, ps[0].ParameterType, CultureInfo.InvariantCulture) });
     }

@@ -68,6 +68,15 @@ public class DinosaurFoods : MissionNode
         
     }
 
+    // The dinosaur reaching the running spot eats there.
+    void OnTriggerEnter(Collider other)
+    {
+        if (isActive)
+        {
+            completeNode();
+        }
+    }
+
     /// <summary>
     /// completes the node.
     /// </summary>

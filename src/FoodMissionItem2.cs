@@ -107,7 +107,7 @@ public class FoodMissionItem2 : MissionNode {
             bus = UserVehicles.GetSington().nowUserVehicleMachineCtrl.GetComponent<PartyBus>();
         }
 
-        if (bus.foodClassis == PartyBus.FOOD_CLASSIS.GRASS)
+        if (bus.foodClassis == PartyBus.FoodClassis.Plant)
         {
             // Random.Range with ints excludes the upper bound, so this is a valid index; with an
             // empty array it returns 0 and nothing is shown.

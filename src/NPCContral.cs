@@ -20,7 +20,7 @@ public class NPCContral : MonoBehaviour
     public Transform leftHandPos;
     public Transform rightHandPos;
     public GameObject foodPositon;
-    public RandomFood randomFood;
+    public FoodInfo randomFood;
     public MaleRandomSound maleSounds;
 
     // Use this for initialization

@@ -1,6 +1,9 @@
 using UnityEngine;
 
-/// <summary>A parking area: counts the vehicle parts inside its trigger and keeps the last one that came in.</summary>
+/// <summary>
+/// A parking area: counts the parts of the player's vehicle (tagged Player) inside its trigger and
+/// keeps the last one that came in.
+/// </summary>
 public class ParkTriger : MonoBehaviour
 {
     public int hitCount;
@@ -8,12 +11,18 @@ public class ParkTriger : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
-        hitCount++;
-        target = other.transform;
+        if (other.tag == "Player")
+        {
+            hitCount++;
+            target = other.transform;
+        }
     }
 
     void OnTriggerExit(Collider other)
     {
-        hitCount--;
+        if (other.tag == "Player")
+        {
+            hitCount--;
+        }
     }
 }

@@ -1,9 +1,39 @@
+using System;
+using RootMotion.FinalIK;
 using UnityEngine;
 
 namespace RootMotion.Demos
 {
-    /// <summary>An NPC's pick-up of a held good through its interaction system.</summary>
+    /// <summary>
+    /// An NPC's pick-up of a held good through its interaction system: the hands take the good and it
+    /// is held at holdPoint by its pivot until dropped.
+    /// </summary>
     public class PickUpBox : MonoBehaviour
     {
+        public InteractionSystem interactionSystem;
+        public Transform holdPoint;
+        InteractionObject held;
+
+        public void PickUp(InteractionObject obj, Transform pivot, Action onPickedUp)
+        {
+            held = obj;
+            interactionSystem.OnInteractionPickUp = (effector, o) =>
+            {
+                o.transform.SetParent(holdPoint);
+                o.transform.position += holdPoint.position - pivot.position;
+                o.GetComponent<Rigidbody>().isKinematic = true;
+                if (onPickedUp != null)
+                {
+                    onPickedUp();
+                }
+            };
+            interactionSystem.StartInteraction(FullBodyBipedEffector.RightHand, obj, true);
+        }
+
+        public void Drop()
+        {
+            interactionSystem.StopAll();
+            held.transform.SetParent(null);
+        }
     }
 }

@@ -16,11 +16,11 @@ public static partial class IngameScene
     public static readonly Vector3 FirstStop = new Vector3(0f, 0f, -15f), SecondStop = new Vector3(0f, 0f, -35f), NpcOffset = new Vector3(6f, 0f, 0f);
     public static readonly Vector3 TruckAt = new Vector3(0f, 0f, -20f), ParkAt = new Vector3(0f, 0f, -40f), FieldAt = new Vector3(0f, 0f, -25f);
     public static readonly Vector3[] BuyersAt = { new Vector3(4f, 0f, -40f), new Vector3(4f, 0f, -60f), new Vector3(4f, 0f, -80f) };
-    /// <summary>Dinosaurs and trucks start facing -z, toward the mission places.</summary>
     public const int FieldPatches = 2, CellsPerPatch = 6;
+    // Dinosaurs and trucks start facing -z, toward the mission places.
     static readonly Quaternion Facing = Quaternion.Euler(0f, 180f, 0f);
 
-    static GameObject npc, truck;
+    static GameObject npc;
 
     // A level that starts with the dinosaur's spawn.
     static GameObject DinosaurLevel()
@@ -39,14 +39,13 @@ public static partial class IngameScene
 
     static partial void RegisterMissionLevels()
     {
-        int car = 0;
         foreach (string key in Main.Sington().GetKeysBySchema("Car"))
         {
             MissionParts(Resources.Load<GameObject>("Bus/" + key), int.Parse(key.Substring(8)) % 2 == 0);
         }
         npc = Npc();
-        truck = Truck();
-        while (++car <= 6)
+        GameObject truck = Truck();
+        for (int car = 1; car <= 6; car++)
         {
             Engine.AddAsset("Bus/car" + car, truck);
         }
@@ -98,7 +97,7 @@ public static partial class IngameScene
 
     // The truck (facing its local +z): a body, a cab with the part that parks ("ParkCube", the one part
     // tagged Player), a bed with two goods, a cage with its door, ladder and food, meat behind it that
-    // lures a dinosaur aboard, a trailer, and a plough with its button.
+    // lures a dinosaur aboard, a trailer, and a plough (closed) with its button.
     static GameObject Truck()
     {
         GameObject car = Engine.Prefab("Truck");
@@ -110,7 +109,6 @@ public static partial class IngameScene
         cage.DinosaurPosition = At(car.transform, "DinosaurPosition", new Vector3(0f, 0f, -2f)).transform;
         cage.food = At(car.transform, "Food", new Vector3(0f, 1f, -2f), false);
         cage.ladder = At(car.transform, "Ladder", new Vector3(0f, 0f, -5f), false);
-        cage.man = At(car.transform, "Man", new Vector3(2f, 0f, 0f), false);
         cage.playerFood = At(car.transform, "PlayerFood", new Vector3(0f, 0f, -9f), false);
         Box(cage.playerFood.transform, "MeatTrigger", Vector3.zero, Vector3.one * 3f, true).gameObject.AddComponent<DinosaurMeatTrigger>();
         Ui.Tween(At(car.transform, "CageDoor", new Vector3(0f, 1f, -4f)), "cagedoor", true);
@@ -134,6 +132,7 @@ public static partial class IngameScene
         plough.particlesRoot = plough.roadCenterRoot;
         plough.particles = new[] { Ui.Add<ParticleSystem>(plough.roadCenterRoot, "Dust") };
         plough.colterItemPercentState = new Vector2(0f, 100f);
+        plough.inOpen = false;
         RotateLocalItem colter = Ui.Add<RotateLocalItem>(plough.roadCenterRoot, "Colter");
         colter.itemRoot = colter.transform;
         colter.xAxis = true;

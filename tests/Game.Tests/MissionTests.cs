@@ -144,10 +144,10 @@ public class MissionTests : GameTest
         PloughNode node = Find<PloughNode>();
         PlantationClearer plough = rule.userCar.GetComponent<PlantationClearer>();
         Assert.True(rule.PloughObj.activeSelf);
-        GameHost.Click("Plough");
         Assert.False(plough.inOpen);
         GameHost.Click("Plough");
         Assert.True(plough.inOpen);
+        Assert.Equal(60f, plough.colterItem.GetCurrentValue());
 
         Engine.SetAxis("Vertical", 0.3f);
         Engine.Run(3f);
@@ -164,7 +164,6 @@ public class MissionTests : GameTest
     public void AClosedPloughTillsNothing()
     {
         CarParkGameRule rule = Start(IngameScene.PloughLevel);
-        GameHost.Click("Plough");
         Engine.SetAxis("Vertical", 0.3f);
         Engine.Run(9f);
         Assert.Equal("0%", rule.uiCtrl.ploughText.text);

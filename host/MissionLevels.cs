@@ -1,8 +1,8 @@
 // The ingame scene's mission levels (jobs L12-L18), one level prefab a kind, registered over the plain
 // levels as Level/Level<n> with n the job's number, each with only the steps and objects its nodes use;
 // and the prefabs their code loads or spawns: the truck (Bus/car1..6), the NPC, the buyer ("Mission"),
-// the sell buttons ("SellGoodsButton" and the truck's own). The mission places lie at negative z, off
-// the crash props; the trucks face -z.
+// the sell buttons ("SellGoodsButton" and the truck's own). The mission places lie along +x from the
+// spawn, clear of the crash props, the stunt gates and the world's props; dinosaurs and trucks face them.
 using JointItems;
 using RootMotion.Demos;
 using RootMotion.FinalIK;
@@ -13,12 +13,13 @@ public static partial class IngameScene
 {
     public const int PassengerLevel = 12, GoodsLevel = 13, FeedLevel = 14, ParkLevel = 15, TransportLevel = 16, PloughLevel = 17, SellLevel = 18;
     /// <summary>The first and the second place of a level's steps; the NPC of a step stands NpcOffset beside it.</summary>
-    public static readonly Vector3 FirstStop = new Vector3(0f, 0f, -15f), SecondStop = new Vector3(0f, 0f, -35f), NpcOffset = new Vector3(6f, 0f, 0f);
-    public static readonly Vector3 TruckAt = new Vector3(0f, 0f, -20f), ParkAt = new Vector3(0f, 0f, -40f), FieldAt = new Vector3(0f, 0f, -25f);
-    public static readonly Vector3[] BuyersAt = { new Vector3(4f, 0f, -40f), new Vector3(4f, 0f, -60f), new Vector3(4f, 0f, -80f) };
+    public static readonly Vector3 FirstStop = new Vector3(15f, 0f, 0f), SecondStop = new Vector3(35f, 0f, 0f), NpcOffset = new Vector3(0f, 0f, -6f);
+    public static readonly Vector3 TruckAt = new Vector3(20f, 0f, 0f), ParkAt = new Vector3(40f, 0f, 0f), FieldAt = new Vector3(25f, 0f, 0f);
+    /// <summary>The buyers stand beside the way; each one's parking spot is on the way, 4 in front of it.</summary>
+    public static readonly Vector3[] BuyersAt = { new Vector3(40f, 0f, -4f), new Vector3(60f, 0f, -4f), new Vector3(80f, 0f, -4f) };
     public const int FieldPatches = 2, CellsPerPatch = 6;
-    // Dinosaurs and trucks start facing -z, toward the mission places.
-    static readonly Quaternion Facing = Quaternion.Euler(0f, 180f, 0f);
+    // Dinosaurs and trucks start facing +x, toward the mission places.
+    static readonly Quaternion Facing = Quaternion.Euler(0f, 90f, 0f);
 
     static GameObject npc;
 
@@ -171,8 +172,8 @@ public static partial class IngameScene
         return ui;
     }
 
-    // A roadside buyer: a person with a think bubble, a hand to take the good, and beside it (at -x)
-    // the spot where the truck parks.
+    // A roadside buyer: a person with a think bubble, a hand to take the good, and in front of it the
+    // spot where the truck parks.
     static GameObject Buyer()
     {
         GameObject buyer = Engine.Prefab("Mission");
@@ -194,7 +195,7 @@ public static partial class IngameScene
         mission.happyFaceSprite = Resources.Load<Sprite>("Icon/happy");
         mission.sadFaceSprite = Resources.Load<Sprite>("Icon/sad");
         mission.geteffect = Ui.Add<ParticleSystem>(buyer.transform, "Effect");
-        mission.parkTriger = ParkSpot(buyer.transform, new Vector3(-4f, 0f, 0f)).AddComponent<EasyParkTrigger>();
+        mission.parkTriger = ParkSpot(buyer.transform, new Vector3(0f, 0f, 4f)).AddComponent<EasyParkTrigger>();
         return buyer;
     }
 
@@ -203,7 +204,7 @@ public static partial class IngameScene
     {
         GameObject spot = At(parent, "ParkSpot", at, active);
         ParkArea_Carry area = spot.AddComponent<ParkArea_Carry>();
-        area.center = Box(spot.transform, "Center", Vector3.zero, new Vector3(6f, 4f, 8f), true).gameObject.AddComponent<ParkTriger>();
+        area.center = Box(spot.transform, "Center", Vector3.zero, new Vector3(8f, 4f, 6f), true).gameObject.AddComponent<ParkTriger>();
         return spot;
     }
 
@@ -241,7 +242,7 @@ public static partial class IngameScene
         node.thinkRoot = node.peopleThink.gameObject;
         node.happyFaceSprite = Resources.Load<Sprite>("Icon/happy");
         node.geteffect = Ui.Add<ParticleSystem>(node.transform, "Effect");
-        GameObject good = At(node.transform, "Good", FirstStop + NpcOffset + new Vector3(0f, 1f, 1f));
+        GameObject good = At(node.transform, "Good", FirstStop + NpcOffset + new Vector3(1f, 1f, 0f));
         good.AddComponent<BoxCollider>().size = Vector3.one * 0.5f;
         good.AddComponent<Rigidbody>();
         node.goodItem = good.AddComponent<FoodItem>();
@@ -311,15 +312,16 @@ public static partial class IngameScene
         plough.view = At(plough.transform, "View", FieldAt);
         plough.mapPoint = At(plough.transform, "MapPoint", FieldAt);
         plough.plantationLevelMission = At(level.transform, "Field", FieldAt).AddComponent<PlantationLevelMission>();
+        plough.plantationLevelMission.transform.rotation = Facing;
         plough.plantationLevelMission.autoLoad = true;
         PlantationLevelMap map = At(plough.plantationLevelMission.transform, "FieldMap", FieldAt).AddComponent<PlantationLevelMap>();
         map.landSurface = Engine.Prefab("Land");
         map.prefabLoader = map.gameObject.AddComponent<PlantationMissionPrefabLoader>();
-        // A patch's cells run along its y, which the field's map turns onto the ground's -z.
+        // A patch's cells run along its y, which the field's map turns onto the field's forward (+x).
         PlantationMission patch = Engine.Prefab("Patch").AddComponent<PlantationMission>();
         for (int i = 0; i < CellsPerPatch; i++)
         {
-            BoxCollider cell = Box(patch.transform, "Cell" + (i + 1), new Vector3(0f, -3f * i, 0f), new Vector3(3f, 2f, 2f), true);
+            BoxCollider cell = Box(patch.transform, "Cell" + (i + 1), new Vector3(0f, 3f * i, 0f), new Vector3(3f, 2f, 2f), true);
             cell.gameObject.tag = "Goods";
             patch.missionTrigger.Add(cell);
         }
@@ -327,7 +329,7 @@ public static partial class IngameScene
         map.prefabLoader.defaultPrefab = patch;
         for (int i = 0; i < FieldPatches; i++)
         {
-            map.levelDatas.Add(new PlantationLevelMapData { prefabName = "Patch", localPositon = new Vector3(0f, -3f * CellsPerPatch * i, 0f) });
+            map.levelDatas.Add(new PlantationLevelMapData { prefabName = "Patch", localPositon = new Vector3(0f, 3f * CellsPerPatch * i, 0f) });
         }
         plough.plantationLevelMission.levelMaps = new[] { map };
         Node<CompleteLevelNode>("CompleteLevelNode", level);

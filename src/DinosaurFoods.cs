@@ -68,10 +68,10 @@ public class DinosaurFoods : MissionNode
         
     }
 
-    // The dinosaur reaching the running spot eats there.
+    // The dinosaur's body (layer dinosaur, not a trigger) reaching the running spot eats there.
     void OnTriggerEnter(Collider other)
     {
-        if (isActive)
+        if (isActive && other.gameObject.layer == (int)TypeSafe.SRLayers.dinosaur && !other.isTrigger)
         {
             completeNode();
         }

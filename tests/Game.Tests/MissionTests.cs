@@ -108,7 +108,7 @@ public class MissionTests : GameTest
         Engine.Run(3f);
         Engine.SetAxis("Vertical", 0);
         Engine.Run(4f);
-        Assert.True(rule.userCar.transform.position.z < IngameScene.ParkAt.z - 20f);
+        Assert.True(rule.userCar.transform.position.x > IngameScene.ParkAt.x + 20f);
         Assert.False(park.isComplete);
 
         rule.userCar.transform.position = IngameScene.ParkAt;
@@ -172,7 +172,7 @@ public class MissionTests : GameTest
 
     static SellGoodMission ParkAtBuyer(CarParkGameRule rule, int i)
     {
-        rule.userCar.transform.position = IngameScene.BuyersAt[i] - new Vector3(4f, 0f, 0f);
+        rule.userCar.transform.position = IngameScene.BuyersAt[i] + new Vector3(0f, 0f, 4f);
         Engine.Run(0.5f);
         return SellLevelMission.single.list[i];
     }

@@ -50,11 +50,15 @@ public class FoodMissionItem2 : MissionNode {
     }
 
     /// <summary>
-    /// Any collider entering fires this; there is no tag or layer check, and it reads the current
-    /// vehicle's DinosourMachineCon and PartyBus without null checks.
+    /// The dinosaur's body (layer dinosaur, not a trigger) entering the running spot fires this; it
+    /// reads the current vehicle's DinosourMachineCon and PartyBus without null checks.
     /// </summary>
     void OnTriggerEnter(Collider collider)
     {
+        if (!isActive || collider.gameObject.layer != (int)TypeSafe.SRLayers.dinosaur || collider.isTrigger)
+        {
+            return;
+        }
         // Switching dinosaurs is blocked first so the vehicle cannot change while the eat
         // animation and the 2 second delay run.
         CarParkGameRule.single.canChangeDinosaur = false;

@@ -74,6 +74,10 @@ public class MissionTests : GameTest
         Engine.Run(2.5f);
         Assert.True(spot.isComplete);
         Assert.Equal(new[] { false, false, true }, feed.foods.Select(f => f.activeSelf));
+        MoveTo(rule, IngameScene.SpawnPoint);
+        MoveTo(rule, IngameScene.FirstStop);
+        Assert.True(rule.dinosaur.canContral);
+        Assert.Equal("2/4", NodeCalculate.GetInstance.showtext.text);
 
         MoveTo(rule, IngameScene.SecondStop);
         Assert.Equal(money + 200, LevelTests.User.money);

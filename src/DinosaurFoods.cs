@@ -68,6 +68,15 @@ public class DinosaurFoods : MissionNode
         
     }
 
+    // The dinosaur's body (layer dinosaur, not a trigger) reaching the running spot eats there.
+    void OnTriggerEnter(Collider other)
+    {
+        if (isActive && other.gameObject.layer == (int)TypeSafe.SRLayers.dinosaur && !other.isTrigger)
+        {
+            completeNode();
+        }
+    }
+
     /// <summary>
     /// completes the node.
     /// </summary>

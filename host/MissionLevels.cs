@@ -59,6 +59,7 @@ public static partial class IngameScene
         Engine.AddAsset("Level/Level" + TransportLevel, TransportMission());
         Engine.AddAsset("Level/Level" + PloughLevel, PloughMission());
         Engine.AddAsset("Level/Level" + SellLevel, SellMission());
+        Engine.AddAsset("Level/Level" + WalkLevel, WalkMission());
     }
 
     // What the missions use on each dinosaur: its diet (even-numbered ones eat meat), the rider's seat,

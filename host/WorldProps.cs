@@ -11,7 +11,7 @@ public static partial class IngameScene
 {
     public static readonly Vector3 LampAt = new Vector3(60f, 0f, -20f), CrateAt = new Vector3(66f, 0f, -20f),
         RuinAt = new Vector3(72f, 0f, -20f), CarAt = new Vector3(78f, 0f, -20f), FenceAt = new Vector3(90f, 0f, -20f),
-        SensorAt = new Vector3(50f, 0f, -40f), OrcAt = new Vector3(50f, 0f, -20f), RoadAt = new Vector3(0f, 0f, -300f);
+        SensorAt = new Vector3(50f, 0f, -40f), OrcAt = new Vector3(50f, 0f, -20f), WalkerAt = new Vector3(40f, 0f, -30f), RoadAt = new Vector3(0f, 0f, -300f);
     /// <summary>Distances of the traffic points from the sensor.</summary>
     public static readonly float[] TrafficPoints = { 4f, 8f, 30f };
 
@@ -158,6 +158,24 @@ public static partial class IngameScene
         RandomPitfall pitfalls = Add<RandomPitfall>("Pitfalls", null);
         pitfalls.fitfalls = new[] { Obj("Pitfall1", pitfalls.transform), Obj("Pitfall2", pitfalls.transform) };
         Add<SceneSoundPlay>("SeaSound", null);
+    }
+
+    /// <summary>L21's level: the dinosaur, then the food spot a person walks to (its `setGrabFootIK` command);
+    /// there the screen fades, the person is gone and the spot's step completes.</summary>
+    public const int WalkLevel = 19;
+
+    static GameObject WalkMission()
+    {
+        GameObject level = DinosaurLevel();
+        FoodPositionNode spot = Node<FoodPositionNode>("FoodSpot", level);
+        spot.transform.position = WalkerAt + new Vector3(0f, 0f, -4f);
+        NPCContral walker = Add<NPCContral>("Walker", level.transform);
+        walker.transform.position = WalkerAt;
+        walker.animator = walker.gameObject.AddComponent<Animator>();
+        walker.cc = walker.gameObject.AddComponent<CharacterController>();
+        walker.speed = 20f;
+        walker.dis = Obj("Spot", spot.transform);
+        return level;
     }
 
     // A stepping foot of the dinosaur (it stamps its own print and its hind foot's); feet rest above the footprint layer.

@@ -144,6 +144,21 @@ public class WorldTests : GameTest
     }
 
     [Fact]
+    public void L21_APersonWalksToTheFoodSpotThenFadesOutAndCompletesIt()
+    {
+        LevelTests.StartLevel(IngameScene.WalkLevel);
+        NPCContral walker = Object.FindObjectOfType<NPCContral>();
+        FoodPositionNode spot = Object.FindObjectOfType<FoodPositionNode>();
+        GameHost.Menu("Walker", "setGrabFootIK");
+        Engine.Run(1f);
+        Assert.True(walker.iswalk);
+        Assert.True(Vector3.Distance(walker.transform.position, IngameScene.WalkerAt) > 1f);
+        Engine.Run(4f);
+        Assert.True(walker == null);
+        Assert.True(spot.isComplete);
+    }
+
+    [Fact]
     public void L21_TheAnimalKnowsItsFenceTheSensorFindsNearPointsTheOrcLooksAndWhistles()
     {
         CarParkGameRule rule = LevelTests.StartLevel(1);

@@ -12,6 +12,7 @@ public static partial class GameHost
     public static void Start(string scene)
     {
         Engine.SceneBuilder = Build;
+        if (!SceneManager.buildScenes.Contains("Editor")) SceneManager.buildScenes.Add("Editor");
         Main.Sington();
         SceneManager.LoadScene(scene);
         Engine.Step(1f / 60f);

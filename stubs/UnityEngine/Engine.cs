@@ -221,6 +221,11 @@ namespace UnityEngine
         // --- scenes ---
         internal static AsyncOperation QueueScene(string name)
         {
+            if (!SceneManagement.SceneManager.buildScenes.Contains(name))
+            {
+                Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+                return null;
+            }
             pendingScene = name;
             return pendingSceneOp = new AsyncOperation();
         }

@@ -20,7 +20,7 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        /// <summary>The scenes of the build, in order (src/SRScenes.cs); others get index -1.</summary>
+        /// <summary>The scenes of the build, in order (src/SRScenes.cs); only these load (the host adds its editor scene).</summary>
         public static readonly List<string> buildScenes = new List<string> { "Spalsh_CG", "Cover", "Loading", "Garage", "ingame" };
         static Scene active;
 

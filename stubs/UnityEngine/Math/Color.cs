@@ -1,3 +1,4 @@
+// Stand-in for Unity's Color value type: real math, written from the callers.
 using System;
 using System.Globalization;
 

@@ -1,3 +1,4 @@
+// Stand-in for Unity's ColorUtility: HTML colour strings to and from Color.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

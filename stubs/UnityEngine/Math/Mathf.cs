@@ -1,3 +1,4 @@
+// Stand-in for Unity's Mathf: the float helpers, real math.
 using System;
 
 namespace UnityEngine

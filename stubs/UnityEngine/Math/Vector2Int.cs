@@ -1,3 +1,4 @@
+// Stand-in for Unity's Vector2Int value type: real math, written from the callers.
 using System;
 
 namespace UnityEngine

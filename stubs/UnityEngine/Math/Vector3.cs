@@ -1,3 +1,4 @@
+// Stand-in for Unity's Vector3 value type: real math, written from the callers.
 using System;
 using System.Globalization;
 

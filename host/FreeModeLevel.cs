@@ -102,9 +102,7 @@ public static partial class IngameScene
         go.transform.position = at;
         if (size > 0f)
         {
-            BoxCollider box = go.AddComponent<BoxCollider>();
-            box.size = Vector3.one * size;
-            box.isTrigger = true;
+            Box(go, Vector3.zero, Vector3.one * size, true);
         }
         return go;
     }

@@ -258,9 +258,7 @@ public static partial class IngameScene
     {
         GameObject zone = Obj(name, null);
         zone.transform.position = at;
-        BoxCollider box = zone.AddComponent<BoxCollider>();
-        box.size = size;
-        box.isTrigger = true;
+        Box(zone, Vector3.zero, size, true);
         zone.AddComponent<T>();
     }
 
@@ -338,8 +336,7 @@ public static partial class IngameScene
 
     static GameObject Obj(string name, Transform parent, bool active = true)
     {
-        GameObject go = new GameObject(name);
-        go.transform.SetParent(parent != null ? parent : scene, false);
+        GameObject go = Ui.Add(parent != null ? parent : scene, name);
         go.SetActive(active);
         return go;
     }
@@ -360,10 +357,5 @@ public static partial class IngameScene
     }
 
     static GameObject Tweened(string name, Transform parent, string tweenId, bool startHidden)
-    {
-        UITweenItem item = Add<UITweenItem>(name, parent);
-        item.tweenId = tweenId;
-        item.startHidden = startHidden;
-        return item.gameObject;
-    }
+        => Ui.Tween(Obj(name, parent), tweenId, startHidden);
 }

@@ -387,10 +387,8 @@ public static partial class IngameScene
 
     static BoxCollider Box(Transform parent, string name, Vector3 localPosition, Vector3 size, bool trigger)
     {
-        BoxCollider box = Ui.Add<BoxCollider>(parent, name);
-        box.transform.localPosition = localPosition;
-        box.size = size;
-        box.isTrigger = trigger;
-        return box;
+        GameObject go = Ui.Add(parent, name);
+        go.transform.localPosition = localPosition;
+        return Box(go, Vector3.zero, size, trigger);
     }
 }

@@ -199,12 +199,13 @@ public static partial class IngameScene
         creater.follow.scaleSize = Vector3.one;
     }
 
-    static void Box(GameObject go, Vector3 center, Vector3 size, bool trigger)
+    static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger)
     {
         BoxCollider box = go.AddComponent<BoxCollider>();
         box.center = center;
         box.size = size;
         box.isTrigger = trigger;
+        return box;
     }
 
     static Material Mat(string name) => new Material((Shader)null) { name = name };

@@ -7,7 +7,6 @@ using BRAVONIA.UI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using milaTor.Widget;
 
 public static partial class GameHost
 {

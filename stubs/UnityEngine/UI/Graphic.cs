@@ -12,7 +12,7 @@ namespace UnityEngine.UI
         public bool raycastTarget { get; set; } = true;
 
         // Unity gives every UI object a RectTransform; one added before this became a UI object is made here.
-        public RectTransform rectTransform => transform as RectTransform ?? (RectTransform)gameObject.AddComponent(typeof(RectTransform));
+        public RectTransform rectTransform => (RectTransform)transform;
         public Canvas canvas => GetComponentInParent<Canvas>();
 
         public virtual void SetNativeSize() { }

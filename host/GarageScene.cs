@@ -172,7 +172,7 @@ public static partial class GameHost
         return clip;
     }
 
-    /// <summary>The dinosaur models ("ShowBus/DinosaurN": idle variety, a happy particle) and the first-purchase widget.</summary>
+    /// <summary>The dinosaur models ("ShowBus/DinosaurN": idle variety, a happy particle, the painted body) and the first-purchase widget.</summary>
     static void GaragePrefabs()
     {
         for (int n = 1; n <= 8; n++)
@@ -183,6 +183,8 @@ public static partial class GameHost
             GarageDinosaur dinosaur = model.AddComponent<GarageDinosaur>();
             dinosaur.animator = animator;
             dinosaur.happyParticle = Ui.Add<ParticleSystem>(model.transform, "HappyParticle");
+            model.AddComponent<PartyBus>().CarName = "Dinosaur" + n;
+            Ui.Add<SkinnedMeshRenderer>(model.transform, "Body");
             Engine.AddAsset("ShowBus/Dinosaur" + n, model);
         }
         GameObject offer = Engine.Prefab("FirstPurchasePanel");

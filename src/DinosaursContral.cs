@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the dinosaur from the "VerticalAni" and "HorizontalAni" axes while it can be controlled:
-/// the blend tree gets speed and direction, the CharacterController turns and moves it.
+/// the blend tree gets speed and direction, the CharacterController turns and moves it. Once lured by
+/// food (eatFoodState), it no longer obeys them.
 /// </summary>
 public class DinosaursContral : MonoBehaviour
 {
@@ -17,7 +18,7 @@ public class DinosaursContral : MonoBehaviour
 
     void Update()
     {
-        if (!canContral)
+        if (!canContral || eatFoodState)
         {
             return;
         }

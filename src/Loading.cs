@@ -1,6 +1,6 @@
 using UnityEngine.SceneManagement;
 
-/// <summary>Opens the loading scene first, then the target scene once the loading scene is up.</summary>
+/// <summary>Opens the loading scene first, then the target scene once the loading scene is up; records the scene being left.</summary>
 public static class Loading
 {
     public static string nextScene;
@@ -9,6 +9,7 @@ public static class Loading
 
     public static void LoadScene(string scene, string loadingSceneName)
     {
+        ChangeScene.lastSceneName = SceneManager.GetActiveScene().name;
         nextScene = scene;
         loadingScene = loadingSceneName;
         SceneManager.sceneLoaded -= OnSceneLoaded;

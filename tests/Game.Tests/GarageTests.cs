@@ -18,6 +18,7 @@ public class GarageTests : GameTest
     static bool Shown(string name) => Get<UITweenItem>(name).isShown;
     static bool Active(string name) => GameObject.Find(name) != null;
     static GDEUserDataData User => Main.Sington().GetUserData();
+    static string Skin(Garage g, int car) => g.carShows[car].GetComponentInChildren<Renderer>(true).material.mainTexture.name;
 
     [Fact]
     public void G1_ArrowsCellsAndDragsShowADinosaurAndPlayOpensTheLevelList()
@@ -126,6 +127,9 @@ public class GarageTests : GameTest
         Assert.True(GameObject.Find("Paint2").transform.Find("PaintLock").gameObject.activeSelf);
         GameHost.Click("Paint2");
         Assert.Equal(("car1_Paint1", "car1_Paint2"), (g.cars[0].nowpaint.Key, g.cars[0].temppaint.Key));
+        Assert.Equal("Dinosaur1_02", Skin(g, 0)); // previewed on the model
+        GameHost.Click("Paint1");
+        Assert.Equal("Dinosaur1_01", Skin(g, 0));
 
         g.paintScroller.ScrollPosition = 450f; // a drag that ends on the fourth paint
         g.paintScroller.OnEndDrag(null);
@@ -138,6 +142,8 @@ public class GarageTests : GameTest
 
         GameHost.Click("Right"); // the list follows the shown dinosaur
         Assert.Equal("car2_Paint1", ((CarItemsView)g.paintScroller.activeCellViews[0])._data.Key);
+        GameHost.Click("Paint3");
+        Assert.Equal("Dinosaur2_03", Skin(g, 1));
     }
 
     [Fact]

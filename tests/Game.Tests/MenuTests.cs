@@ -160,9 +160,19 @@ public class MenuTests : GameTest
     public void M6_TheShopShowsItsPacksBuysUnpaidAndGoesBack()
     {
         PlayerPrefs.SetInt("oldDailyDayNumber", DateTime.Now.DayOfYear);
-        GameHost.Start("Garage");
-        ChangeScene.StartChange("Cover", 2f); // the garage's back
+        GameHost.Start("Cover");
+        GameHost.Click("Back"); // to the garage, through the loading scene
+        Engine.Run(0.1f);
+        GameHost.Click("Right");
+        GameHost.Click("Right");
+        GameHost.Click("BuyCash"); // too little cash: the prompt's yes opens the shop
+        Engine.Run(0.3f);
+        GameHost.Click("Yes");
+        Engine.Run(0.3f);
+        GameHost.Click("ShopBack");
         Engine.Run(2.5f);
+        Assert.Equal("Cover", Scene);
+
         GameHost.Click("Shop");
         BuyCashButton pack = Get<BuyCashButton>("Pack1");
         Assert.Equal(("$0.99", "1000", false), (pack.priceText.text, pack.coinText.text, pack.hotImage.gameObject.activeSelf));

@@ -135,10 +135,15 @@ public class MissionTests : GameTest
         MoveTo(rule, truck.playerFood.transform.position);
         Assert.True(walk.enabled);
         Assert.True(truck.playerFood == null);
-        Vector3 start = rule.dinosaur.transform.position;
-        Engine.Run(3f);
-        Assert.True(Vector3.Distance(rule.dinosaur.transform.position, truck.DinosaurPosition.position) < Vector3.Distance(start, truck.DinosaurPosition.position) - 2f);
+        Engine.SetAxis("VerticalAni", 1f); // the stick, still held, no longer drives it
+        Engine.SetAxis("HorizontalAni", 1f);
+        Vector3 placed = rule.dinosaur.transform.position;
+        Engine.Run(0.5f);
+        Assert.Equal(placed, rule.dinosaur.transform.position);
+        Engine.Run(2f); // the AI walks it into the cage
         Assert.True(Find<DinosaurCarParkNode>().isComplete);
+        Engine.Run(5f);
+        Assert.True(rule.uiCtrl.winPanel.activeInHierarchy);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 // The host's commands and scene loading, shared by the program and the tests.
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -31,13 +32,14 @@ public static partial class GameHost
                 case "quit": return false;
                 case "click": Click(words[1]); break;
                 case "menu": Menu(words[1], words[2]); break;
-                case "axis": Engine.SetAxis(words[1], float.Parse(words[2], System.Globalization.CultureInfo.InvariantCulture)); Engine.Step(1f / 60f); break;
-                case "wait": Engine.Run(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+                case "set": string[] fieldValue = words[2].Split(' ', 2); Set(words[1], fieldValue[0], fieldValue[1]); break;
+                case "axis": Engine.SetAxis(words[1], Number(words[2])); Engine.Step(1f / 60f); break;
+                case "wait": Engine.Run(Number(words[1])); break;
                 case "scene": SceneManager.LoadScene(words[1]); Engine.Step(1f / 60f); Engine.Run(0.1f); break;
                 default: Console.WriteLine("Unknown command: " + words[0]); break;
             }
         }
-        catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException)
+        catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException || e is InvalidCastException)
         {
             Console.WriteLine("Bad command: " + line + " (" + e.Message + ")");
         }
@@ -58,13 +60,13 @@ public static partial class GameHost
         Engine.Step(1f / 60f);
     }
 
-    /// <summary>Runs a [ContextMenu] command of a component on that object (editor tools).</summary>
+    /// <summary>Runs a [ContextMenu] command, or a public method without parameters (an inspector button), of a component on that object (editor tools).</summary>
     public static void Menu(string name, string command)
     {
         GameObject go = GameObject.Find(name) ?? throw new ArgumentException("no active object named " + name);
         foreach (Component c in go.GetComponents<Component>())
             foreach (MethodInfo m in c.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                if (m.GetCustomAttributes<ContextMenu>().Any(a => a.menuItem == command) || (m.Name == command && m.GetParameters().Length == 0 && m.IsDefined(typeof(ContextMenu))))
+                if (m.GetCustomAttributes<ContextMenu>().Any(a => a.menuItem == command) || (m.Name == command && m.GetParameters().Length == 0 && (m.IsPublic || m.IsDefined(typeof(ContextMenu)))))
                 {
                     m.Invoke(c, null);
                     Engine.Step(1f / 60f);
@@ -72,6 +74,19 @@ public static partial class GameHost
                 }
         throw new ArgumentException("no command " + command + " on " + name);
     }
+
+    /// <summary>Sets a field of a component on that object as the inspector would (numbers, bools, strings, vectors as x,y,z); nothing else runs.</summary>
+    public static void Set(string name, string field, string value)
+    {
+        GameObject go = GameObject.Find(name) ?? throw new ArgumentException("no active object named " + name);
+        string[] path = field.Split('.');
+        Component c = go.GetComponents<Component>().FirstOrDefault(k => k.GetType().Name == path[0]) ?? throw new ArgumentException("no component " + path[0] + " on " + name);
+        FieldInfo f = c.GetType().GetField(path[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) ?? throw new ArgumentException("no field " + field + " on " + name);
+        float[] v = f.FieldType == typeof(Vector3) ? value.Split(',').Select(Number).ToArray() : null;
+        f.SetValue(c, v != null ? new Vector3(v[0], v[1], v[2]) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
+    }
+
+    static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
     /// <summary>Builds the objects of the scene being loaded, as Unity would load them from the scene file.</summary>
     static void Build(string scene)

@@ -12,7 +12,7 @@ public static class Program
         var user = main.GetUserData();
         Console.WriteLine("Money: " + user.money + ", level: " + user.nowlevel + ", dinosaur: " + user.nowcar + ", map: " + user.nowScene
             + " (" + main.GetKeysBySchema("LevelData").Count + " levels, " + main.GetKeysBySchema("Car").Count + " dinosaurs)");
-        Console.WriteLine("Commands: click NAME | menu NAME COMMAND | axis NAME VALUE | wait SECONDS | scene NAME | quit");
+        Console.WriteLine("Commands: click NAME | menu NAME COMMAND | set NAME Component.field VALUE | axis NAME VALUE | wait SECONDS | scene NAME | quit");
         string line;
         while ((line = Console.ReadLine()) != null)
         {

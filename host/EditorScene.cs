@@ -1,5 +1,5 @@
 // The editor scene: one object per editor tool ([ContextMenu] commands, run with `menu NAME COMMAND`),
-// wired as the inspector would, plus the moving props whose commands restart them.
+// wired as the inspector would, plus the moving props and the makers' test scripts.
 using System;
 using System.Collections.Generic;
 using FluffyUnderware.Curvy;
@@ -56,9 +56,11 @@ public static partial class GameHost
 
     static partial void BuildEditor()
     {
-        // E1: two road pieces whose ends meet; a fence along a spline.
+        // E1: two road pieces whose ends meet, the first with its nearest-point finder; a fence along a spline.
         var roads = Obj("Roads").AddComponent<CurvySplineConnector>();
-        roads.sourceSplineList.Add(Spline(Obj("RoadA", roads.transform), new Vector3(0, 0, 0), new Vector3(10, 0, 0)));
+        CurvySpline roadA = Spline(Obj("RoadA", roads.transform), new Vector3(0, 0, 0), new Vector3(10, 0, 0));
+        roadA.gameObject.AddComponent<CurvySplineCustom>().targetCurvySpline = roadA;
+        roads.sourceSplineList.Add(roadA);
         roads.sourceSplineList.Add(Spline(Obj("RoadB", roads.transform), new Vector3(10.2f, 0, 0), new Vector3(20, 0, 0), new Vector3(30, 0, 5)));
         GameObject fenceGo = Obj("Fence", null, new Vector3(0, 0, 20));
         var fenceLine = Spline(fenceGo, new Vector3(0, 0, 0), new Vector3(5, 0, 0), new Vector3(10, 0, 3));
@@ -137,7 +139,7 @@ public static partial class GameHost
         field.landSurface = Engine.Prefab("Land");
         Obj("Farm", null, new Vector3(0, 0, -50)).AddComponent<PlantationLevelMission>().levelMaps = new[] { field };
 
-        // E5: a crane arm driven by percent; a two-step sequence of lifts.
+        // E5: a crane arm driven by percent; a two-step sequence of lifts, a hook rising beside the first (a parallel action).
         GameObject crane = Obj("Crane", null, new Vector3(30, 0, 0));
         var arm = Joint(Obj("Arm", crane.transform));
         var control = crane.AddComponent<JointItemTargetPercentControl>();
@@ -145,6 +147,7 @@ public static partial class GameHost
         var sequence = Obj("Sequence", null, new Vector3(40, 0, 0)).AddComponent<JointItemSequenceAction>();
         foreach (string lift in new[] { "LiftA", "LiftB" })
             sequence.sequenceAction.Add(new JointItemConfigure { jointItem = Joint(Obj(lift, sequence.transform)), targetPercent = 100 });
+        sequence.sequenceActionSynchronization.Add(new JointItemParallelAction { parallelAction = { new JointItemConfigure { jointItem = Joint(Obj("Hook", sequence.transform)), targetPercent = 100 } } });
 
         // L23: a mover along a track (its command restarts it) and a lift between three stops.
         GameObject moverGo = Obj("Mover");
@@ -158,7 +161,57 @@ public static partial class GameHost
         moverGo.SetActive(true);
         var stops = Obj("LiftStops", null, new Vector3(0, 0, 60)).AddComponent<BusRoadInfo>();
         for (int i = 0; i < 3; i++) stops.list.Add(Obj("Stop" + i, stops.transform, new Vector3(0, i * 2, 0)).transform);
-        Obj("Lift", null, new Vector3(0, 0, 60)).AddComponent<TranslateToTarget>().pointInfo = stops;
+        GameObject liftGo = Obj("Lift", null, new Vector3(0, 0, 60));
+        liftGo.AddComponent<TranslateToTarget>().pointInfo = stops;
+
+        // L23: a gate tilting on its toggle (`menu Gate ToggleInverse`) and an arm copying its tilt; a tracker
+        // on the mover; the centre of the mover and the lift; a sun on its arc from dawn to dusk.
+        var gate = Obj("Gate", null, new Vector3(0, 0, 70)).AddComponent<ToggleItem>();
+        gate.tweenItemRoot = gate.transform;
+        gate.itemType = ToggleItem.ItemType.LocalEulerAngle;
+        gate.showValue = new Vector3(60, 0, 0);
+        Obj("GateArm", null, new Vector3(0, 0, 70)).AddComponent<RotateFollow>().target = gate.transform;
+        var tracker = Obj("Tracker").AddComponent<TransformTrack>();
+        tracker.currentPositionTransform = tracker.transform;
+        tracker.targetTrackPositionTransform = moverGo.transform;
+        var centre = Obj("Centre").AddComponent<TransformCenterPositionTrack>();
+        centre.centerTransform = centre.transform;
+        centre.itemList.AddRange(new[] { moverGo.transform, liftGo.transform });
+        var sun = Obj("Sun").AddComponent<SlerpTest>();
+        sun.rise = Obj("Dawn", null, new Vector3(-10, 0, 80)).transform;
+        sun.set = Obj("Dusk", null, new Vector3(10, 0, 80)).transform;
+        sun.mid = Obj("SunCentre", null, new Vector3(0, -1, 80)).transform;
+        sun.times = 4;
+
+        // X1: the makers' test scripts. VehicleTest cycles two vehicles under a follow camera (`menu VehicleTest
+        // ChangeVehicle`); a character walks on `Horizontal` and `Vertical`; the blend-tree driver and the
+        // velocity log (on a car driven by the same axes) log every frame, so they stand disabled and run
+        // by their methods: `menu BlendTree animatorTest` (after `axis VerticalAni V`), `menu Truck ShowInfo`.
+        var follow = Obj("FollowCamera").AddComponent<SmoothFollow>();
+        Obj("AnchorPoint", follow.transform);
+        follow.cameraList.Add(new SmoothFollowData { name = "Back" });
+        foreach (string name in new[] { "VehicleA", "VehicleB" })
+        {
+            var vehicle = Obj(name, null, new Vector3(-40, 0, name == "VehicleA" ? -10 : -20)).AddComponent<VehicleMachineCtrl>();
+            vehicle.cameraList = new[] { "Back" };
+            vehicle.VehicleUI = Obj(name + "UI").AddComponent<VehicleUIBase>();
+        }
+        Obj("VehicleTest").AddComponent<VehicleTest>();
+        GameObject blend = Obj("BlendTree", null, new Vector3(-40, 0, 0));
+        var driver = blend.AddComponent<BendTreeTest>();
+        driver.animator = blend.AddComponent<Animator>();
+        driver.cc = blend.AddComponent<CharacterController>();
+        driver.enabled = false;
+        GameObject walker = Obj("Character", null, new Vector3(-40, 0, 10));
+        walker.AddComponent<CharacterController>();
+        Animation moves = walker.AddComponent<Animation>();
+        foreach (string clip in new[] { "idle", "run", "strafeLeft", "strafeRight", "moveBackward", "multiShot" }) Clips(moves, clip).wrapMode = WrapMode.Loop;
+        walker.AddComponent<MoveCharactor>().tripleFire = Obj("Gun", walker.transform);
+        GameObject truck = Obj("Truck", null, new Vector3(-40, 0, 20));
+        var velocityLog = truck.AddComponent<RigidInfo>();
+        velocityLog.rigi = truck.AddComponent<Rigidbody>();
+        velocityLog.enabled = false;
+        truck.AddComponent<RCCCarControllerV2>();
     }
 
     // A joint that lifts its object from 0 to 2 along local Y at 1 a second.

@@ -10,9 +10,13 @@ public class EditorTests : GameTest
     static T Get<T>(string name) where T : Component => GameObject.Find(name).GetComponent<T>();
 
     [Fact]
-    public void SplinesWhoseEndsMeetAreJoinedAndAFenceFollowsItsSpline()
+    public void SplinesWhoseEndsMeetAreJoinedTheNearestPointIsFoundAndAFenceFollowsItsSpline()
     {
         GameHost.Start("Editor");
+        GameHost.Execute("set RoadA CurvySplineCustom.paintedPosition 8,0,1");
+        GameHost.Menu("RoadA", "CheckNearestPoint");
+        Assert.Equal("CP0001", Get<CurvySplineCustom>("RoadA").nearstPoint.name);
+
         var connector = Get<CurvySplineConnector>("Roads");
         var far = new GameObject("RoadC").AddComponent<CurvySpline>();
         far.Add(new Vector3(100, 0, 0), new Vector3(110, 0, 0));
@@ -103,10 +107,10 @@ public class EditorTests : GameTest
     }
 
     [Fact]
-    public void AJointMovesToItsPercentAndASequenceRunsInOrder()
+    public void AJointMovesToItsPercentAndASequenceRunsInOrderWithItsParallelAction()
     {
         GameHost.Start("Editor");
-        Get<JointItemTargetPercentControl>("Crane").targetPercentValue = 50;
+        GameHost.Execute("set Crane JointItemTargetPercentControl.targetPercentValue 50");
         Engine.Run(1.5f);
         Assert.Equal(1, GameObject.Find("Arm").transform.localPosition.y, 2);
         Assert.Equal(0, Get<MoveLocalItem>("Arm").actionDirection);
@@ -118,6 +122,7 @@ public class EditorTests : GameTest
         Engine.Run(1);
         Transform a = GameObject.Find("LiftA").transform, b = GameObject.Find("LiftB").transform;
         Assert.InRange(a.localPosition.y, 0.5f, 1.5f);
+        Assert.Equal(a.localPosition.y, GameObject.Find("Hook").transform.localPosition.y);
         Assert.Equal(0, b.localPosition.y);
         Engine.Run(2);
         Assert.Equal(2, a.localPosition.y);

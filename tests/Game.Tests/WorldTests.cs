@@ -25,14 +25,20 @@ public class WorldTests : GameTest
     }
 
     [Fact]
-    public void ALiftMovesBetweenItsStops()
+    public void ALiftMovesBetweenItsStopsAndPropsFollowTheirTargets()
     {
         GameHost.Start("Editor");
+        GameHost.Menu("Gate", "ToggleInverse");
         Engine.Run(2);
-        Assert.Equal(2, GameObject.Find("Lift").transform.position.y, 0);
+        Transform lift = GameObject.Find("Lift").transform, mover = GameObject.Find("Mover").transform;
+        Assert.Equal(2, lift.position.y, 0);
+        Assert.Equal(60, GameObject.Find("GateArm").transform.localEulerAngles.x, 2);
+        Assert.Equal(mover.position, GameObject.Find("Tracker").transform.position);
+        Assert.Equal((mover.position + lift.position) / 2, GameObject.Find("Centre").transform.position);
+        Assert.InRange(GameObject.Find("Sun").transform.position.y, 9.5f, 10.1f);
         GameHost.Menu("Lift", "ChangeToTopPoint");
         Engine.Run(2);
-        Assert.Equal(4, GameObject.Find("Lift").transform.position.y, 0);
+        Assert.Equal(4, lift.position.y, 0);
     }
 
     [Fact]
@@ -206,23 +212,29 @@ public class WorldTests : GameTest
     }
 
     [Fact]
-    public void X1_VehicleTestCyclesTheRegisteredVehicles()
+    public void X1_TheMakersTestScriptsCycleVehiclesDriveABlendTreeMoveACharacterAndLogAVelocity()
     {
-        CarParkGameRule rule = LevelTests.StartLevel(1);
-        DinosaursContral first = rule.dinosaur;
-        DinosaursContral second = rule.LoaderCar("Dinosaur2").dinosaursControl;
-        new GameObject("VehicleTest").AddComponent<VehicleTest>();
-        Engine.Run(0.1f);
+        GameHost.Start("Editor");
         UserVehicles vehicles = UserVehicles.GetSington();
-        Assert.Equal(2, vehicles.vehicles.Count);
-
-        foreach (DinosaursContral driven in new[] { first, second, first })
+        foreach (string driven in new[] { "VehicleB", "VehicleA" })
         {
             GameHost.Menu("VehicleTest", "ChangeVehicle");
-            Assert.Same(driven.gameObject, vehicles.nowUserCar);
-            Assert.Same(driven.transform, rule.followCamera.target);
-            Assert.True(driven.canContral);
+            Assert.Equal(driven, vehicles.nowUserCar.name);
+            Assert.Same(vehicles.nowUserCar.transform, Object.FindObjectOfType<SmoothFollow>().target);
+            Assert.Equal(new[] { driven + "UI" }, vehicles.vehicles.Where(v => v.VehicleUI.gameObject.activeSelf).Select(v => v.VehicleUI.name));
         }
-        Assert.False(second.canContral);
+
+        GameHost.Execute("axis VerticalAni 1");
+        GameHost.Menu("BlendTree", "animatorTest");
+        Assert.True(GameObject.Find("BlendTree").GetComponent<Animator>().GetFloat("speed") > 0);
+        Assert.Equal(45 / 60f, GameObject.Find("BlendTree").transform.position.z, 3);
+
+        GameHost.Execute("axis Vertical 1");
+        Engine.Run(1);
+        Assert.InRange(GameObject.Find("Character").transform.position.z, 10.9f, 11.1f);
+        Vector3 velocity = GameObject.Find("Truck").GetComponent<Rigidbody>().velocity;
+        Assert.True(velocity.z > 5);
+        GameHost.Menu("Truck", "ShowInfo");
+        Assert.Contains(Engine.Log, line => line.StartsWith("velocity:" + velocity));
     }
 }

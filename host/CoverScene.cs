@@ -146,7 +146,9 @@ public static partial class GameHost
         item.firstPurchaseControl = control;
         item.type = type;
         item.number = number;
-        item.gameObject.AddComponent<FirstPurchaseItem>().isOutletPanel = outlet;
+        FirstPurchaseItem offer = go.AddComponent<FirstPurchaseItem>();
+        offer.isOutletPanel = outlet;
+        Ui.Call(go, offer, "Buy");
         if (outlet) item.gameObject.AddComponent<ButtonScaleTween>();
         Ui.Add(item.transform, "BuyButton");
         Ui.Add(item.transform, "Special");
@@ -202,6 +204,13 @@ public static partial class GameHost
         reward.targetText = plus.transform;
         tipW.anims = new[] { reward };
         Engine.AddAsset("Widget/RemoveAdTipPanel", tip);
+
+        GameObject items = Engine.Prefab("ItemsTipPanel"); // the first-purchase reward's tip
+        ItemsTipW itemsTip = items.AddComponent<ItemsTipW>();
+        itemsTip.uiAnimation = Ui.Tween(Ui.Add(items.transform, "Congratulation"), "Congratulation", false).AddComponent<UiAnimation>();
+        itemsTip.icons = new[] { Ui.Add<Image>(items.transform, "GiftIcon") };
+        itemsTip.priceText = Ui.Text(items.transform, "GiftPrice");
+        Engine.AddAsset("Widget/ItemsTipPanel", items);
 
         GameObject info = Engine.Prefab("InfoWindow");
         InfoWindowsCtrl window = info.AddComponent<InfoWindowsCtrl>();

@@ -26,6 +26,7 @@ public class BuyCashButton : SDKComponent
 
     public override void BuySucceeded()
     {
+        base.BuySucceeded();
         Main.Sington().GetUserData().money += AddCoin;
         MasterAudio.PlaySound("Buy");
     }

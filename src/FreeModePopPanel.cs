@@ -71,6 +71,7 @@ public class FreeModePopPanel : SDKComponent
     }
     public override void BuySucceeded()
     {
+        base.BuySucceeded();
         PlayerPrefs.SetInt(ModeInfo.GetSington().FreeModeIsUnLock, 1);
 
         HideFreePanel(); CheckFreeModeIsUnlock();

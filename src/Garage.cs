@@ -176,6 +176,7 @@ public class Garage : SDKComponent
 
 	public override void BuySucceeded()
 	{
+		base.BuySucceeded();
 		// The guard keeps a repeated purchase callback from replaying the refresh and sound for a
 		// car that is already unlocked.
 		if (!GetNowCar().isunlcok)

@@ -1,7 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// A component that buys through SDKManager.BillItem; the SDK calls BuySucceeded when a purchase is paid.
+/// A component that buys through SDKManager.BillItem; the SDK calls BuySucceeded when a purchase is
+/// paid. Each buyer's BuySucceeded calls this base first: the first paid purchase grants the
+/// first-purchase reward.
 /// </summary>
 public class SDKComponent : MonoBehaviour
 {
@@ -12,5 +14,6 @@ public class SDKComponent : MonoBehaviour
     public virtual void BuySucceeded()
     {
         Debug.Log(name + " purchase succeeded");
+        FirstPurchaseSingleton.PurchaseSucceeded();
     }
 }

@@ -166,6 +166,7 @@ public class SceneButton : SDKComponent {
 
 	public override void BuySucceeded ()
 	{
+		base.BuySucceeded();
 		data.isunlcok = true;
 		Main.Sington().GetUserData().nowScene = data.Key;
 		LoadData(data.Key);

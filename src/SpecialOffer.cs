@@ -22,6 +22,7 @@ public class SpecialOffer : SDKComponent
     /// </summary>
     public override void BuySucceeded()
     {
+        base.BuySucceeded();
         //AddCoin
 
         Main.Sington().GetUserData().money += AddCoin;

@@ -11,7 +11,7 @@ public class DataTests : GameTest
     {
         Main main = Main.Sington();
         GDEUserDataData user = main.GetUserData();
-        Assert.Equal((1000, 1, "Dinosaur1", "scene1"), (user.money, user.nowlevel, user.nowcar, user.nowScene));
+        Assert.Equal((1000, 1, "Dinosaur2", "scene1"), (user.money, user.nowlevel, user.nowcar, user.nowScene));
         GDELevelDataData level = main.GetNowLevelData(1);
         Assert.True(level.isunlcok);
         Assert.True(level.Time > 0 && level.g1st > 0);
@@ -25,7 +25,7 @@ public class DataTests : GameTest
         main.GetUserData().money += 250;
         main.GetNowLevelData(3).nowStars = 2;
         GDECarData car;
-        main.GetGameDate().TryGetCustom("Dinosaur2", out car);
+        main.GetGameDate().TryGetCustom("Dinosaur3", out car);
         car.isunlcok = true;
         car.oldPosition = new Vector3(1f, 2f, 3f);
         car.paint_list[1].isunlcok = true;
@@ -33,7 +33,7 @@ public class DataTests : GameTest
         main = Restart();
         Assert.Equal(1250, main.GetUserData().money);
         Assert.Equal(2, main.GetNowLevelData(3).nowStars);
-        main.GetGameDate().TryGetCustom("Dinosaur2", out car);
+        main.GetGameDate().TryGetCustom("Dinosaur3", out car);
         Assert.True(car.isunlcok);
         Assert.Equal(new Vector3(1f, 2f, 3f), car.oldPosition);
         Assert.True(car.paint_list[1].isunlcok);
@@ -57,7 +57,7 @@ public class DataTests : GameTest
         GDECarData first, last;
         main.GetGameDate().TryGetCustom("Dinosaur1", out first);
         main.GetGameDate().TryGetCustom("Dinosaur8", out last);
-        Assert.True(first.isunlcok);
+        Assert.False(first.isunlcok); // the gift dinosaur
         Assert.Equal("car1_Paint1", first.nowpaint.Key);
         Assert.True(first.paint_list[0].isunlcok);
         Assert.False(last.isunlcok);

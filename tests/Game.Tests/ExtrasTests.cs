@@ -92,20 +92,20 @@ public class ExtrasTests : GameTest
     [Fact]
     public void L10_UnlockedDinosaursSpawnSwitchACheckpointPaysOnceAndPlacesAreKept()
     {
-        Car("Dinosaur2").isunlcok = true;
+        Car("Dinosaur3").isunlcok = true;
         CarParkGameRule rule = StartFreeMode();
         UserVehicles vehicles = UserVehicles.GetSington();
         Assert.Equal(2, vehicles.vehicles.Count);
-        Assert.Equal(IngameScene.LoadPosition(1), GameObject.Find("Dinosaur2").transform.position);
-        Assert.Equal("Dinosaur1", vehicles.nowUserCar.name);
+        Assert.Equal(IngameScene.LoadPosition(2), GameObject.Find("Dinosaur3").transform.position);
+        Assert.Equal("Dinosaur2", vehicles.nowUserCar.name);
         Assert.Same(vehicles.nowUserCar, rule.dinosaur.gameObject);
 
         GameHost.Click("ChangeDinosaur");
-        Assert.Equal("Dinosaur2", vehicles.nowUserCar.name);
+        Assert.Equal("Dinosaur3", vehicles.nowUserCar.name);
         Assert.Same(vehicles.nowUserCar, rule.dinosaur.gameObject);
-        Assert.False(GameObject.Find("Dinosaur1").GetComponent<DinosaursContral>().canContral);
+        Assert.False(GameObject.Find("Dinosaur2").GetComponent<DinosaursContral>().canContral);
         GameHost.Click("ChangeDinosaur");
-        Assert.Equal("Dinosaur1", vehicles.nowUserCar.name);
+        Assert.Equal("Dinosaur2", vehicles.nowUserCar.name);
 
         int money = Money;
         for (int pass = 0; pass < 2; pass++) // the second pass comes in the cool-down
@@ -127,8 +127,8 @@ public class ExtrasTests : GameTest
         Assert.Equal("Cover", SceneManager.GetActiveScene().name);
         Restart();
         StartFreeMode();
-        Assert.Equal(left, GameObject.Find("Dinosaur1").transform.position);
-        Assert.Equal(IngameScene.LoadPosition(1), GameObject.Find("Dinosaur2").transform.position);
+        Assert.Equal(left, GameObject.Find("Dinosaur2").transform.position);
+        Assert.Equal(IngameScene.LoadPosition(2), GameObject.Find("Dinosaur3").transform.position);
     }
 
     [Fact]
@@ -141,7 +141,7 @@ public class ExtrasTests : GameTest
 
         int money = Money;
         LevelTests.MoveTo(rule, IngameScene.FoodPointAt - 1.2f * Z10);
-        Assert.True(Active("Grass") && !Active("Meat")); // Dinosaur1 eats plants
+        Assert.True(Active("Meat") && !Active("Grass")); // Dinosaur2 eats meat
         LevelTests.MoveTo(rule, IngameScene.FoodPointAt);
         DinosourMachineCon dinosaur = rule.dinosourMachineCon;
         Assert.False(dinosaur.dinosaursControl.canContral || rule.canChangeDinosaur);

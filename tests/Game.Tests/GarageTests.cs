@@ -25,14 +25,13 @@ public class GarageTests : GameTest
     {
         Garage g = Open();
         Assert.Equal(8, g.carShows.Count);
-        Assert.Equal((0, false), (g.nowCar, Shown("CarLock")));
+        Assert.Equal((1, false), (g.nowCar, Shown("CarLock"))); // the player's first dinosaur
+        Assert.Equal(new[] { 0.35, 0.75, 0.333, 0 }, new[] { g.speedLevel, g.speedMaxLevel, g.handlLevel, g.level }.Select(b => System.Math.Round(b.fillAmount, 3)));
+        GameHost.Click("Left");
         GameHost.Click("Left"); // the arrows stop at the ends
         Assert.Equal(0, g.nowCar);
-        GameHost.Click("Right");
-        Assert.Equal(1, g.nowCar);
-        Assert.Equal(new[] { false, true }, g.carShows.Take(2).Select(m => m.activeSelf));
-        Assert.Equal(new[] { 0.35, 0.75, 0.333, 0 }, new[] { g.speedLevel, g.speedMaxLevel, g.handlLevel, g.level }.Select(b => System.Math.Round(b.fillAmount, 3)));
-        Assert.True(Shown("CarLock"));
+        Assert.Equal(new[] { true, false }, g.carShows.Take(2).Select(m => m.activeSelf));
+        Assert.True(Shown("CarLock")); // the gift dinosaur
         GameHost.Click("Car8");
         GameHost.Click("Right");
         Assert.Equal(7, g.nowCar);
@@ -59,6 +58,17 @@ public class GarageTests : GameTest
     public void G2_ADinosaurIsBoughtByCashOrAdButNotByUnpaidMoney()
     {
         Garage g = Open();
+        GameHost.Click("Car1"); // the gift: its claim opens the first-purchase offer, whose item is unpaid
+        Engine.Run(0.5f);
+        Assert.True(Active("ClaimCar") && !Active("BuyCash") && !Active("WatchAd"));
+        GameHost.Click("ClaimCar");
+        Engine.Run(0.5f);
+        GameHost.Click("BuyButton");
+        Assert.Contains("SDK: bill car1: not paid", Engine.Log);
+        Assert.False(g.cars[0].isunlcok);
+        GameHost.Click("Back");
+        Engine.Run(0.5f);
+
         GameHost.Click("Car3"); // 4000 cash or $1.99
         Assert.True(Active("BuyCash") && Active("BuyUsd") && !Active("WatchAd") && !Active("ClaimCar"));
         Assert.Equal(("4000", "$1.99"), (g.carNeedMoney.text, g.realMoneyBuyCarText.text));
@@ -78,43 +88,43 @@ public class GarageTests : GameTest
         GameHost.Click("BuyCash");
         Assert.Equal((true, 500, false), (g.cars[2].isunlcok, User.money, Shown("CarLock")));
 
-        GameHost.Click("Car2"); // by a watched ad
+        GameHost.Click("Car5"); // by a watched ad
         Assert.True(Active("WatchAd") && !Active("BuyCash"));
         GameHost.Click("WatchAd");
-        Assert.True(g.cars[1].isunlcok);
+        Assert.True(g.cars[4].isunlcok);
 
         SDKManager.Instance().pays = true; // a paid purchase unlocks
         GameHost.Click("Car4");
         GameHost.Click("BuyUsd");
         Assert.True(g.cars[3].isunlcok);
         Restart();
-        Assert.True(Open().cars.Take(4).All(c => c.isunlcok));
+        Assert.True(Open().cars.Take(5).All(c => c.isunlcok)); // the gift came with the first purchase
     }
 
     [Fact]
     public void G3_UpgradesTakeCashAndStopAtFive()
     {
         Garage g = Open();
-        User.money = 2100;
+        User.money = 2600;
         GameHost.Click("UpgradeButton");
         Assert.True(Shown("UpgradeBanner") && !Shown("CarBanner"));
         GameHost.Click("Upgrade");
-        Assert.Equal((1, 1700, "400"), (g.cars[0].nowLevel, User.money, g.upDateNeedMoney.text));
-        Assert.Equal(0.405f, g.speedLevel1.fillAmount, 3);
+        Assert.Equal((1, 2100, "500"), (g.cars[1].nowLevel, User.money, g.upDateNeedMoney.text));
+        Assert.Equal(0.43f, g.speedLevel1.fillAmount, 3);
         for (int i = 0; i < 4; i++) GameHost.Click("Upgrade");
         Engine.Run(0.5f);
-        Assert.Equal((5, 100), (g.cars[0].nowLevel, User.money));
+        Assert.Equal((5, 100), (g.cars[1].nowLevel, User.money));
         Assert.False(Shown("UpgradeTween")); // the upgrade button hides at the top level
         Assert.Equal(1f, g.level.fillAmount);
 
         GameHost.Click("Right");
         Assert.True(Shown("UpgradeTween"));
-        GameHost.Click("Upgrade"); // 500 needed
-        Assert.Equal((0, 100), (g.cars[1].nowLevel, User.money));
+        GameHost.Click("Upgrade"); // 600 needed
+        Assert.Equal((0, 100), (g.cars[2].nowLevel, User.money));
         Assert.NotNull(GameObject.Find("InfoWindow(Clone)"));
         GameHost.Click("FullUpgrade");
-        Assert.Contains("SDK: bill car2_full: not paid", Engine.Log);
-        Assert.Equal((0, false), (g.cars[1].nowLevel, g.cars[1].isunlcok));
+        Assert.Contains("SDK: bill car3_full: not paid", Engine.Log);
+        Assert.Equal((0, false), (g.cars[2].nowLevel, g.cars[2].isunlcok));
     }
 
     [Fact]
@@ -126,24 +136,24 @@ public class GarageTests : GameTest
         Assert.Equal(5, g.paintScroller.activeCellViews.Count);
         Assert.True(GameObject.Find("Paint2").transform.Find("PaintLock").gameObject.activeSelf);
         GameHost.Click("Paint2");
-        Assert.Equal(("car1_Paint1", "car1_Paint2"), (g.cars[0].nowpaint.Key, g.cars[0].temppaint.Key));
-        Assert.Equal("Dinosaur1_02", Skin(g, 0)); // previewed on the model
+        Assert.Equal(("car2_Paint1", "car2_Paint2"), (g.cars[1].nowpaint.Key, g.cars[1].temppaint.Key));
+        Assert.Equal("Dinosaur2_02", Skin(g, 1)); // previewed on the model
         GameHost.Click("Paint1");
-        Assert.Equal("Dinosaur1_01", Skin(g, 0));
+        Assert.Equal("Dinosaur2_01", Skin(g, 1));
 
         g.paintScroller.ScrollPosition = 450f; // a drag that ends on the fourth paint
         g.paintScroller.OnEndDrag(null);
-        Assert.Equal("car1_Paint4", g.cars[0].temppaint.Key);
+        Assert.Equal("car2_Paint4", g.cars[1].temppaint.Key);
 
         g.UnloclAllCarComponent();
         GameHost.Click("Paint3");
-        Assert.Equal("car1_Paint3", g.cars[0].nowpaint.Key);
+        Assert.Equal("car2_Paint3", g.cars[1].nowpaint.Key);
         Assert.Contains("MasterAudio: PlaySound Paint", Engine.Log);
 
         GameHost.Click("Right"); // the list follows the shown dinosaur
-        Assert.Equal("car2_Paint1", ((CarItemsView)g.paintScroller.activeCellViews[0])._data.Key);
+        Assert.Equal("car3_Paint1", ((CarItemsView)g.paintScroller.activeCellViews[0])._data.Key);
         GameHost.Click("Paint3");
-        Assert.Equal("Dinosaur2_03", Skin(g, 1));
+        Assert.Equal("Dinosaur3_03", Skin(g, 2));
     }
 
     [Fact]

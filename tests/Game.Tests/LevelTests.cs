@@ -45,7 +45,7 @@ public class LevelTests : GameTest
         Assert.All(rule.itemlist2, item => Assert.Equal("xigua", item.GetComponent<RoadDyItem>().itemName));
         StarDetect bar = rule.uiCtrl.scoreVSUIPanel.playerItem;
         Assert.Equal(new[] { "3", "5", "7" }, new[] { bar.star1Text.text, bar.Star2Text.text, bar.targetScoreText.text });
-        Assert.StartsWith("Dinosaur1", rule.dinosaur.name);
+        Assert.StartsWith("Dinosaur2", rule.dinosaur.name);
         Assert.Equal(IngameScene.SpawnPoint - new Vector3(0, 0.5f, 0), rule.dinosaur.transform.position);
         Assert.True(rule.dinosaur.canContral);
         Assert.Same(rule.dinosaur.gameObject, UserVehicles.GetSington().nowUserCar);

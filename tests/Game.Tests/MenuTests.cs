@@ -182,6 +182,7 @@ public class MenuTests : GameTest
         SDKManager.Instance().pays = true;
         GameHost.Click("Pack2");
         Assert.Equal(3500, User.money);
+        Engine.Run(7f); // the first purchase's reward tip comes and goes
 
         GameHost.Click("Shop");
         Assert.Equal(0, Widgets.nowStackSize);
@@ -241,7 +242,6 @@ public class MenuTests : GameTest
     [Fact]
     public void M9_RemovingAdsUnpaidKeepsThemPaidShowsTheTip()
     {
-        PlayerPrefs.SetInt("FirstPurchaseReward", 1); // else the tip waits for the first-purchase reward's
         Cover();
         GameHost.Click("RemoveAd");
         Assert.NotNull(Widgets.GetWidget(WidgetName.ShopPanle));
@@ -256,7 +256,9 @@ public class MenuTests : GameTest
         GameHost.Click("BuyRemoveAd");
         Assert.False(SDKManager.Instance().isAdmobInterstitialOpen);
         Assert.Equal(61000, User.money);
-        Engine.Run(1f);
+        Assert.NotNull(Widgets.GetWidget(WidgetName.ItemsTipPanel)); // the first purchase's reward tip comes first
+        Engine.Run(7f);
+        Assert.Null(Widgets.GetWidget(WidgetName.ItemsTipPanel));
         Assert.NotNull(Widgets.GetWidget(WidgetName.RemoveAdTipPanel));
         Engine.Run(5f);
         Assert.Null(Widgets.GetWidget(WidgetName.RemoveAdTipPanel));
@@ -271,21 +273,36 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void M10_FirstPurchaseItemsShowSoldOutOnceUnlocked()
+    public void M10_TheFirstPaidPurchaseUnlocksItsItemAndTheGiftOnceItemsThenShowSoldOut()
     {
         Cover();
-        GameObject map = GameObject.Find("OfferMap2"), car = GameObject.Find("OfferCar1");
-        Assert.True(map.transform.Find("BuyButton").gameObject.activeSelf && map.GetComponent<Button>().enabled);
-        Assert.False(map.transform.Find("mask").gameObject.activeSelf);
+        GameObject map = GameObject.Find("OfferMap2");
+        Assert.True(GameObject.Find("OfferCar1").GetComponent<Button>().enabled && map.GetComponent<Button>().enabled);
+        GameHost.Click("OfferMap2");
+        Assert.Contains("SDK: bill scene2: not paid", Engine.Log);
+        Assert.False(Map("scene2").isunlcok);
+
+        SDKManager.Instance().pays = true;
+        GameHost.Click("OfferMap2");
+        GDECarData gift;
+        Main.Sington().GetGameDate().TryGetCustom("Dinosaur1", out gift);
+        Assert.True(Map("scene2").isunlcok && gift.isunlcok);
+        Assert.Equal(1, PlayerPrefs.GetInt("FirstPurchaseReward"));
+        Assert.NotNull(Widgets.GetWidget(WidgetName.ItemsTipPanel));
+        Assert.True(map.transform.Find("mask").gameObject.activeSelf);
+        Assert.False(map.transform.Find("Special").gameObject.activeSelf || map.GetComponent<Button>().enabled);
+        Engine.Run(7f);
+        Assert.Equal(0, Widgets.nowStackSize);
+        GameHost.Click("Shop");
+        Engine.Run(0.3f);
+        GameHost.Click("Pack1"); // a second purchase grants nothing more
+        Assert.Null(Widgets.GetWidget(WidgetName.ItemsTipPanel));
+
+        Restart(); // the outlet's sold-out car keeps no mask
+        GameObject car = GameObject.Find("OfferCar1");
         Assert.False(car.transform.Find("BuyButton").gameObject.activeSelf || car.transform.Find("Special").gameObject.activeSelf);
         Assert.False(car.GetComponent<Button>().enabled || car.GetComponent<ButtonScaleTween>().enabled);
         Assert.False(car.transform.Find("mask").gameObject.activeSelf);
-
-        Map("scene2").isunlcok = true;
-        Restart();
-        map = GameObject.Find("OfferMap2");
-        Assert.True(map.transform.Find("mask").gameObject.activeSelf);
-        Assert.False(map.transform.Find("Special").gameObject.activeSelf || map.GetComponent<Button>().enabled);
     }
 
     [Fact]

@@ -60,6 +60,7 @@ public class MissionTests : GameTest
     public void L14_EatingPays200AndTheFoodForTheDietShows()
     {
         int money = LevelTests.User.money;
+        LevelTests.User.nowcar = "Dinosaur3"; // a plant eater
         CarParkGameRule rule = Start(IngameScene.FeedLevel);
         FoodMissionItem2 spot = Find<FoodMissionItem2>();
         DinosaurFoods feed = Find<DinosaurFoods>();
@@ -92,7 +93,6 @@ public class MissionTests : GameTest
     [Fact]
     public void AMeatEaterIsShownMeatAtBothSpots()
     {
-        LevelTests.User.nowcar = "Dinosaur2";
         CarParkGameRule rule = Start(IngameScene.FeedLevel);
         FoodMissionItem2 spot = Find<FoodMissionItem2>();
         Assert.Equal(1, spot.meatFoods.Count(f => f.activeSelf));

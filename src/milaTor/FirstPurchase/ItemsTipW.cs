@@ -93,6 +93,7 @@ namespace milaTor.FirstPurchase
         {
             // Pop removes the top widget, so this only closes this tip if it is still on top.
             WidgetManager.Instance.Pop();
+            FirstPurchaseSingleton.RewardTipClosed();
         }
     }
 }

@@ -37,6 +37,7 @@ namespace milaTor.FirstPurchase
 
         public override void BuySucceeded()
         {
+            base.BuySucceeded();
             // This flag and the coin bonus are set before ads close, so they apply even if a later
             // call fails.
             PlayerPrefs.SetInt("RemoveLargeHouseAD", 1);

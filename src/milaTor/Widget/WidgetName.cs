@@ -8,5 +8,6 @@ namespace milaTor.Widget
         DailyPanel,
         RemoveAdTipPanel,
         FirstPurchasePanel,
+        ItemsTipPanel,
     }
 }

@@ -46,10 +46,12 @@ public static partial class GameHost
 
     public static void Quit() => PlayerPrefs.Save();
 
-    /// <summary>A tap on the active object of that name: its pointer handlers (Button, Toggle...), then a frame with the mouse button down, as a touch gives.</summary>
+    /// <summary>A tap on the active object of that name: its pointer handlers (Button, Toggle...), then a frame with the mouse button down, as a touch gives.
+    /// An object a tween has hidden at zero scale (on itself or a parent) is not shown, so it can't be tapped.</summary>
     public static void Click(string name)
     {
         GameObject go = GameObject.Find(name) ?? throw new ArgumentException("no active object named " + name);
+        if (go.transform.lossyScale == Vector3.zero) throw new ArgumentException(name + " is hidden (zero scale)");
         var data = new PointerEventData(EventSystem.current);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
         ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);

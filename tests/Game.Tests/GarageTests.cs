@@ -106,7 +106,9 @@ public class GarageTests : GameTest
         Assert.False(Shown("UpgradeTween")); // the upgrade button hides at the top level
         Assert.Equal(1f, g.level.fillAmount);
 
+        GameHost.Click("CarsButton");
         GameHost.Click("Right");
+        GameHost.Click("UpgradeButton");
         Assert.True(Shown("UpgradeTween"));
         GameHost.Click("Upgrade"); // 500 needed
         Assert.Equal((0, 100), (g.cars[1].nowLevel, User.money));

@@ -202,7 +202,7 @@ public class LevelTests : GameTest
 
         rule = CarParkGameRule.single;
         HitTargets(rule, 7);
-        Engine.Run(6f);
+        Engine.Run(8f); // the win panel, then its buttons
         GameHost.Click("Next");
         Engine.Run(0.1f);
         Assert.Equal(2, User.nowlevel);

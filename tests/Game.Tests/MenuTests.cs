@@ -207,6 +207,7 @@ public class MenuTests : GameTest
         Cover();
         Transform offer = GameObject.Find("SpecialOffer").transform;
         Assert.Equal(Vector3.zero, offer.localScale);
+        Assert.Throws<ArgumentException>(() => GameHost.Click("SpecialOffer")); // hidden: no tap
         Assert.Equal("59:59", Get<Text>("OfferWait").text);
 
         PlayerPrefs.SetString("lastRemainTime", Clock(-1));

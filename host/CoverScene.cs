@@ -70,7 +70,10 @@ public static partial class GameHost
         shake.noObject = Ui.Add(moreGames.transform, "NoPromote");
         shake.yoAnimation = Ui.Add<UiAnimation>(shake.hasObject.transform, "Yo");
         shake.timeDuration = 3f;
-        Ui.Button(c, "RateUs", sdk, "showRateHandle");
+        Button rate = Ui.Button(c, "RateUs", sdk, "showRateHandle");
+        MasterAudioPlaySound rateSound = rate.gameObject.AddComponent<MasterAudioPlaySound>();
+        rateSound.audioGroupName = "Menu_Click01";
+        Ui.Call(rate.gameObject, rateSound, "PlaySound");
         Toggle social = Ui.Add<Toggle>(c, "Social");
         Ui.Call(social.gameObject, social.gameObject.AddComponent<openOrclose>(), "Click");
         Ui.Tween(Ui.Add(c, "SocialButton"), "SocialButton", true);
@@ -130,7 +133,8 @@ public static partial class GameHost
         icon.levelText2 = Ui.Text(t, "NumberShadow");
         icon.lockimage = Ui.Add(t, "Lock");
         icon.star = Ui.Add<Image>(t, "StarBar");
-        icon.stars = new[] { Ui.Add<Image>(t, "Star1"), Ui.Add<Image>(t, "Star2"), Ui.Add<Image>(t, "Star3") };
+        Transform bar = icon.star.transform;
+        icon.stars = new[] { Ui.Add<Image>(bar, "Star1"), Ui.Add<Image>(bar, "Star2"), Ui.Add<Image>(bar, "Star3") };
         icon.ItemImage = Ui.Add<Image>(t, "Item");
         icon.numText = new Text[6];
         for (int i = 0; i < 6; i++) icon.numText[i] = Ui.Text(t, "Goal" + i);
@@ -190,7 +194,8 @@ public static partial class GameHost
         Engine.AddAsset("Widget/ShopPanle", shopPanel);
 
         GameObject daily = Engine.Prefab("DailyPanel");
-        Ui.Button(daily.transform, "Claim", daily.AddComponent<DailyPanel>(), "gainCoin", "100");
+        Button claim = Ui.Button(daily.transform, "Claim", daily.AddComponent<DailyPanel>(), "gainCoin", "100");
+        Ui.Call(claim.gameObject, claim.gameObject.AddComponent<CloseShop>(), "closeShop"); // pops the panel
         Engine.AddAsset("Widget/DailyPanel", daily);
 
         GameObject tip = Engine.Prefab("RemoveAdTipPanel");

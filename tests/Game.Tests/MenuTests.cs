@@ -95,6 +95,7 @@ public class MenuTests : GameTest
         Assert.Equal(new[] { true, true, false }, one.stars.Select(s => s.gameObject.activeSelf));
         Assert.Equal(new[] { "3", "3", "5", "5", "7", "7" }, one.numText.Select(t => t.text));
         Assert.True(two.islock && two.lockimage.activeSelf);
+        Assert.All(two.stars, s => Assert.Equal(Vector3.zero, s.transform.lossyScale)); // under the hidden bar
 
         GameHost.Click("Level2");
         Engine.Run(0.1f);
@@ -189,6 +190,8 @@ public class MenuTests : GameTest
         Assert.True(Get<ThreeStateButton>("Daily").choosed);
         GameHost.Click("Claim");
         Assert.Equal(1100, User.money);
+        Engine.Run(0.5f);
+        Assert.Null(GameObject.Find("Claim")); // closed: no second claim
 
         Restart(newDay: true);
         Assert.Equal(0, Widgets.nowStackSize);
@@ -287,6 +290,7 @@ public class MenuTests : GameTest
         GameHost.Click("RateUs");
         Assert.Contains("SDK: more games", Engine.Log);
         Assert.Contains("SDK: rate page", Engine.Log);
+        Assert.Contains("MasterAudio: PlaySound Menu_Click01", Engine.Log);
         var social = Get<UITweenItem>("SocialButton");
         GameHost.Click("Social");
         Assert.True(social.isShown);

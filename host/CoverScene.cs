@@ -82,12 +82,7 @@ public static partial class GameHost
         light.light = sun;
 
         // Rewards: the "+N" coin text that flies to the money counter, UI particles, coin fly paths.
-        GameObject rewards = Ui.Add(c, "Rewards");
-        RewardResponses response = rewards.AddComponent<RewardResponses>();
-        GetRewardAnim cash = Ui.Add<GetRewardAnim>(rewards.transform, "CashAnim");
-        response.cashAnim = cash.gameObject;
-        response.cashAnimText = Ui.Text(cash.transform, "CashText");
-        cash.targetText = response.cashAnimText.transform;
+        GameObject rewards = Rewards(c, "Rewards").gameObject;
         UIParticlesManage particles = rewards.AddComponent<UIParticlesManage>();
         particles.congratulationParticle = Particle(rewards.transform, "WinParticle");
         particles.starParticle = Particle(rewards.transform, "StarParticle");
@@ -101,6 +96,17 @@ public static partial class GameHost
         root.AddComponent<ScreenResolutionManager>();
 
         canvas.SetActive(true);
+    }
+
+    /// <summary>A RewardResponses with its "+N" coin text (CashAnim) that flies to the money counter.</summary>
+    public static RewardResponses Rewards(Transform parent, string name)
+    {
+        RewardResponses response = Ui.Add<RewardResponses>(parent, name);
+        GetRewardAnim cash = Ui.Add<GetRewardAnim>(response.transform, "CashAnim");
+        response.cashAnim = cash.gameObject;
+        response.cashAnimText = Ui.Text(cash.transform, "CashText");
+        cash.targetText = response.cashAnimText.transform;
+        return response;
     }
 
     static void MapTile(Transform parent, int n)

@@ -148,6 +148,10 @@ public static partial class IngameScene
         Transform winButtons = Tweened("WinButtons", win.transform, "winOver1", true).transform;
         Btn("Next", winButtons, rule.OnNextLevel);
         LevelButtons(rule, winButtons);
+        RewardResponses doubler = GameHost.Rewards(winButtons, "DoubleReward"); // doubles the star coins
+        doubler.TargetText = ui.winTexts[0];
+        doubler.ADButton = Btn("DoubleCoins", doubler.transform, () => doubler.CoinRewardWithAnim(1));
+        Add<FinalPosition>("WinMoneyCounter", winOver); // where the "+N" flies (the HUD's counter is hidden)
 
         GameObject fail = Obj("FailPanel", canvas, false);
         ui.failPanel = fail;

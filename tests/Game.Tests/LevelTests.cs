@@ -211,6 +211,22 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void M12_TheWinsDoubleButtonPaysTheStarCoinsAgainFliesThemAndCountsUp()
+    {
+        CarParkGameRule rule = StartLevel(1);
+        HitTargets(rule, 7);
+        Engine.Run(8f);
+        int money = User.money;
+        GameHost.Click("DoubleCoins");
+        Assert.Equal(money + 330, User.money);
+        Engine.Run(1.5f);
+        Assert.Equal("+330", GameObject.Find("WinMoneyCounter").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Engine.Run(2f);
+        Assert.Equal("660", rule.uiCtrl.winTexts[0].text);
+        Assert.Null(GameObject.Find("DoubleCoins")); // the button goes once counted
+    }
+
+    [Fact]
     public void L7_WatchingTheAdSkipsToTheNextLevel()
     {
         CarParkGameRule rule = StartLevel(3);

@@ -309,20 +309,6 @@ public class MenuTests : GameTest
     }
 
     [Fact]
-    public void M12_ACoinRewardIsCountedAndItsCopyFliesToTheCounter()
-    {
-        Cover();
-        GameObject.Find("Rewards").GetComponent<RewardResponses>().CoinReward(100);
-        Assert.Equal("+100", GameObject.Find("Rewards").GetComponent<RewardResponses>().cashAnimText.text);
-        Engine.Run(1.5f);
-        Assert.Equal(1000, User.money);
-        Assert.Single(GameObject.Find("MoneyCounter").transform.Cast<Transform>());
-        Engine.Run(1f);
-        Assert.Equal(1100, User.money);
-        Assert.Empty(GameObject.Find("MoneyCounter").transform.Cast<Transform>());
-    }
-
-    [Fact]
     public void CoinsFlyAlongACoinPathAndTheCallbackRunsOnce()
     {
         Cover();

@@ -1,6 +1,7 @@
 // The Garage scene as Unity loads it: the garage with its tabs (cars, paint, upgrade, intimacy), buy and
 // upgrade buttons, stat bars, the car and paint scrollers, the top bar, Play and Back, the level list,
-// the free-mode popup and a wandering animal; the dinosaur models it loads from "ShowBus/<toshow>".
+// the free-mode popup and an animal (it wanders, seeks its food, flees the dinosaur); the dinosaur
+// models it loads from "ShowBus/<toshow>".
 using EnhancedUI.EnhancedScroller;
 using milaTor.Widget;
 using UnityEngine;
@@ -13,7 +14,7 @@ public static partial class GameHost
         CoverPrefabs(); // the shop widget and the info window
         GaragePrefabs();
         GameObject busSpace = new GameObject("BusSpace");
-        GarageAnimal();
+        GarageAnimal(busSpace);
         GameObject canvas = new GameObject("Canvas");
         canvas.SetActive(false);
         canvas.AddComponent<Canvas>();
@@ -145,14 +146,20 @@ public static partial class GameHost
         return cell;
     }
 
-    /// <summary>An animal of the garage yard: it idles (its idle clips) or wanders (steering).</summary>
-    static void GarageAnimal()
+    /// <summary>An animal of the garage yard: it idles (its idle clips) or walks (steering): it wanders, goes to
+    /// its food and keeps away from the dinosaur.</summary>
+    static void GarageAnimal(GameObject dinosaur)
     {
         GameObject animal = new GameObject("Animal");
         animal.SetActive(false);
+        animal.transform.position = new Vector3(-5f, 0f, 0f);
         GarageAnimalAiContral ai = animal.AddComponent<GarageAnimalAiContral>();
         AILocomotion locomotion = animal.AddComponent<AILocomotion>();
         animal.AddComponent<SteeringForWander>();
+        GameObject food = new GameObject("AnimalFood");
+        food.transform.position = new Vector3(5f, 0f, -10f);
+        animal.AddComponent<SteeringForSeek>().target = food;
+        animal.AddComponent<SteeringForFlee>().target = dinosaur;
         locomotion.animal = Ui.Add(animal.transform, "AnimalModel");
         Clips(locomotion.animal.AddComponent<Animation>(), "walk").wrapMode = WrapMode.Loop;
         AnimalAiIdle idle = Ui.Add<AnimalAiIdle>(animal.transform, "AnimalIdle");

@@ -14,6 +14,16 @@ public class GarageTests : GameTest
         return Object.FindObjectOfType<Garage>();
     }
 
+    static GarageAnimalAiContral WalkingAnimal()
+    {
+        Open();
+        GarageAnimalAiContral ai = Get<GarageAnimalAiContral>("Animal");
+        ai.idleWeight = 0; // always walk
+        ai.idleTime = ai.walkTime = 0f;
+        Engine.Step(1f / 60f);
+        return ai;
+    }
+
     static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
     static bool Shown(string name) => Get<UITweenItem>(name).isShown;
     static bool Active(string name) => GameObject.Find(name) != null;
@@ -145,11 +155,7 @@ public class GarageTests : GameTest
     [Fact]
     public void G5_TheAnimalWandersWhenWalkingAndStandsWhenIdle()
     {
-        Open();
-        GarageAnimalAiContral ai = Get<GarageAnimalAiContral>("Animal");
-        ai.idleWeight = 0; // always walk
-        ai.idleTime = ai.walkTime = 0f;
-        Engine.Step(1f / 60f);
+        GarageAnimalAiContral ai = WalkingAnimal();
         Vector3 start = ai.transform.position;
         Engine.Run(2f);
         Assert.True(ai.isWalkState && !ai.idleState.activeSelf);
@@ -163,6 +169,18 @@ public class GarageTests : GameTest
         Engine.Run(1f);
         Assert.Equal(start, ai.transform.position);
         Assert.True(ai.idleState.activeSelf && !ai.GetComponent<AILocomotion>().enabled);
+    }
+
+    [Fact]
+    public void G5_AWalkingAnimalSeeksItsFoodAndFleesTheDinosaur()
+    {
+        GarageAnimalAiContral ai = WalkingAnimal();
+        ai.GetComponent<SteeringForWander>().enabled = false; // the seek and the flee alone
+        Transform food = GameObject.Find("AnimalFood").transform, dinosaur = GameObject.Find("BusSpace").transform;
+        float toFood = Vector3.Distance(ai.transform.position, food.position), fromDinosaur = Vector3.Distance(ai.transform.position, dinosaur.position);
+        Engine.Run(2f);
+        Assert.True(Vector3.Distance(ai.transform.position, food.position) < toFood - 0.5f);
+        Assert.True(Vector3.Distance(ai.transform.position, dinosaur.position) > fromDinosaur + 0.5f);
     }
 
     [Fact]

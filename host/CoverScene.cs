@@ -70,7 +70,10 @@ public static partial class GameHost
         shake.noObject = Ui.Add(moreGames.transform, "NoPromote");
         shake.yoAnimation = Ui.Add<UiAnimation>(shake.hasObject.transform, "Yo");
         shake.timeDuration = 3f;
-        Ui.Button(c, "RateUs", sdk, "showRateHandle");
+        Button rate = Ui.Button(c, "RateUs", sdk, "showRateHandle");
+        MasterAudioPlaySound rateSound = rate.gameObject.AddComponent<MasterAudioPlaySound>();
+        rateSound.audioGroupName = "Menu_Click01";
+        Ui.Call(rate.gameObject, rateSound, "PlaySound");
         Toggle social = Ui.Add<Toggle>(c, "Social");
         Ui.Call(social.gameObject, social.gameObject.AddComponent<openOrclose>(), "Click");
         Ui.Tween(Ui.Add(c, "SocialButton"), "SocialButton", true);
@@ -79,12 +82,7 @@ public static partial class GameHost
         light.light = sun;
 
         // Rewards: the "+N" coin text that flies to the money counter, UI particles, coin fly paths.
-        GameObject rewards = Ui.Add(c, "Rewards");
-        RewardResponses response = rewards.AddComponent<RewardResponses>();
-        GetRewardAnim cash = Ui.Add<GetRewardAnim>(rewards.transform, "CashAnim");
-        response.cashAnim = cash.gameObject;
-        response.cashAnimText = Ui.Text(cash.transform, "CashText");
-        cash.targetText = response.cashAnimText.transform;
+        GameObject rewards = Rewards(c, "Rewards").gameObject;
         UIParticlesManage particles = rewards.AddComponent<UIParticlesManage>();
         particles.congratulationParticle = Particle(rewards.transform, "WinParticle");
         particles.starParticle = Particle(rewards.transform, "StarParticle");
@@ -98,6 +96,17 @@ public static partial class GameHost
         root.AddComponent<ScreenResolutionManager>();
 
         canvas.SetActive(true);
+    }
+
+    /// <summary>A RewardResponses with its "+N" coin text (CashAnim) that flies to the money counter.</summary>
+    public static RewardResponses Rewards(Transform parent, string name)
+    {
+        RewardResponses response = Ui.Add<RewardResponses>(parent, name);
+        GetRewardAnim cash = Ui.Add<GetRewardAnim>(response.transform, "CashAnim");
+        response.cashAnim = cash.gameObject;
+        response.cashAnimText = Ui.Text(cash.transform, "CashText");
+        cash.targetText = response.cashAnimText.transform;
+        return response;
     }
 
     static void MapTile(Transform parent, int n)
@@ -130,7 +139,8 @@ public static partial class GameHost
         icon.levelText2 = Ui.Text(t, "NumberShadow");
         icon.lockimage = Ui.Add(t, "Lock");
         icon.star = Ui.Add<Image>(t, "StarBar");
-        icon.stars = new[] { Ui.Add<Image>(t, "Star1"), Ui.Add<Image>(t, "Star2"), Ui.Add<Image>(t, "Star3") };
+        Transform bar = icon.star.transform;
+        icon.stars = new[] { Ui.Add<Image>(bar, "Star1"), Ui.Add<Image>(bar, "Star2"), Ui.Add<Image>(bar, "Star3") };
         icon.ItemImage = Ui.Add<Image>(t, "Item");
         icon.numText = new Text[6];
         for (int i = 0; i < 6; i++) icon.numText[i] = Ui.Text(t, "Goal" + i);
@@ -192,7 +202,8 @@ public static partial class GameHost
         Engine.AddAsset("Widget/ShopPanle", shopPanel);
 
         GameObject daily = Engine.Prefab("DailyPanel");
-        Ui.Button(daily.transform, "Claim", daily.AddComponent<DailyPanel>(), "gainCoin", "100");
+        Button claim = Ui.Button(daily.transform, "Claim", daily.AddComponent<DailyPanel>(), "gainCoin", "100");
+        Ui.Call(claim.gameObject, claim.gameObject.AddComponent<CloseShop>(), "closeShop"); // pops the panel
         Engine.AddAsset("Widget/DailyPanel", daily);
 
         GameObject tip = Engine.Prefab("RemoveAdTipPanel");

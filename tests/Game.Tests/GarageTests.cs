@@ -14,6 +14,16 @@ public class GarageTests : GameTest
         return Object.FindObjectOfType<Garage>();
     }
 
+    static GarageAnimalAiContral WalkingAnimal()
+    {
+        Open();
+        GarageAnimalAiContral ai = Get<GarageAnimalAiContral>("Animal");
+        ai.idleWeight = 0; // always walk
+        ai.idleTime = ai.walkTime = 0f;
+        Engine.Step(1f / 60f);
+        return ai;
+    }
+
     static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
     static bool Shown(string name) => Get<UITweenItem>(name).isShown;
     static bool Active(string name) => GameObject.Find(name) != null;
@@ -117,7 +127,9 @@ public class GarageTests : GameTest
         Assert.False(Shown("UpgradeTween")); // the upgrade button hides at the top level
         Assert.Equal(1f, g.level.fillAmount);
 
+        GameHost.Click("CarsButton");
         GameHost.Click("Right");
+        GameHost.Click("UpgradeButton");
         Assert.True(Shown("UpgradeTween"));
         GameHost.Click("Upgrade"); // 600 needed
         Assert.Equal((0, 100), (g.cars[2].nowLevel, User.money));
@@ -159,11 +171,7 @@ public class GarageTests : GameTest
     [Fact]
     public void G5_TheAnimalWandersWhenWalkingAndStandsWhenIdle()
     {
-        Open();
-        GarageAnimalAiContral ai = Get<GarageAnimalAiContral>("Animal");
-        ai.idleWeight = 0; // always walk
-        ai.idleTime = ai.walkTime = 0f;
-        Engine.Step(1f / 60f);
+        GarageAnimalAiContral ai = WalkingAnimal();
         Vector3 start = ai.transform.position;
         Engine.Run(2f);
         Assert.True(ai.isWalkState && !ai.idleState.activeSelf);
@@ -177,6 +185,18 @@ public class GarageTests : GameTest
         Engine.Run(1f);
         Assert.Equal(start, ai.transform.position);
         Assert.True(ai.idleState.activeSelf && !ai.GetComponent<AILocomotion>().enabled);
+    }
+
+    [Fact]
+    public void G5_AWalkingAnimalSeeksItsFoodAndFleesTheDinosaur()
+    {
+        GarageAnimalAiContral ai = WalkingAnimal();
+        ai.GetComponent<SteeringForWander>().enabled = false; // the seek and the flee alone
+        Transform food = GameObject.Find("AnimalFood").transform, dinosaur = GameObject.Find("BusSpace").transform;
+        float toFood = Vector3.Distance(ai.transform.position, food.position), fromDinosaur = Vector3.Distance(ai.transform.position, dinosaur.position);
+        Engine.Run(2f);
+        Assert.True(Vector3.Distance(ai.transform.position, food.position) < toFood - 0.5f);
+        Assert.True(Vector3.Distance(ai.transform.position, dinosaur.position) > fromDinosaur + 0.5f);
     }
 
     [Fact]

@@ -202,12 +202,28 @@ public class LevelTests : GameTest
 
         rule = CarParkGameRule.single;
         HitTargets(rule, 7);
-        Engine.Run(6f);
+        Engine.Run(8f); // the win panel, then its buttons
         GameHost.Click("Next");
         Engine.Run(0.1f);
         Assert.Equal(2, User.nowlevel);
         Assert.Equal("Garage", SceneManager.GetActiveScene().name);
         Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
+    public void M12_TheWinsDoubleButtonPaysTheStarCoinsAgainFliesThemAndCountsUp()
+    {
+        CarParkGameRule rule = StartLevel(1);
+        HitTargets(rule, 7);
+        Engine.Run(8f);
+        int money = User.money;
+        GameHost.Click("DoubleCoins");
+        Assert.Equal(money + 330, User.money);
+        Engine.Run(1.5f);
+        Assert.Equal("+330", GameObject.Find("WinMoneyCounter").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Engine.Run(2f);
+        Assert.Equal("660", rule.uiCtrl.winTexts[0].text);
+        Assert.Null(GameObject.Find("DoubleCoins")); // the button goes once counted
     }
 
     [Fact]

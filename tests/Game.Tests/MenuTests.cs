@@ -95,6 +95,7 @@ public class MenuTests : GameTest
         Assert.Equal(new[] { true, true, false }, one.stars.Select(s => s.gameObject.activeSelf));
         Assert.Equal(new[] { "3", "3", "5", "5", "7", "7" }, one.numText.Select(t => t.text));
         Assert.True(two.islock && two.lockimage.activeSelf);
+        Assert.All(two.stars, s => Assert.Equal(Vector3.zero, s.transform.lossyScale)); // under the hidden bar
 
         GameHost.Click("Level2");
         Engine.Run(0.1f);
@@ -200,6 +201,8 @@ public class MenuTests : GameTest
         Assert.True(Get<ThreeStateButton>("Daily").choosed);
         GameHost.Click("Claim");
         Assert.Equal(1100, User.money);
+        Engine.Run(0.5f);
+        Assert.Null(GameObject.Find("Claim")); // closed: no second claim
 
         Restart(newDay: true);
         Assert.Equal(0, Widgets.nowStackSize);
@@ -218,6 +221,7 @@ public class MenuTests : GameTest
         Cover();
         Transform offer = GameObject.Find("SpecialOffer").transform;
         Assert.Equal(Vector3.zero, offer.localScale);
+        Assert.Throws<ArgumentException>(() => GameHost.Click("SpecialOffer")); // hidden: no tap
         Assert.Equal("59:59", Get<Text>("OfferWait").text);
 
         PlayerPrefs.SetString("lastRemainTime", Clock(-1));
@@ -313,6 +317,7 @@ public class MenuTests : GameTest
         GameHost.Click("RateUs");
         Assert.Contains("SDK: more games", Engine.Log);
         Assert.Contains("SDK: rate page", Engine.Log);
+        Assert.Contains("MasterAudio: PlaySound Menu_Click01", Engine.Log);
         var social = Get<UITweenItem>("SocialButton");
         GameHost.Click("Social");
         Assert.True(social.isShown);
@@ -328,20 +333,6 @@ public class MenuTests : GameTest
         Engine.Run(0.6f);
         Assert.True(GameObject.Find("Directional light"));
         Assert.Equal(Vector3.one, GameObject.Find("LightOn").transform.localScale);
-    }
-
-    [Fact]
-    public void M12_ACoinRewardIsCountedAndItsCopyFliesToTheCounter()
-    {
-        Cover();
-        GameObject.Find("Rewards").GetComponent<RewardResponses>().CoinReward(100);
-        Assert.Equal("+100", GameObject.Find("Rewards").GetComponent<RewardResponses>().cashAnimText.text);
-        Engine.Run(1.5f);
-        Assert.Equal(1000, User.money);
-        Assert.Single(GameObject.Find("MoneyCounter").transform.Cast<Transform>());
-        Engine.Run(1f);
-        Assert.Equal(1100, User.money);
-        Assert.Empty(GameObject.Find("MoneyCounter").transform.Cast<Transform>());
     }
 
     [Fact]

@@ -23,7 +23,7 @@ public static partial class IngameScene
 
     static GameObject npc;
 
-    // A level that starts with the dinosaur's spawn.
+    // A level that starts with the dinosaur's spawn; the truck levels too, as a time-out cages the dinosaur.
     static GameObject DinosaurLevel()
     {
         GameObject level = Level(false);
@@ -283,7 +283,7 @@ public static partial class IngameScene
     // L15: the truck comes; stopping it in the marked spot wins.
     static GameObject ParkMission()
     {
-        GameObject level = Engine.Prefab("Level");
+        GameObject level = DinosaurLevel();
         TruckNode(level, false);
         DinosaurCarParkNode park = Node<DinosaurCarParkNode>("DinosaurCarParkNode", level);
         park.stopPoint = ParkSpot(park.transform, ParkAt, false);
@@ -307,7 +307,7 @@ public static partial class IngameScene
     // L17: the truck's plough and a field of two patches of cells along its way; 99 % tilled wins.
     static GameObject PloughMission()
     {
-        GameObject level = Engine.Prefab("Level");
+        GameObject level = DinosaurLevel();
         TruckNode(level, false);
         PloughNode plough = Node<PloughNode>("PloughNode", level);
         plough.view = At(plough.transform, "View", FieldAt);
@@ -340,7 +340,7 @@ public static partial class IngameScene
     // L18: the truck with its goods, and three buyers along its way, one at a time.
     static GameObject SellMission()
     {
-        GameObject level = Engine.Prefab("Level");
+        GameObject level = DinosaurLevel();
         TruckNode(level, false);
         Transform buyers = Ui.Add<SellLevelMission>(level.transform, "Buyers").transform;
         for (int i = 0; i < BuyersAt.Length; i++)

@@ -174,6 +174,16 @@ public class MissionTests : GameTest
         Assert.True(Find<PloughNode>().isActive);
     }
 
+    [Theory, InlineData(IngameScene.ParkLevel), InlineData(IngameScene.PloughLevel), InlineData(IngameScene.SellLevel)]
+    public void ATruckLevelTimingOutCagesTheDinosaurAndFails(int level)
+    {
+        CarParkGameRule rule = Start(level);
+        rule.time = 0.05f;
+        Engine.Run(1.5f);
+        Assert.NotNull(GameObject.Find("Cage(Clone)"));
+        Assert.True(rule.uiCtrl.failPanel.activeInHierarchy);
+    }
+
     static SellGoodMission ParkAtBuyer(CarParkGameRule rule, int i)
     {
         rule.userCar.transform.position = IngameScene.BuyersAt[i] + new Vector3(0f, 0f, 4f);

@@ -1,12 +1,14 @@
 // Free mode and the level extras in the host's ingame scene. In every level: behind the spawn, two
-// sandbag stunt gates and a slow-motion ramp (StuntTrigger), and a poison barrel (a RoadDyItem whose
-// crash event calls HitEvents.Onpoison, as the inspector wires it). For free mode: the dinosaurs' first
+// sandbag stunt gates and a slow-motion ramp (StuntTrigger), and a poison barrel with a lightning and a
+// cage trap beside it (RoadDyItems whose crash event calls HitEvents.Onpoison, OnInjured or OnCaged, as
+// the inspector wires them). For free mode: the dinosaurs' first
 // places, and in the free-mode UI (the rule's FlyReward, shown only in free mode) the flying gift with
 // its dialog, the fuel HUD and the Result button. It registers Level/FreeModeLevel (a checkpoint and a
 // food checkpoint, each inside the zone that starts it), OilAddCanvas, and gives each dinosaur its big
 // trigger (layer CarGreatTrigger).
 using TypeSafe;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 public static partial class IngameScene
@@ -15,6 +17,8 @@ public static partial class IngameScene
     /// is 10 further back, the ramp 20, the poison barrel 50.</summary>
     public static readonly Vector3 StuntGateAt = new Vector3(0f, 0f, -20f);
     public static readonly Vector3 HazardAt = StuntGateAt - new Vector3(0f, 0f, 50f);
+    /// <summary>The lightning and the cage trap, beside the poison barrel.</summary>
+    public static readonly Vector3 LightningAt = HazardAt - new Vector3(8f, 0f, 0f), CageAt = HazardAt + new Vector3(8f, 0f, 0f);
     /// <summary>The free-mode checkpoint and food checkpoint, straight on from the first dinosaur's place.</summary>
     public static readonly Vector3 CheckPointAt = LoadPosition(0) + new Vector3(0f, 0f, 40f);
     public static readonly Vector3 FoodPointAt = LoadPosition(0) + new Vector3(0f, 0f, 100f);
@@ -32,11 +36,9 @@ public static partial class IngameScene
         Gate("SandBag1", "SandBag", StuntGateAt, false);
         Gate("SandBag2", "SandBag", StuntGateAt - new Vector3(0f, 0f, 10f), false);
         Gate("Ramp", "Ramp", StuntGateAt - new Vector3(0f, 0f, 20f), true);
-        GameObject barrel = Trigger(Obj("PoisonBarrel", null), HazardAt, 2f);
-        RoadDyItem hazard = barrel.AddComponent<RoadDyItem>();
-        hazard.itemName = "PoisonBarrel";
-        hazard.isTrigger = true;
-        hazard.crashEvent.AddListener(barrel.AddComponent<HitEvents>().Onpoison);
+        Hazard("PoisonBarrel", HazardAt, hits => hits.Onpoison);
+        Hazard("Lightning", LightningAt, hits => hits.OnInjured);
+        Hazard("CageTrap", CageAt, hits => hits.OnCaged);
 
         Transform free = rule.FlyReward.transform;
         FlyRewards fly = free.gameObject.AddComponent<FlyRewards>();
@@ -87,6 +89,16 @@ public static partial class IngameScene
         mission.nodeName = name;
         Trigger(Obj(name + "Zone", level.transform), at, ZoneSize).AddComponent<MissionTrigger>().targetMissionItem = mission;
         return mission;
+    }
+
+    // A hazard prop: a trigger whose crash event calls a hook of its HitEvents.
+    static void Hazard(string name, Vector3 at, System.Func<HitEvents, UnityAction> hook)
+    {
+        GameObject prop = Trigger(Obj(name, null), at, 2f);
+        RoadDyItem hazard = prop.AddComponent<RoadDyItem>();
+        hazard.itemName = name;
+        hazard.isTrigger = true;
+        hazard.crashEvent.AddListener(hook(prop.AddComponent<HitEvents>()));
     }
 
     static void Gate(string name, string stunt, Vector3 at, bool slowMode)

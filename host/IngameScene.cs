@@ -1,6 +1,6 @@
 // The host's ingame scene, built as Unity would load it: the level's rule with its managers, the follow
 // camera with its presets, the guide arrow, the map's crash props (every target kind, listed as the
-// editor's "getzll" command lists them), a dead zone, a camera zone, and the level UI with its fly paths.
+// editor's "getzll" command lists them; melons, pumpkins and eggs splat the screen through a HitEvents), a dead zone, a camera zone, and the level UI with its fly paths.
 // It registers the prefabs the code loads by path: Level/Level<n> (the level's mission steps; level
 // ChainLevel has a small chain) and Bus/<car> (the dinosaurs).
 using BRAVONIA.UI;
@@ -60,11 +60,12 @@ public static partial class IngameScene
         rule.arrow.arrowMat = new Material((Shader)null);
 
         Transform items = Obj("Items", null).transform;
+        HitEvents splats = items.gameObject.AddComponent<HitEvents>();
         for (int k = 0; k < Kinds.Length; k++)
         {
             for (int i = 0; i < PropsPerKind; i++)
             {
-                Prop(items, Kinds[k], k >= 3, PropPosition(k, i));
+                Prop(items, Kinds[k], k >= 3, PropPosition(k, i), splats);
             }
         }
         rule.Item_GameObject2 = items;
@@ -230,8 +231,9 @@ public static partial class IngameScene
         return anim;
     }
 
-    // A target prop: small ones (melons, pumpkins, eggs) break on a collision, big ones on entering their trigger.
-    static void Prop(Transform items, string kind, bool big, Vector3 at)
+    // A target prop: small ones (melons, pumpkins, eggs) break on a collision and splat the screen, big ones
+    // break on entering their trigger.
+    static void Prop(Transform items, string kind, bool big, Vector3 at, HitEvents splats)
     {
         GameObject prop = Obj(kind, items);
         prop.transform.position = at;
@@ -250,6 +252,7 @@ public static partial class IngameScene
             RoadDyItem road = prop.AddComponent<RoadDyItem>();
             road.itemName = kind;
             road.destoryTime = 3f;
+            road.crashEvent.AddListener(kind == "xigua" ? splats.WatermelonHit : kind == "dan" ? splats.EggHit : splats.PumkinHit);
         }
     }
 

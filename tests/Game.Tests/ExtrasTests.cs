@@ -1,3 +1,4 @@
+using System.Linq;
 using GameDataEditor;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -67,26 +68,28 @@ public class ExtrasTests : GameTest
     }
 
     [Fact]
-    public void LightningAndTheCageTakeTheControlsForFiveSecondsSplatsCoverTheScreen()
+    public void LightningAndTheCageTakeTheControlsForFiveSecondsEachSplatCoversTheScreen()
     {
         CarParkGameRule rule = LevelTests.StartLevel(4);
-        HitEvents hits = Object.FindObjectOfType<HitEvents>();
-        hits.OnInjured();
-        Engine.Run(0.7f);
+        LevelTests.MoveTo(rule, IngameScene.LightningAt);
+        Engine.Run(0.6f);
         Assert.Equal(0.2f, Time.timeScale);
         Assert.False(rule.uiCtrl.ctrls[0].activeSelf || rule.dinosaur.canContral);
         Engine.Run(4.5f);
         Assert.True(rule.uiCtrl.ctrls[0].activeSelf && rule.dinosaur.canContral);
         Assert.Equal(1f, Time.timeScale);
 
-        hits.OnCaged();
+        LevelTests.MoveTo(rule, IngameScene.CageAt);
         Assert.True(Active("Cage(Clone)") && !rule.uiCtrl.ctrls[0].activeSelf);
-        hits.WatermelonHit();
-        hits.EggHit();
-        Assert.True(rule.uiCtrl.watermelonScreen.activeSelf && rule.uiCtrl.eggScreen.activeSelf);
+        GameObject[] splats = { rule.uiCtrl.watermelonScreen, rule.uiCtrl.pumpkinScreen, rule.uiCtrl.eggScreen };
+        for (int kind = 0; kind < 3; kind++) // a melon, a pumpkin, an egg
+        {
+            LevelTests.MoveTo(rule, IngameScene.PropPosition(kind, 0));
+            Assert.Equal(splats.Take(kind + 1), splats.Where(s => s.activeSelf));
+        }
         Engine.Run(5.2f);
         Assert.True(rule.uiCtrl.ctrls[0].activeSelf && !Active("Cage(Clone)"));
-        Assert.False(rule.uiCtrl.watermelonScreen.activeSelf || rule.uiCtrl.eggScreen.activeSelf);
+        Assert.DoesNotContain(splats, s => s.activeSelf);
     }
 
     [Fact]

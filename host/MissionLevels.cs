@@ -97,7 +97,7 @@ public static partial class IngameScene
         return person;
     }
 
-    // The truck (facing its local +z): a body, a cab with the part that parks ("ParkCube", the one part
+    // The truck (facing its local +z): a body, wheels, a cab with the part that parks ("ParkCube", the one part
     // tagged Player), a bed with two goods, a cage with its door, ladder and food, meat behind it that
     // lures a dinosaur aboard, a trailer, and a plough (closed) with its button.
     static GameObject Truck()
@@ -146,6 +146,13 @@ public static partial class IngameScene
         Ui.Button(panel, "Plough", plough, "ToggleClearer");
 
         Box(car.transform, "ParkCube", new Vector3(0f, 1f, 2f), Vector3.one * 2f, true).gameObject.tag = "Player";
+        // Four wheels, each telling what it rolls onto.
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject wheel = At(car.transform, "Wheel" + (i + 1), new Vector3(i % 2 == 0 ? -1.3f : 1.3f, 0.5f, i < 2 ? 3f : -3f));
+            wheel.AddComponent<WheelCollider>();
+            wheel.AddComponent<WheelColiiderEnter>();
+        }
         return car;
     }
 

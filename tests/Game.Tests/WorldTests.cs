@@ -106,7 +106,7 @@ public class WorldTests : GameTest
     [Fact]
     public void L20_ALampHitByTheDinosaurFallsAndScoresACrateARuinAndACarBreak()
     {
-        CarParkGameRule rule = LevelTests.StartLevel(1);
+        CarParkGameRule rule = LevelTests.StartLevel(IngameScene.ParkLevel);
         GameObject lamp = GameObject.Find("StreetLamp");
         LevelTests.MoveTo(rule, IngameScene.LampAt);
         Assert.False(lamp.GetComponent<BoxCollider>().isTrigger);
@@ -126,12 +126,8 @@ public class WorldTests : GameTest
         Assert.Equal("SandBagBroken(Clone)", broken.name);
         Assert.Equal(1, rule.nowScore);
 
-        // A wheel that rolls onto the parked car crushes it after 0.1 s.
-        GameObject wheel = new GameObject("Wheel");
-        wheel.transform.position = IngameScene.CarAt + new Vector3(0, 1.35f, 0);
-        wheel.AddComponent<Rigidbody>().isKinematic = true;
-        wheel.AddComponent<WheelCollider>();
-        wheel.AddComponent<WheelColiiderEnter>();
+        // The truck's front wheels on the parked car crush it after 0.1 s.
+        rule.userCar.transform.position = IngameScene.CarAt + new Vector3(-3, 0.85f, 0);
         Engine.Run(0.05f);
         Assert.True(GameObject.Find("CarBody").activeSelf);
         Engine.Run(0.1f);

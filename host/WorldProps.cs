@@ -1,6 +1,6 @@
 // The ingame scene's world (jobs L19-L22, L24): the ground under a thin footprint layer, the print pool and
-// the dinosaurs' feet; breakable props (a lamp, a crate, a parked car with its alarm lamp, a sandbag ruin);
-// an orc with its look target, a walking animal at a fence, a traffic sensor and its points; the map skin
+// the dinosaurs' feet, stepped by their walk clip (WalkClip); breakable props (a lamp, a crate, a parked car
+// with its alarm lamp, a sandbag ruin); an orc with its look target, a walking animal at a fence, a traffic sensor and its points; the map skin
 // (SceneChanger, its materials, the "Directional light" and the scene data's textures) and a road rebuilt
 // from a saved layout; the black fade canvas.
 using TypeSafe;
@@ -59,8 +59,8 @@ public static partial class IngameScene
         {
             GameObject dinosaur = Resources.Load<GameObject>("Bus/" + key);
             dinosaur.AddComponent<DinosaurFootSound>();
-            Foot(dinosaur, "LeftFoot", -0.5f, true, prints.footModel);
-            Foot(dinosaur, "RightFoot", 0.5f, false, prints.footModel);
+            Transform left = Foot(dinosaur, "LeftFoot", -0.5f, true, prints.footModel);
+            dinosaur.AddComponent<WalkClip>().feet = new[] { left, Foot(dinosaur, "RightFoot", 0.5f, false, prints.footModel) };
         }
 
         // L20: a lamp (a trigger until knocked), a sleeping crate, a parked car that wheels crush, a sandbag ruin.
@@ -179,7 +179,7 @@ public static partial class IngameScene
     }
 
     // A stepping foot of the dinosaur (it stamps its own print and its hind foot's); feet rest above the footprint layer.
-    static void Foot(GameObject dinosaur, string name, float x, bool left, GameObject model)
+    static Transform Foot(GameObject dinosaur, string name, float x, bool left, GameObject model)
     {
         GameObject foot = Ui.Add(dinosaur.transform, name);
         foot.transform.localPosition = new Vector3(x, 0.5f, 0.8f);
@@ -197,6 +197,7 @@ public static partial class IngameScene
         creater.follow.layer = creater.layer;
         creater.follow.footModel = model;
         creater.follow.scaleSize = Vector3.one;
+        return foot.transform;
     }
 
     static BoxCollider Box(GameObject go, Vector3 center, Vector3 size, bool trigger)

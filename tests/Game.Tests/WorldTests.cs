@@ -58,48 +58,29 @@ public class WorldTests : GameTest
         Assert.Equal(-1, canvas.sortingOrder);
     }
 
-    // A step as the walk animation makes it: the foot goes down into the footprint layer and up again.
-    static void Step(Transform foot)
-    {
-        foot.localPosition += Vector3.down * 0.5f;
-        Engine.Run(0.05f);
-        foot.localPosition += Vector3.up * 0.5f;
-        Engine.Run(0.05f);
-    }
-
     [Fact]
-    public void L19_StepsStampAlternatePrintsFromAPoolThatRecyclesTheOldest()
+    public void L19_WalkingStampsAlternatePrintsFromAPoolThatRecyclesTheOldest()
     {
-        CarParkGameRule rule = LevelTests.StartLevel(1);
+        LevelTests.StartLevel(4); // straight on through props that are not its targets
         Engine.Run(0.5f);
         List<GameObject> pool = FootPrintManager.footPrint.footPrintPool;
-        Transform left = rule.dinosaur.transform.Find("LeftFoot"), right = rule.dinosaur.transform.Find("RightFoot");
-
-        Step(left);
-        Assert.Equal(2, pool.Count);
-        GameObject first = pool[0];
-        Assert.Equal("TriangleFoot(Clone)", first.name);
-        Assert.True(Vector3.Distance(new Vector3(-0.5f, 0f, 0.8f), first.transform.position) < 0.001f);
-        Assert.True(Vector3.Distance(new Vector3(-0.5f, 0f, -0.8f), pool[1].transform.position) < 0.001f);
-        Step(left);
-        Assert.Equal(2, pool.Count);
-        for (int i = 0; i < 7; i++)
-        {
-            Step(i % 2 == 0 ? right : left);
-        }
-        Assert.Equal(16, pool.Count);
-        Step(left);
-        Assert.Equal(16, pool.Count);
-        Assert.Same(first, pool[14]);
-        Engine.Run(0.5f);
-        Assert.Equal(-1000, pool[0].transform.position.y);
-
-        rule.dinosaur.GetComponent<DinosaurFootSound>().playFootSound();
+        Engine.SetAxis("VerticalAni", 1);
+        Engine.Run(0.3f);
+        Assert.Equal("TriangleFoot(Clone)", pool[0].name);
+        Assert.Equal(new[] { -0.5f, -0.5f, 0.5f, 0.5f }, pool.Take(4).Select(p => p.transform.position.x)); // left, its hind foot, right...
         Assert.True(MasterAudio.PlayingSounds.ContainsKey("FootSnow"));
+        GameObject first = pool[0];
+        Engine.Run(1f);
+        Assert.Equal(16, pool.Count);
+        Assert.Contains(first, pool.Skip(1));
+        Engine.SetAxis("VerticalAni", 0);
+        Engine.Run(0.6f);
+        Assert.Equal(-1000, pool[0].transform.position.y);
 
         LevelTests.User.nowScene = "scene2";
         Vector3 last = pool[15].transform.position;
-        Step(right);
+        Engine.SetAxis("VerticalAni", 1);
+        Engine.Run(0.3f);
         Assert.Equal(last, pool[15].transform.position);
     }
 

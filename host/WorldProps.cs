@@ -161,7 +161,8 @@ public static partial class IngameScene
     }
 
     /// <summary>L21's level: the dinosaur, then the food spot a person walks to (its `setGrabFootIK` command);
-    /// there the screen fades, the person is gone and the spot's step completes.</summary>
+    /// there the screen fades, the person is gone and the spot's step completes. The person greets with a
+    /// random voice (MaleRandomSound).</summary>
     public const int WalkLevel = 19;
 
     static GameObject WalkMission()
@@ -175,6 +176,9 @@ public static partial class IngameScene
         walker.cc = walker.gameObject.AddComponent<CharacterController>();
         walker.speed = 20f;
         walker.dis = Obj("Spot", spot.transform);
+        walker.gameObject.AddComponent<AudioSource>();
+        walker.maleSounds = walker.gameObject.AddComponent<MaleRandomSound>();
+        walker.maleSounds.clips = new[] { Clip("Male1"), Clip("Male2") };
         return level;
     }
 

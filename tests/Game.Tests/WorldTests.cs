@@ -121,10 +121,13 @@ public class WorldTests : GameTest
     }
 
     [Fact]
-    public void L21_APersonWalksToTheFoodSpotThenFadesOutAndCompletesIt()
+    public void L21_APersonGreetsWithAVoiceWalksToTheFoodSpotThenFadesOutAndCompletesIt()
     {
         LevelTests.StartLevel(IngameScene.WalkLevel);
         NPCContral walker = Object.FindObjectOfType<NPCContral>();
+        NotificationCenter.DefaultCenter.PostNotification(null, "isSayHelloIK"); // the greeting: no script of the game posts it
+        AudioSource voice = walker.GetComponent<AudioSource>();
+        Assert.True(voice.isPlaying && voice.clip.name.StartsWith("Male"));
         FoodPositionNode spot = Object.FindObjectOfType<FoodPositionNode>();
         GameHost.Menu("Walker", "setGrabFootIK");
         Engine.Run(1f);

@@ -15,7 +15,8 @@ public static partial class GameHost
 
 public static partial class IngameScene
 {
-    /// <summary>The level whose steps are: spawn the dinosaur, a tip that waits for a tap, the level's end.</summary>
+    /// <summary>The level whose steps are: spawn the dinosaur, a tip that waits for a tap, the level's end
+    /// (SuccessNode); before the tip, the level shows one of its own at its start (DelayShowTip).</summary>
     public const int ChainLevel = 2;
     /// <summary>The target kinds of the level data; the map holds PropsPerKind of each, in a row along z.</summary>
     public static readonly string[] Kinds = { "xigua", "nangua", "dan", "house", "Container", "Water_Tower" };
@@ -283,7 +284,7 @@ public static partial class IngameScene
         RegisterFreeModeLevel();
     }
 
-    // A level's mission steps: the dinosaur's spawn, then (in the chain level) a tip and the level's end.
+    // A level's mission steps: the dinosaur's spawn, then (in the chain level) a start tip, a tip and the level's end.
     static GameObject Level(bool chain)
     {
         GameObject level = Engine.Prefab("Level");
@@ -293,11 +294,12 @@ public static partial class IngameScene
         loader.position.position = SpawnPoint;
         if (chain)
         {
+            DelayShowTip start = Add<DelayShowTip>("DelayShowTip", level.transform);
+            start.delayTime = 0.5f;
+            start.tip = Ui.Text(start.transform, "StartTip", "Tap to start.").gameObject;
             TipNode tip = Node<TipNode>("TipNode", level);
-            Text tipText = Txt("Tip", tip.transform);
-            tipText.text = "Tap to go on.";
-            tip.tip = tipText.gameObject;
-            Node<CompleteLevelNode>("CompleteLevelNode", level);
+            tip.tip = Ui.Text(tip.transform, "Tip", "Tap to go on.").gameObject;
+            Node<SuccessNode>("SuccessNode", level);
         }
         return level;
     }

@@ -14,7 +14,8 @@ public static partial class IngameScene
     public const int PassengerLevel = 12, GoodsLevel = 13, FeedLevel = 14, ParkLevel = 15, TransportLevel = 16, PloughLevel = 17, SellLevel = 18;
     /// <summary>The first and the second place of a level's steps; the NPC of a step stands NpcOffset beside it.</summary>
     public static readonly Vector3 FirstStop = new Vector3(15f, 0f, 0f), SecondStop = new Vector3(35f, 0f, 0f), NpcOffset = new Vector3(0f, 0f, -6f);
-    public static readonly Vector3 TruckAt = new Vector3(20f, 0f, 0f), ParkAt = new Vector3(40f, 0f, 0f), FieldAt = new Vector3(25f, 0f, 0f);
+    /// <summary>Where the truck comes; in the transport level a step then places it at TruckPlacedAt.</summary>
+    public static readonly Vector3 TruckAt = new Vector3(20f, 0f, 0f), TruckPlacedAt = new Vector3(25f, 0f, 0f), ParkAt = new Vector3(40f, 0f, 0f), FieldAt = new Vector3(25f, 0f, 0f);
     /// <summary>The buyers stand beside the way; each one's parking spot is on the way, 4 in front of it.</summary>
     public static readonly Vector3[] BuyersAt = { new Vector3(40f, 0f, -4f), new Vector3(60f, 0f, -4f), new Vector3(80f, 0f, -4f) };
     public const int FieldPatches = 2, CellsPerPatch = 6;
@@ -287,7 +288,8 @@ public static partial class IngameScene
         return level;
     }
 
-    // L15: the truck comes; stopping it in the marked spot wins.
+    // L15: the truck comes; stopping it in the marked spot wins. Last, a tip for a truck already in the
+    // spot at the level's start (it is not, so the step only waits).
     static GameObject ParkMission()
     {
         GameObject level = DinosaurLevel();
@@ -296,18 +298,28 @@ public static partial class IngameScene
         park.stopPoint = ParkSpot(park.transform, ParkAt, false);
         park.stopPoint.AddComponent<EasyParkTrigger>();
         park.stopPoint.AddComponent<CarParkTrigger>().dcp = park;
+        TriggerTipNode tip = Node<TriggerTipNode>("TriggerTipNode", level);
+        tip.areaTrigger = park.stopPoint.GetComponent<ParkArea_Carry>().center;
+        tip.tip = Ui.Text(tip.transform, "AreaTip", "Park in the spot.").gameObject;
         return level;
     }
 
-    // L16: the dinosaur and a prepared truck; the meat behind it lures the dinosaur aboard, into the cage.
+    // L16: the dinosaur and a prepared truck, which a step places; the meat behind it lures the dinosaur
+    // aboard, into the cage; then the screen fades to the truck, and a last step that does nothing.
     static GameObject TransportMission()
     {
         GameObject level = DinosaurLevel();
         TruckNode(level, true);
+        SetCarPositionNode place = Node<SetCarPositionNode>("SetCarPositionNode", level);
+        place.transform.position = TruckPlacedAt;
+        place.transform.rotation = Facing;
+        place.view = Ui.Add<MeshRenderer>(place.transform, "View").gameObject;
         DinosaurCarParkNode park = Node<DinosaurCarParkNode>("DinosaurCarParkNode", level);
-        park.stopPoint = Box(park.transform, "Cage", TruckAt + Facing * new Vector3(0f, 0f, -2f), Vector3.one * 2f, true).gameObject;
+        park.stopPoint = Box(park.transform, "Cage", TruckPlacedAt + Facing * new Vector3(0f, 0f, -2f), Vector3.one * 2f, true).gameObject;
         park.stopPoint.SetActive(false);
         park.stopPoint.AddComponent<CarParkTrigger>().dcp = park;
+        Node<AnimatonChangeLoader>("AnimatonChangeLoader", level);
+        Node<NoUseNode>("NoUseNode", level);
         return level;
     }
 

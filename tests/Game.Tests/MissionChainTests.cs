@@ -9,27 +9,32 @@ public class MissionChainTests : GameTest
     static Text NodeText => NodeCalculate.GetInstance.showtext;
 
     [Fact]
-    public void L11_StepsRunInOrderATipWaitsForATapAndTheLastStepCompletesTheLevel()
+    public void L11_StepsRunInOrderTipsWaitForATapAndTheLastStepCompletesTheLevel()
     {
         CarParkGameRule rule = LevelTests.StartLevel(IngameScene.ChainLevel);
         TipNode tip = Object.FindObjectOfType<TipNode>();
+        GameObject start = Object.FindObjectOfType<DelayShowTip>().tip;
         Assert.NotNull(rule.dinosaur);
         Assert.Equal("1/3", NodeText.text);
         Assert.True(tip.isActive);
-        Assert.False(tip.tip.activeSelf);
 
-        Engine.Run(1f);
-        Assert.True(tip.tip.activeInHierarchy);
+        Engine.Run(0.5f); // the level's own tip first
+        Assert.True(start.activeInHierarchy && !tip.tip.activeSelf);
         Assert.Equal(0f, Time.timeScale);
-        GameHost.Click("Tip");
-        Assert.True(tip.isActive);
+        GameHost.Click("StartTip");
+        Assert.True(start.activeSelf);
+        Engine.Run(1f);
+        GameHost.Click("StartTip");
+        Assert.False(start.activeSelf);
 
+        Engine.Run(0.6f); // then the step's, once its delay has run out in game time
+        Assert.True(tip.tip.activeInHierarchy);
         Engine.Run(1f);
         GameHost.Click("Tip");
         Assert.True(tip.isComplete);
         Assert.False(tip.tip.activeSelf);
-        Assert.Equal("3/3", NodeText.text);
-        Assert.True(Object.FindObjectOfType<CompleteLevelNode>().isComplete);
+        Assert.Equal("2/3", NodeText.text); // the last step posts the level's completion and stays running
+        Assert.True(Object.FindObjectOfType<SuccessNode>().isActive);
 
         Engine.Run(5f);
         Assert.True(rule.uiCtrl.winPanel.activeInHierarchy);
@@ -39,50 +44,17 @@ public class MissionChainTests : GameTest
     [Fact]
     public void AStepThatStartsItselfRunsOnceAndTheChainWaitsForIt()
     {
-        // Level 1 here: the spawn, a step that places the car, then a tip.
-        GameObject level = Engine.Prefab("Level");
-        DinosaurLoader loader = AddNode<DinosaurLoader>(level);
-        loader.position = Child(loader, "SpawnPoint").transform;
-        loader.position.gameObject.AddComponent<MeshRenderer>();
-        SetCarPositionNode place = AddNode<SetCarPositionNode>(level);
-        place.transform.position = new Vector3(5, 0, 5);
-        place.view = Child(place, "View");
-        TipNode tip = AddNode<TipNode>(level);
-        tip.tip = Child(tip, "Tip");
-        Engine.SceneBuilder = scene =>
-        {
-            IngameScene.Build();
-            Engine.AddAsset("Level/Level1", level);
-        };
-        Main.Sington();
-        SceneManager.LoadScene("ingame");
-        Engine.Step(1f / 60f);
-        Engine.Step(1f / 60f);
-        CarParkGameRule rule = CarParkGameRule.single;
-        rule.userCar = new GameObject("Truck").AddComponent<RCCCarControllerV2>();
+        // Level 16: the spawn, the truck, a step that places the truck 0.1 s after its own start, the cage...
+        Main.Sington().GetUserData().nowlevel = IngameScene.TransportLevel;
+        GameHost.Start("ingame");
         SetCarPositionNode placed = Object.FindObjectOfType<SetCarPositionNode>();
-        Assert.True(placed.isActive);
+        DinosaurCarParkNode next = Object.FindObjectOfType<DinosaurCarParkNode>();
+        Assert.True(placed.isActive && !next.isActive);
+        Assert.Equal("2/6", NodeText.text);
 
-        Engine.Run(0.5f);
-        Assert.Equal(new Vector3(5, 0, 5), rule.userCar.transform.position);
-        Assert.True(placed.isComplete);
-        Assert.Equal("2/3", NodeText.text);
-        Assert.True(Object.FindObjectOfType<TipNode>().isActive);
-    }
-
-    static GameObject Child(Component parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.SetParent(parent.transform);
-        return go;
-    }
-
-    static T AddNode<T>(GameObject level) where T : MissionNode
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.transform.SetParent(level.transform);
-        T node = go.AddComponent<T>();
-        node.nodeName = go.name;
-        return node;
+        Engine.Run(0.2f);
+        Assert.True(placed.isComplete && !placed.view.activeSelf && next.isActive);
+        Assert.Equal(IngameScene.TruckPlacedAt, CarParkGameRule.single.userCar.transform.position);
+        Assert.Equal("3/6", NodeText.text);
     }
 }

@@ -118,6 +118,8 @@ public class MissionTests : GameTest
         rule.userCar.transform.position = IngameScene.ParkAt;
         Engine.Run(0.5f);
         Assert.True(park.isComplete);
+        TriggerTipNode last = Find<TriggerTipNode>(); // its spot was empty at the start: it only waits
+        Assert.True(last.isActive && !last.tip.activeSelf);
         Engine.Run(5f);
         Assert.True(rule.uiCtrl.winPanel.activeInHierarchy);
     }
@@ -127,7 +129,7 @@ public class MissionTests : GameTest
     {
         CarParkGameRule rule = Start(IngameScene.TransportLevel);
         DinosaurCarContral truck = rule.userCar.GetComponent<DinosaurCarContral>();
-        Assert.Equal(IngameScene.TruckAt, truck.transform.position);
+        Assert.Equal(IngameScene.TruckPlacedAt, truck.transform.position);
         Assert.True(truck.ladder.activeSelf && truck.food.activeSelf && truck.playerFood.activeSelf);
         DinosaurAI walk = rule.dinosaur.GetComponent<DinosaurAI>();
         Assert.False(walk.enabled);
@@ -139,6 +141,8 @@ public class MissionTests : GameTest
         Engine.Run(3f);
         Assert.True(Vector3.Distance(rule.dinosaur.transform.position, truck.DinosaurPosition.position) < Vector3.Distance(start, truck.DinosaurPosition.position) - 2f);
         Assert.True(Find<DinosaurCarParkNode>().isComplete);
+        Assert.Same(truck.transform, rule.followCamera.target); // the next step turns to the truck
+        Assert.True(Find<NoUseNode>().isActive);
     }
 
     [Fact]

@@ -1,6 +1,6 @@
 // The host's ingame scene, built as Unity would load it: the level's rule with its managers, the follow
 // camera with its presets, the guide arrow, the map's crash props (every target kind, listed as the
-// editor's "getzll" command lists them), a dead zone, a camera zone, and the level UI with its fly paths.
+// editor's "getzll" command lists them; melons, pumpkins and eggs splat the screen through a HitEvents), a dead zone, a camera zone, and the level UI with its fly paths.
 // It registers the prefabs the code loads by path: Level/Level<n> (the level's mission steps; level
 // ChainLevel has a small chain) and Bus/<car> (the dinosaurs).
 using BRAVONIA.UI;
@@ -15,7 +15,8 @@ public static partial class GameHost
 
 public static partial class IngameScene
 {
-    /// <summary>The level whose steps are: spawn the dinosaur, a tip that waits for a tap, the level's end.</summary>
+    /// <summary>The level whose steps are: spawn the dinosaur, a tip that waits for a tap, the level's end
+    /// (SuccessNode); before the tip, the level shows one of its own at its start (DelayShowTip).</summary>
     public const int ChainLevel = 2;
     /// <summary>The target kinds of the level data; the map holds PropsPerKind of each, in a row along z.</summary>
     public static readonly string[] Kinds = { "xigua", "nangua", "dan", "house", "Container", "Water_Tower" };
@@ -60,11 +61,12 @@ public static partial class IngameScene
         rule.arrow.arrowMat = new Material((Shader)null);
 
         Transform items = Obj("Items", null).transform;
+        HitEvents splats = items.gameObject.AddComponent<HitEvents>();
         for (int k = 0; k < Kinds.Length; k++)
         {
             for (int i = 0; i < PropsPerKind; i++)
             {
-                Prop(items, Kinds[k], k >= 3, PropPosition(k, i));
+                Prop(items, Kinds[k], k >= 3, PropPosition(k, i), splats);
             }
         }
         rule.Item_GameObject2 = items;
@@ -234,8 +236,9 @@ public static partial class IngameScene
         return anim;
     }
 
-    // A target prop: small ones (melons, pumpkins, eggs) break on a collision, big ones on entering their trigger.
-    static void Prop(Transform items, string kind, bool big, Vector3 at)
+    // A target prop: small ones (melons, pumpkins, eggs) break on a collision and splat the screen, big ones
+    // break on entering their trigger.
+    static void Prop(Transform items, string kind, bool big, Vector3 at, HitEvents splats)
     {
         GameObject prop = Obj(kind, items);
         prop.transform.position = at;
@@ -254,6 +257,7 @@ public static partial class IngameScene
             RoadDyItem road = prop.AddComponent<RoadDyItem>();
             road.itemName = kind;
             road.destoryTime = 3f;
+            road.crashEvent.AddListener(kind == "xigua" ? splats.WatermelonHit : kind == "dan" ? splats.EggHit : splats.PumkinHit);
         }
     }
 
@@ -284,7 +288,7 @@ public static partial class IngameScene
         RegisterFreeModeLevel();
     }
 
-    // A level's mission steps: the dinosaur's spawn, then (in the chain level) a tip and the level's end.
+    // A level's mission steps: the dinosaur's spawn, then (in the chain level) a start tip, a tip and the level's end.
     static GameObject Level(bool chain)
     {
         GameObject level = Engine.Prefab("Level");
@@ -294,11 +298,12 @@ public static partial class IngameScene
         loader.position.position = SpawnPoint;
         if (chain)
         {
+            DelayShowTip start = Add<DelayShowTip>("DelayShowTip", level.transform);
+            start.delayTime = 0.5f;
+            start.tip = Ui.Text(start.transform, "StartTip", "Tap to start.").gameObject;
             TipNode tip = Node<TipNode>("TipNode", level);
-            Text tipText = Txt("Tip", tip.transform);
-            tipText.text = "Tap to go on.";
-            tip.tip = tipText.gameObject;
-            Node<CompleteLevelNode>("CompleteLevelNode", level);
+            tip.tip = Ui.Text(tip.transform, "Tip", "Tap to go on.").gameObject;
+            Node<SuccessNode>("SuccessNode", level);
         }
         return level;
     }

@@ -14,7 +14,8 @@ public static partial class IngameScene
     public const int PassengerLevel = 12, GoodsLevel = 13, FeedLevel = 14, ParkLevel = 15, TransportLevel = 16, PloughLevel = 17, SellLevel = 18;
     /// <summary>The first and the second place of a level's steps; the NPC of a step stands NpcOffset beside it.</summary>
     public static readonly Vector3 FirstStop = new Vector3(15f, 0f, 0f), SecondStop = new Vector3(35f, 0f, 0f), NpcOffset = new Vector3(0f, 0f, -6f);
-    public static readonly Vector3 TruckAt = new Vector3(20f, 0f, 0f), ParkAt = new Vector3(40f, 0f, 0f), FieldAt = new Vector3(25f, 0f, 0f);
+    /// <summary>Where the truck comes; in the transport level a step then places it at TruckPlacedAt.</summary>
+    public static readonly Vector3 TruckAt = new Vector3(20f, 0f, 0f), TruckPlacedAt = new Vector3(25f, 0f, 0f), ParkAt = new Vector3(40f, 0f, 0f), FieldAt = new Vector3(25f, 0f, 0f);
     /// <summary>The buyers stand beside the way; each one's parking spot is on the way, 4 in front of it.</summary>
     public static readonly Vector3[] BuyersAt = { new Vector3(40f, 0f, -4f), new Vector3(60f, 0f, -4f), new Vector3(80f, 0f, -4f) };
     public const int FieldPatches = 2, CellsPerPatch = 6;
@@ -23,7 +24,7 @@ public static partial class IngameScene
 
     static GameObject npc;
 
-    // A level that starts with the dinosaur's spawn.
+    // A level that starts with the dinosaur's spawn; the truck levels too, as a time-out cages the dinosaur.
     static GameObject DinosaurLevel()
     {
         GameObject level = Level(false);
@@ -97,7 +98,7 @@ public static partial class IngameScene
         return person;
     }
 
-    // The truck (facing its local +z): a body, a cab with the part that parks ("ParkCube", the one part
+    // The truck (facing its local +z): a body, wheels, a cab with the part that parks ("ParkCube", the one part
     // tagged Player), a bed with two goods, a cage with its door, ladder and food, meat behind it that
     // lures a dinosaur aboard, a trailer, and a plough (closed) with its button.
     static GameObject Truck()
@@ -146,6 +147,13 @@ public static partial class IngameScene
         Ui.Button(panel, "Plough", plough, "ToggleClearer");
 
         Box(car.transform, "ParkCube", new Vector3(0f, 1f, 2f), Vector3.one * 2f, true).gameObject.tag = "Player";
+        // Four wheels, each telling what it rolls onto.
+        for (int i = 0; i < 4; i++)
+        {
+            GameObject wheel = At(car.transform, "Wheel" + (i + 1), new Vector3(i % 2 == 0 ? -1.3f : 1.3f, 0.5f, i < 2 ? 3f : -3f));
+            wheel.AddComponent<WheelCollider>();
+            wheel.AddComponent<WheelColiiderEnter>();
+        }
         return car;
     }
 
@@ -280,34 +288,45 @@ public static partial class IngameScene
         return level;
     }
 
-    // L15: the truck comes; stopping it in the marked spot wins.
+    // L15: the truck comes; stopping it in the marked spot wins. Last, a tip for a truck already in the
+    // spot at the level's start (it is not, so the step only waits).
     static GameObject ParkMission()
     {
-        GameObject level = Engine.Prefab("Level");
+        GameObject level = DinosaurLevel();
         TruckNode(level, false);
         DinosaurCarParkNode park = Node<DinosaurCarParkNode>("DinosaurCarParkNode", level);
         park.stopPoint = ParkSpot(park.transform, ParkAt, false);
         park.stopPoint.AddComponent<EasyParkTrigger>();
         park.stopPoint.AddComponent<CarParkTrigger>().dcp = park;
+        TriggerTipNode tip = Node<TriggerTipNode>("TriggerTipNode", level);
+        tip.areaTrigger = park.stopPoint.GetComponent<ParkArea_Carry>().center;
+        tip.tip = Ui.Text(tip.transform, "AreaTip", "Park in the spot.").gameObject;
         return level;
     }
 
-    // L16: the dinosaur and a prepared truck; the meat behind it lures the dinosaur aboard, into the cage.
+    // L16: the dinosaur and a prepared truck, which a step places; the meat behind it lures the dinosaur
+    // aboard, into the cage; then the screen fades to the truck, and a last step that does nothing.
     static GameObject TransportMission()
     {
         GameObject level = DinosaurLevel();
         TruckNode(level, true);
+        SetCarPositionNode place = Node<SetCarPositionNode>("SetCarPositionNode", level);
+        place.transform.position = TruckPlacedAt;
+        place.transform.rotation = Facing;
+        place.view = Ui.Add<MeshRenderer>(place.transform, "View").gameObject;
         DinosaurCarParkNode park = Node<DinosaurCarParkNode>("DinosaurCarParkNode", level);
-        park.stopPoint = Box(park.transform, "Cage", TruckAt + Facing * new Vector3(0f, 0f, -2f), Vector3.one * 2f, true).gameObject;
+        park.stopPoint = Box(park.transform, "Cage", TruckPlacedAt + Facing * new Vector3(0f, 0f, -2f), Vector3.one * 2f, true).gameObject;
         park.stopPoint.SetActive(false);
         park.stopPoint.AddComponent<CarParkTrigger>().dcp = park;
+        Node<AnimatonChangeLoader>("AnimatonChangeLoader", level);
+        Node<NoUseNode>("NoUseNode", level);
         return level;
     }
 
     // L17: the truck's plough and a field of two patches of cells along its way; 99 % tilled wins.
     static GameObject PloughMission()
     {
-        GameObject level = Engine.Prefab("Level");
+        GameObject level = DinosaurLevel();
         TruckNode(level, false);
         PloughNode plough = Node<PloughNode>("PloughNode", level);
         plough.view = At(plough.transform, "View", FieldAt);
@@ -340,7 +359,7 @@ public static partial class IngameScene
     // L18: the truck with its goods, and three buyers along its way, one at a time.
     static GameObject SellMission()
     {
-        GameObject level = Engine.Prefab("Level");
+        GameObject level = DinosaurLevel();
         TruckNode(level, false);
         Transform buyers = Ui.Add<SellLevelMission>(level.transform, "Buyers").transform;
         for (int i = 0; i < BuyersAt.Length; i++)

@@ -118,6 +118,8 @@ public class MissionTests : GameTest
         rule.userCar.transform.position = IngameScene.ParkAt;
         Engine.Run(0.5f);
         Assert.True(park.isComplete);
+        TriggerTipNode last = Find<TriggerTipNode>(); // its spot was empty at the start: it only waits
+        Assert.True(last.isActive && !last.tip.activeSelf);
         Engine.Run(5f);
         Assert.True(rule.uiCtrl.winPanel.activeInHierarchy);
     }
@@ -127,7 +129,7 @@ public class MissionTests : GameTest
     {
         CarParkGameRule rule = Start(IngameScene.TransportLevel);
         DinosaurCarContral truck = rule.userCar.GetComponent<DinosaurCarContral>();
-        Assert.Equal(IngameScene.TruckAt, truck.transform.position);
+        Assert.Equal(IngameScene.TruckPlacedAt, truck.transform.position);
         Assert.True(truck.ladder.activeSelf && truck.food.activeSelf && truck.playerFood.activeSelf);
         DinosaurAI walk = rule.dinosaur.GetComponent<DinosaurAI>();
         Assert.False(walk.enabled);
@@ -142,6 +144,8 @@ public class MissionTests : GameTest
         Assert.Equal(placed, rule.dinosaur.transform.position);
         Engine.Run(2f); // the AI walks it into the cage
         Assert.True(Find<DinosaurCarParkNode>().isComplete);
+        Assert.Same(truck.transform, rule.followCamera.target); // the next step turns to the truck
+        Assert.True(Find<NoUseNode>().isActive);
         Engine.Run(5f);
         Assert.True(rule.uiCtrl.winPanel.activeInHierarchy);
     }
@@ -177,6 +181,16 @@ public class MissionTests : GameTest
         Engine.Run(9f);
         Assert.Equal("0%", rule.uiCtrl.ploughText.text);
         Assert.True(Find<PloughNode>().isActive);
+    }
+
+    [Theory, InlineData(IngameScene.ParkLevel), InlineData(IngameScene.PloughLevel), InlineData(IngameScene.SellLevel)]
+    public void ATruckLevelTimingOutCagesTheDinosaurAndFails(int level)
+    {
+        CarParkGameRule rule = Start(level);
+        rule.time = 0.05f;
+        Engine.Run(1.5f);
+        Assert.NotNull(GameObject.Find("Cage(Clone)"));
+        Assert.True(rule.uiCtrl.failPanel.activeInHierarchy);
     }
 
     static SellGoodMission ParkAtBuyer(CarParkGameRule rule, int i)

@@ -15,6 +15,11 @@ public class FirstPurchaseSingleton : MonoBehaviour
 
     public bool FirstPurchaseReward
     {
+        get { return RewardGiven; }
+    }
+
+    private static bool RewardGiven
+    {
         get { return PlayerPrefs.GetInt("FirstPurchaseReward", 0) == 1; }
     }
 
@@ -35,7 +40,7 @@ public class FirstPurchaseSingleton : MonoBehaviour
     /// </summary>
     public static void PurchaseSucceeded()
     {
-        if (PlayerPrefs.GetInt("FirstPurchaseReward", 0) == 1)
+        if (RewardGiven)
         {
             return;
         }

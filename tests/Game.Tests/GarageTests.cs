@@ -172,6 +172,7 @@ public class GarageTests : GameTest
     public void G5_TheAnimalWandersWhenWalkingAndStandsWhenIdle()
     {
         GarageAnimalAiContral ai = WalkingAnimal();
+        ai.GetComponent<SteeringForSeek>().enabled = ai.GetComponent<SteeringForFlee>().enabled = false; // the wander alone
         Vector3 start = ai.transform.position;
         Engine.Run(2f);
         Assert.True(ai.isWalkState && !ai.idleState.activeSelf);

@@ -19,9 +19,10 @@ public static partial class IngameScene
     public static readonly Vector3 HazardAt = StuntGateAt - new Vector3(0f, 0f, 50f);
     /// <summary>The lightning and the cage trap, beside the poison barrel.</summary>
     public static readonly Vector3 LightningAt = HazardAt - new Vector3(8f, 0f, 0f), CageAt = HazardAt + new Vector3(8f, 0f, 0f);
-    /// <summary>The free-mode checkpoint and food checkpoint, straight on from the first dinosaur's place.</summary>
-    public static readonly Vector3 CheckPointAt = LoadPosition(0) + new Vector3(0f, 0f, 40f);
-    public static readonly Vector3 FoodPointAt = LoadPosition(0) + new Vector3(0f, 0f, 100f);
+    /// <summary>The free-mode checkpoint and food checkpoint, straight on from the place of the dinosaur a
+    /// fresh save drives (Dinosaur2, the second place).</summary>
+    public static readonly Vector3 CheckPointAt = LoadPosition(1) + new Vector3(0f, 0f, 40f);
+    public static readonly Vector3 FoodPointAt = LoadPosition(1) + new Vector3(0f, 0f, 100f);
     /// <summary>The side of a mission's zone; the mission's own spot is 4.</summary>
     public const float ZoneSize = 30f;
 

@@ -11,7 +11,7 @@ public class ExtrasTests : GameTest
 
     static GDECarData Car(string key)
     {
-        DictionaryExtensions.TryGetCustom(GDEDataManager.DataDictionary, key, out GDECarData car);
+        Main.Sington().GetGameDate().TryGetCustom(key, out GDECarData car);
         return car;
     }
 
@@ -111,14 +111,16 @@ public class ExtrasTests : GameTest
         Assert.Equal("Dinosaur2", vehicles.nowUserCar.name);
 
         int money = Money;
-        for (int pass = 0; pass < 2; pass++) // the second pass comes in the cool-down
-        {
-            LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 1.2f * Z10);
-            Assert.Equal(pass == 0, Active("CheckPointView"));
-            LevelTests.MoveTo(rule, IngameScene.CheckPointAt);
-            Engine.Run(2.5f);
-            LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 2f * Z10);
-        }
+        Engine.SetAxis("VerticalAni", 1); // straight on from the dinosaur's place to the checkpoint
+        Engine.Run(1f);
+        Engine.SetAxis("VerticalAni", 0);
+        Engine.Run(3f);
+        Assert.Equal(money + 150, Money);
+        LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 2f * Z10); // again, in the cool-down
+        LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 1.2f * Z10);
+        Assert.False(Active("CheckPointView"));
+        LevelTests.MoveTo(rule, IngameScene.CheckPointAt);
+        Engine.Run(2.5f);
         Assert.Equal(money + 150, Money);
         Assert.Equal(1, rule.freeModeCheckPointNumber);
 

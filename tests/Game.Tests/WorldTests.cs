@@ -113,11 +113,15 @@ public class WorldTests : GameTest
         Assert.Equal("SandBagBroken(Clone)", broken.name);
         Assert.Equal(1, rule.nowScore);
 
-        // The truck's front wheels on the parked car crush it after 0.1 s.
-        rule.userCar.transform.position = IngameScene.CarAt + new Vector3(-3, 0.85f, 0);
-        Engine.Run(0.05f);
+        // The truck driven slowly into the parked car: its wheels on the car crush it after 0.1 s.
+        Transform truck = rule.userCar.transform;
+        truck.position = IngameScene.CarAt - new Vector3(6, 0, 0);
+        truck.rotation = Quaternion.Euler(0, 90, 0);
+        Engine.SetAxis("Vertical", 0.3f);
+        Engine.Run(0.5f);
         Assert.True(GameObject.Find("CarBody").activeSelf);
-        Engine.Run(0.1f);
+        Engine.Run(2f);
+        Engine.SetAxis("Vertical", 0);
         Assert.Null(GameObject.Find("CarBody"));
         Assert.NotNull(GameObject.Find("CarBroken(Clone)"));
         Assert.Equal(1, MasterAudio.PlayingSounds["Explo_Small"]);

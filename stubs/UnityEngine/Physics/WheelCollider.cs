@@ -34,15 +34,24 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The nearest solid collider under the wheel (not of its own body) within radius + suspensionDistance.</summary>
+        /// <summary>The solid collider (not of its own body) that holds the wheel's centre, as if the engine had
+        /// lifted the wheel onto it (the stand-in has no collision response); else the nearest one under the
+        /// wheel within radius + suspensionDistance.</summary>
         public bool GetGroundHit(out WheelHit hit)
         {
             hit = default;
             if (!PhysicsWorld.Live(this)) return false;
             Bounds b = bounds;
             Rigidbody body = attachedRigidbody;
+            System.Func<Collider, bool> own = c => body != null ? c.attachedRigidbody == body : c.gameObject == gameObject;
+            foreach (Collider c in PhysicsWorld.Queryable(Physics.DefaultRaycastLayers, QueryTriggerInteraction.Ignore))
+                if (!own(c) && PhysicsWorld.TouchesSphere(c, c.bounds, b.center, 0f))
+                {
+                    hit = new WheelHit { collider = c, point = b.center, normal = transform.up };
+                    return true;
+                }
             var hits = PhysicsWorld.Cast(new Ray(b.center, -transform.up), b.extents.x + suspensionDistance, Physics.DefaultRaycastLayers,
-                QueryTriggerInteraction.Ignore, c => body != null ? c.attachedRigidbody == body : c.gameObject == gameObject);
+                QueryTriggerInteraction.Ignore, own);
             if (hits.Count == 0) return false;
             hit = new WheelHit { collider = hits[0].collider, point = hits[0].point, normal = hits[0].normal };
             return true;

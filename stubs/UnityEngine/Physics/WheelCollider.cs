@@ -44,12 +44,12 @@ namespace UnityEngine
             Bounds b = bounds;
             Rigidbody body = attachedRigidbody;
             System.Func<Collider, bool> own = c => body != null ? c.attachedRigidbody == body : c.gameObject == gameObject;
-            foreach (Collider c in PhysicsWorld.Queryable(Physics.DefaultRaycastLayers, QueryTriggerInteraction.Ignore))
-                if (!own(c) && PhysicsWorld.TouchesSphere(c, c.bounds, b.center, 0f))
-                {
-                    hit = new WheelHit { collider = c, point = b.center, normal = transform.up };
-                    return true;
-                }
+            Collider inside = System.Array.Find(Physics.OverlapSphere(b.center, 0f, Physics.DefaultRaycastLayers, QueryTriggerInteraction.Ignore), c => !own(c));
+            if (inside != null)
+            {
+                hit = new WheelHit { collider = inside, point = b.center, normal = transform.up };
+                return true;
+            }
             var hits = PhysicsWorld.Cast(new Ray(b.center, -transform.up), b.extents.x + suspensionDistance, Physics.DefaultRaycastLayers,
                 QueryTriggerInteraction.Ignore, own);
             if (hits.Count == 0) return false;

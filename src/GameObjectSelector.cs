@@ -75,9 +75,9 @@ public class GameObjectSelector : MonoBehaviour
     public static string GetFilterStr(Type targetType)
     {
         string targetTypeName = targetType.ToString();
-        // Drops everything up to the first dot, e.g. "UnityEngine.Mesh" becomes "Mesh"; a name
-        // without a dot stays whole.
-        targetTypeName = targetTypeName.Substring(targetTypeName.IndexOf(".") + 1);//位置加1排除"."
+        // Drops everything up to the last dot, e.g. "UnityEngine.Audio.AudioMixer" becomes
+        // "AudioMixer"; a name without a dot stays whole.
+        targetTypeName = targetTypeName.Substring(targetTypeName.LastIndexOf(".") + 1);//位置加1排除"."
         string res = string.Empty;
         string filterFlag = "t:";
         if (Enum.IsDefined(typeof(AssetType), targetTypeName))
@@ -123,7 +123,7 @@ public class GameObjectSelector : MonoBehaviour
     public static bool IsSubAssetType<T>()
     {
         string targetTypeName = typeof(T).ToString();
-        targetTypeName = targetTypeName.Substring(targetTypeName.IndexOf(".") + 1);//位置加1排除"."
+        targetTypeName = targetTypeName.Substring(targetTypeName.LastIndexOf(".") + 1);//位置加1排除"."
         if (!Enum.IsDefined(typeof(AssetType), targetTypeName))
         {
             return false;

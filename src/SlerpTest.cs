@@ -19,7 +19,7 @@ public class SlerpTest : MonoBehaviour {
         // Reaches 1 after times seconds; with times 10 and 5 s elapsed it is 0.5, halfway along
         // the arc. Vector3.Slerp clamps it, so motion stops at v2.
         float fcenter = (Time.time - startime) / times;
-        transform.position = Vector3.Slerp(v1, v2, fcenter);
+        transform.position = Vector3.Slerp(v1, v2, fcenter) + mid.position;
 
     }
 }

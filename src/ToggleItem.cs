@@ -364,9 +364,9 @@ public class ToggleItem : MonoBehaviour
             return false;
         }
 
-        // Returns true when the item is within epsilonValue of its target, and false for a null
-        // item.
-        return (item.nowValue - item.targetValue).magnitude < epsilonValue ? true : false;
+        // Returns true while the item is farther than epsilonValue from its target, and false for
+        // a null item.
+        return (item.nowValue - item.targetValue).magnitude < epsilonValue ? false : true;
 
     }
 

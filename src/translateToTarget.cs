@@ -46,6 +46,7 @@ public class TranslateToTarget : MonoBehaviour
     public void WalkToTarget(Transform[] points)
     {
         walkPoints = points;
+        nowPoint = 0;
         walkToTarget = true;
     }
 
@@ -54,9 +55,9 @@ public class TranslateToTarget : MonoBehaviour
     {
         if (walkToPoint)
         {
-            // Moves at 1.5 units per second toward the target's height; the sign term divides by
-            // the gap, so a zero gap produces NaN.
-            transform.Translate(0, -1.5f * Time.deltaTime * ((transform.position.y - nowTarget.position.y) / (Mathf.Abs(transform.position.y - nowTarget.position.y))), 0);
+            // Moves at 1.5 units per second toward the target's height; a zero gap counts as above
+            // it, so the step down ends within the stop distance below.
+            transform.Translate(0, -1.5f * Time.deltaTime * Mathf.Sign(transform.position.y - nowTarget.position.y), 0);
             // Stops within 0.1 units, which has to exceed a frame step of 1.5*deltaTime or it can
             // overshoot and flip back and forth.
             if (Mathf.Abs(transform.position.y - nowTarget.position.y) < 0.1f)
@@ -74,8 +75,8 @@ public class TranslateToTarget : MonoBehaviour
             transform.rotation = q1;
             transform.rotation = UnityEngine.Quaternion.RotateTowards(transform.rotation, Quaternion.Euler(euler), 300 * Time.deltaTime);
             transform.Translate(0, 0, 1 * Time.deltaTime);
-            // Arrival is checked on the XZ plane only, within 0.3 units; nowPoint is not reset, so
-            // a new path continues from the old index.
+            // Arrival is checked on the XZ plane only, within 0.3 units; a new path starts again
+            // from its first point.
             if (Vector2.Distance(new Vector2(transform.position.x, transform.position.z), new Vector2(walkPoints[nowPoint].position.x, walkPoints[nowPoint].position.z)) < 0.3f)
             {
                 nowPoint++;

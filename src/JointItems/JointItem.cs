@@ -200,15 +200,14 @@ namespace JointItems
             float delta = StepDelta();
             value += delta * action;
             bool endAction = CheckEndActionFlag(ref value);
+            SetCurrentValue(value);
 
-            // EndAction runs before the final value is written, so the finish callback sees the
-            // value from the previous step.
+            // EndAction runs after the final value is written, so the finish callback sees the
+            // value reached.
             if (endAction)
             {
                 EndAction();
             }
-
-            SetCurrentValue(value);
         }
 
         public float StepDelta()
@@ -614,13 +613,13 @@ namespace JointItems
         [ContextMenu("ReverseSequence")]
         public void ReverseSequence()
         {
-            // The parallel list is padded to the step count first so both lists stay index-aligned
-            // after being reversed.
+            // The parallel list is padded with empty groups to the step count first so both lists
+            // stay index-aligned after being reversed.
             for (int i = 0; i < sequenceAction.Count; i++)
             {
                 if (sequenceActionSynchronization.Count <= i)
                 {
-                    sequenceActionSynchronization.Add(null);
+                    sequenceActionSynchronization.Add(new JointItemParallelAction());
                 }
             }
 

@@ -54,6 +54,10 @@ public class EditorTests : GameTest
         GameHost.Menu("Props", "CountTriangle");
         GameHost.Menu("Props:24", "CountTriangle");
         Assert.NotNull(GameObject.Find("Props:24"));
+
+        // A type in a nested namespace is named by its own name, which may be one of the asset types.
+        Assert.Equal("t:Scene ", GameObjectSelector.GetFilterStr(typeof(UnityEngine.SceneManagement.Scene)));
+        Assert.Equal("t:Image ", GameObjectSelector.GetFilterStr(typeof(UnityEngine.UI.Image)));
     }
 
     [Fact]
@@ -132,5 +136,22 @@ public class EditorTests : GameTest
         Assert.Equal(2, b.localPosition.y);
         Assert.Equal(1, finished);
         Assert.False(sequence.inSequenceActionState);
+    }
+
+    [Fact]
+    public void AReversedSequenceRunsItsStepsBackwardWithItsParallelActionBesideTheSameStep()
+    {
+        GameHost.Start("Editor");
+        GameHost.Menu("Sequence", "ReverseSequence");
+        GameHost.Menu("Sequence", "BeginSequenceAction");
+        Engine.Run(1);
+        Transform a = GameObject.Find("LiftA").transform, b = GameObject.Find("LiftB").transform, hook = GameObject.Find("Hook").transform;
+        Assert.InRange(b.localPosition.y, 0.5f, 1.5f);
+        Assert.Equal(0, a.localPosition.y);
+        Assert.Equal(0, hook.localPosition.y);
+        Engine.Run(4);
+        Assert.Equal(2, a.localPosition.y);
+        Assert.Equal(2, hook.localPosition.y);
+        Assert.False(Get<JointItemSequenceAction>("Sequence").inSequenceActionState);
     }
 }

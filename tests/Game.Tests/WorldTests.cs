@@ -29,16 +29,45 @@ public class WorldTests : GameTest
     {
         GameHost.Start("Editor");
         GameHost.Menu("Gate", "ToggleInverse");
+        var gate = GameObject.Find("Gate").GetComponent<ToggleItem>();
+        Assert.True(ToggleItem.InActioning(gate));
         Engine.Run(2);
+        Assert.False(ToggleItem.InActioning(gate));
         Transform lift = GameObject.Find("Lift").transform, mover = GameObject.Find("Mover").transform;
         Assert.Equal(2, lift.position.y, 0);
         Assert.Equal(60, GameObject.Find("GateArm").transform.localEulerAngles.x, 2);
         Assert.Equal(mover.position, GameObject.Find("Tracker").transform.position);
         Assert.Equal((mover.position + lift.position) / 2, GameObject.Find("Centre").transform.position);
-        Assert.InRange(GameObject.Find("Sun").transform.position.y, 9.5f, 10.1f);
+        Vector3 sun = GameObject.Find("Sun").transform.position; // halfway on its arc round SunCentre (0, -1, 80)
+        Assert.InRange(sun.y, 8.5f, 9.1f);
+        Assert.Equal(80, sun.z, 2);
         GameHost.Menu("Lift", "ChangeToTopPoint");
         Engine.Run(2);
         Assert.Equal(4, lift.position.y, 0);
+    }
+
+    [Fact]
+    public void ALiftSentToTheStopItIsAtStaysAndASecondPathIsWalkedFromItsFirstPoint()
+    {
+        GameHost.Start("Editor");
+        Engine.Run(2);
+        Transform lift = GameObject.Find("Lift").transform;
+        lift.position = GameObject.Find("Stop0").transform.position;
+        GameHost.Menu("Lift", "ChangeToBottomPoint");
+        Engine.Run(0.5f);
+        Assert.Equal(0, lift.position.y, 1);
+
+        var walker = lift.GetComponent<TranslateToTarget>();
+        Transform p1 = new GameObject("P1").transform, p2 = new GameObject("P2").transform;
+        p1.position = lift.position + Vector3.forward;
+        p2.position = lift.position + 2 * Vector3.forward;
+        walker.WalkToTarget(new[] { p1 });
+        Engine.Run(2);
+        Assert.False(walker.walkToTarget);
+        walker.WalkToTarget(new[] { p2 });
+        Engine.Run(3);
+        Assert.False(walker.walkToTarget);
+        Assert.Equal(62, lift.position.z, 0);
     }
 
     [Fact]

@@ -70,6 +70,9 @@ public class CheckPointItem : MissionItem
             return;
         }
 
+        // Only the player's vehicle (its root tagged Player) takes the checkpoint.
+        if (collider.transform.root.tag != "Player")
+            return;
 
         // Entries before MissionStart are ignored.
         if (!isActive)
@@ -88,7 +91,7 @@ public class CheckPointItem : MissionItem
 
         MissionComplete();
 
-        // Stores the root transform of whatever entered. The current car must carry a PartyBus.
+        // Stores the root transform of the player's vehicle that entered. The current car must carry a PartyBus.
         CarParkGameRule.single.StoreCarPosition(collider.transform.root.position, collider.transform.root.eulerAngles,
             UserVehicles.GetSington().nowUserCar.GetComponent<PartyBus>().CarName);
 

@@ -105,6 +105,9 @@ public class FoodMissionItem : MissionItem {
         {
             return;
         }
+        // Only the player's vehicle (its root tagged Player) is fed.
+        if (collider.transform.root.tag != "Player")
+            return;
         // Waits at once, so the dinosaur's other colliders entering with it feed it no more.
         SetWait();
 

@@ -89,6 +89,7 @@ public class FoodMissionItem2 : MissionNode {
         con.PlayEat();
         con.PlayHappy();
 
+        con.dinosaurGrowth.AddGrowth(addGrowthValue);
 
         CarParkGameRule.single.CheckPointEnter();
         foodRoot.SetActive(false);

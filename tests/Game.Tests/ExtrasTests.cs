@@ -137,6 +137,29 @@ public class ExtrasTests : GameTest
     }
 
     [Fact]
+    public void FreeModeCheckpointsAreTakenByThePlayerNotByAPropThatEntersFirst()
+    {
+        CarParkGameRule rule = StartFreeMode();
+        int money = Money;
+        Transform crate = Object.FindObjectOfType<HitedBox>().transform; // the crate
+        LevelTests.MoveTo(rule, IngameScene.CheckPointAt - 1.2f * Z10);
+        crate.position = IngameScene.CheckPointAt + 1.8f * Vector3.right; // in the checkpoint, clear of the dinosaur
+        Engine.Run(2.5f);
+        Assert.True(Active("CheckPointView"));
+        Assert.Equal(money, Money);
+        LevelTests.MoveTo(rule, IngameScene.CheckPointAt);
+        Engine.Run(2.5f);
+        Assert.Equal(money + 150, Money);
+        Assert.Equal(IngameScene.CheckPointAt, Car("Dinosaur2").oldPosition);
+
+        LevelTests.MoveTo(rule, IngameScene.FoodPointAt - 1.2f * Z10);
+        crate.position = IngameScene.FoodPointAt + 1.8f * Vector3.right;
+        Engine.Run(0.1f);
+        Assert.True(Active("FoodView") && rule.dinosourMachineCon.dinosaursControl.canContral);
+        Assert.Equal(0f, rule.dinosourMachineCon.dinosaurGrowth.growth);
+    }
+
+    [Fact]
     public void FreeModeFoodFeedsAndGrowsOnceTheGiftFillsTheFuelTheResultSumsUp()
     {
         CarParkGameRule rule = StartFreeMode();

@@ -72,6 +72,7 @@ public class MissionTests : GameTest
         MoveTo(rule, IngameScene.FirstStop);
         Assert.True(rule.dinosaur.animator.GetBool("eat"));
         Assert.False(spot.foodRoot.activeSelf);
+        Assert.Equal(3f, rule.dinosourMachineCon.dinosaurGrowth.growth);
         Engine.Run(2.5f);
         Assert.True(spot.isComplete);
         Assert.Equal(new[] { false, false, true }, feed.foods.Select(f => f.activeSelf));

@@ -864,7 +864,7 @@ public class CarParkGameRule : MonoBehaviour
 		Vector3 screenTargetPosition = Camera.main.WorldToScreenPoint(_target.position);
 		Text Growthtext = CopyObj(growthText.gameObject, growthText.transform.parent).GetComponent<Text>();
 		Growthtext.gameObject.SetActive(true);
-		Growthtext.rectTransform.anchoredPosition = new Vector2(screenTargetPosition.x , screenTargetPosition.y);
+		Growthtext.rectTransform.anchoredPosition = new Vector2(screenTargetPosition.x * xscale, screenTargetPosition.y * yscale);
 		Growthtext.text = "+" + _growthValue ;
 		// The popup rises 50 units over 2s, fades over 0.5s and then destroys itself.
 		Growthtext.rectTransform.DOAnchorPosY(Growthtext.rectTransform.anchoredPosition.y + 50, 2).OnComplete(

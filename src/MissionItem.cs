@@ -58,9 +58,8 @@ public class MissionItem : EasyPrefabExData
     {
         base.GetExData();
 
-        // The current object name becomes the base name. If saved mid-mission, a state suffix such
-        // as "--Running" would be carried into it.
-        nodeName = gameObject.name;
+        // The current object name, without a state suffix such as "--Running", becomes the base name.
+        nodeName = gameObject.name.Split(new[] { "--" }, System.StringSplitOptions.None)[0];
 
         this.RegisterValue(nodeName, "nodeName");
         this.RegisterValue(waitResetTime, "waitResetTime");

@@ -19,7 +19,7 @@ public class MissionNode : EasyPrefabExData
     public override void GetExData()
     {
         base.GetExData();
-        nodeName = gameObject.name;
+        nodeName = gameObject.name.Split(new[] { "--" }, System.StringSplitOptions.None)[0];
         RegisterValue(nodeName, "nodeName");
     }
 

@@ -38,7 +38,7 @@ public class PlantationLevelMission : MonoBehaviour
     public void FreshMissionFinishState()
     {
         // Sums planned and finished counts over all missions; with no missions, or a total of
-        // zero, the division gives NaN.
+        // zero, the percents are 0.
         float total = 0;
         float nowFinish = 0;
         for (int i = 0; i < missions.Count; i++)
@@ -48,7 +48,7 @@ public class PlantationLevelMission : MonoBehaviour
         }
         // Worked example: 30 of 40 done with percentOffset 10 gives a fraction of 0.75, so offset
         // percent 0.75*110 = 82.5, and then 75 for the plain percent.
-        missionFinishPercent = nowFinish / total;
+        missionFinishPercent = total > 0 ? nowFinish / total : 0;
         // Uses the fraction before it is scaled on the next line, so this step must stay ahead of
         // the multiply by 100.
         missionOffsetFinishPercent = Mathf.Clamp(missionFinishPercent * (100 + percentOffset), 0, 100);

@@ -134,6 +134,8 @@ public class StuntDetector : MonoBehaviour
 
     public void StarSlow(float keepTime)
     {
+        // A new slow-down replaces a running one, so its keepTime counts from now.
+        StopAllCoroutines();
         StartCoroutine(DealSlow(keepTime));
     }
 

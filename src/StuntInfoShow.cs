@@ -82,8 +82,9 @@ public class StuntInfoShow : MonoBehaviour
             else
             {
                 list[0].score += score;
-                // Restoring full alpha brings back a fading label, but keepTime is not reset.
+                // Restoring full alpha and keepTime brings back a fading label for a full keep time.
                 list[0].info.color = new Color(1, 1, 1, 1);
+                list[0].keepTime = 1;
                 list[0].SetText();
             }
         }

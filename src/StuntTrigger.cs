@@ -18,7 +18,7 @@ public class StuntTrigger : MonoBehaviour
         {
             StuntDetector.single.AddStunts(stuntName, gameObject, keepTime);
         }
-        if (slowMode)
+        if (slowMode && other.gameObject.tag == "Player")
         {
             StuntDetector.single.StarSlow(0.5f);
         }

@@ -180,8 +180,8 @@ public class SmoothFollow : MonoBehaviour
 
     /// <summary>
     /// Replaces only the first entry with a matching name, and re-points the live view when it is
-    /// that same view. The live view then shares the stored copy, so drift and wall changes write
-    /// into cameraList.
+    /// that same view. The live view gets its own copy, so drift and wall changes leave cameraList
+    /// as it is, and wall detection restores the new distance.
     /// </summary>
     public void OverrideCamera(SmoothFollowData cdata)
     {
@@ -192,7 +192,8 @@ public class SmoothFollow : MonoBehaviour
                 cameraList[a] = cdata.Copy();
                 if (nowFollowData.name == cameraList[a].name)
                 {
-                    nowFollowData = cameraList[a];
+                    nowFollowData = cameraList[a].Copy();
+                    oldDistance = nowFollowData.distance;
                 }
                 Debug.Log("Override:" + cdata.name);
                 break;
@@ -231,6 +232,12 @@ public class SmoothFollow : MonoBehaviour
             // the way.
             oldDistance = nowFollowData.distance;
 
+            if (nextTarget != null)
+            {
+                target = nextTarget;
+                nextTarget = null;
+            }
+
             // Three passes with ignoreTimedeltaTime place the rig at once. The first pass can
             // still be finding AnchorPoint. The damped targets are then seeded from the result so
             // the next frame does not lerp back from stale values.
@@ -241,12 +248,6 @@ public class SmoothFollow : MonoBehaviour
                 UpdateCamera(true);
                 wantAngle = transform.eulerAngles;
                 wantPosition = transform.FindChild("AnchorPoint").transform.localPosition;
-            }
-
-            if (nextTarget != null)
-            {
-                target = nextTarget;
-                nextTarget = null;
             }
 
             if (OnChangeCamera != null)
@@ -415,9 +416,10 @@ public class SmoothFollow : MonoBehaviour
         {
             RaycastHit hit;
             // Shortens the distance to the first hit on cullLayer so nothing on that layer sits
-            // between target and camera. The next frame with a clear line restores the configured
-            // distance, so the distance can change frame by frame while the camera moves.
-            if (Physics.Linecast(transform.position, AnchorPoint.position, out hit, nowFollowData.cullLayer))
+            // between target and camera. The line goes to the anchor's place at the configured
+            // distance, so the distance stays short while something is in the way and the
+            // configured distance comes back once the line is clear.
+            if (Physics.Linecast(transform.position, transform.TransformPoint(new Vector3(0, 0, -oldDistance) + nowFollowData.positionOffset), out hit, nowFollowData.cullLayer))
             {
                 nowFollowData.distance = Vector3.Distance(transform.position, hit.point);
             }

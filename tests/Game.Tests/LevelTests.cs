@@ -90,6 +90,32 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void L2_AWallHoldsAnOverriddenLiveViewInFrontAndItsDriftStaysOutOfTheStoredView()
+    {
+        CarParkGameRule rule = StartLevel(1);
+        SmoothFollow follow = rule.followCamera;
+        Transform dinosaur = rule.dinosaur.transform;
+        int build = (int)TypeSafe.SRLayers.Build;
+        GameObject wall = new GameObject("Wall") { layer = build };
+        wall.transform.position = dinosaur.position - 10f * dinosaur.forward;
+        wall.AddComponent<BoxCollider>().size = new Vector3(20f, 30f, 1f);
+        // The live view (at 8, in front of the wall) gets a farther distance, wall detection and a drift up.
+        follow.OverrideCamera(new SmoothFollowData { name = "Dinosaur_Back", distance = 20f, useLineMove = true, lineMoveSpeed = Vector3.up, isDetectWall = true, cullLayer = 1 << build });
+        for (int frame = 0; frame < 60; frame++)
+        {
+            Engine.Step(1f / 60f);
+            Assert.InRange(follow.nowFollowData.distance, 9f, 11f); // held at the wall, not pumping out to 20
+        }
+        Object.Destroy(wall);
+        Engine.Run(0.5f);
+        Assert.Equal(20f, follow.nowFollowData.distance); // the new view's distance, not the old view's
+        Assert.True(follow.nowFollowData.positionOffset.y > 1f);
+        Assert.Equal(Vector3.zero, follow.ReturnCamera("Dinosaur_Back").positionOffset); // the drift stays in the live view
+        follow.ChangeCameraByName("Dinosaur_Back");
+        Assert.Equal(Vector3.zero, follow.nowFollowData.positionOffset);
+    }
+
+    [Fact]
     public void L3_HittingTargetsCountsThemAndFillsTheBarOtherPropsDoNot()
     {
         CarParkGameRule rule = StartLevel(1);

@@ -48,8 +48,8 @@ public class AILocomotion : Vehicle {
             Vector3 newForword = Vector3.Slerp(transform.forward, velocity, damping * Time.deltaTime);
             if (isPlanar) {
                 newForword.y = 0f;
-                transform.forward = newForword;
             }
+            transform.forward = newForword;
             animal.GetComponent<Animation>().CrossFade("walk");
         }
     }

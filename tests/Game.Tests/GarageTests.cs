@@ -201,6 +201,19 @@ public class GarageTests : GameTest
     }
 
     [Fact]
+    public void G5_AnAnimalOffThePlaneTurnsToWhereItWalks()
+    {
+        GarageAnimalAiContral ai = WalkingAnimal();
+        ai.GetComponent<SteeringForWander>().enabled = false; // the seek and the flee alone
+        AILocomotion locomotion = ai.GetComponent<AILocomotion>();
+        locomotion.isPlanar = false;
+        Vector3 facing = ai.transform.forward;
+        Engine.Run(3f);
+        Assert.True(Vector3.Angle(facing, locomotion.velocity) > 60f);
+        Assert.True(Vector3.Angle(ai.transform.forward, locomotion.velocity) < 45f);
+    }
+
+    [Fact]
     public void G6_FreeModeUnlocksByAdNotByUnpaidMoney()
     {
         Open();

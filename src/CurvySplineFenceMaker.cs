@@ -8,6 +8,7 @@ using UnityEngine;
 public class CurvySplineFenceMaker : CurvySplineMeshMaker
 {
     public float fenceHeight = 1;
+    Mesh fenceMesh;
 
     [ContextMenu("UpdateMesh")]
     public override void UpdateMesh()
@@ -29,7 +30,9 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
         // A closed spline repeats the first point at the end so the last quad closes the loop.
         int roundOffset = targetCurvySpline.Closed ? 1 : 0;
 
-        Mesh targetMesh = new Mesh();
+        // The mesh made by the previous call is destroyed, so rebuilding every frame keeps one mesh.
+        if (fenceMesh != null) DestroyImmediate(fenceMesh);
+        Mesh targetMesh = fenceMesh = new Mesh();
         // For example 4 points on a closed spline gives (4+1)*2 = 10 vertices.
         Vector3[] vertices = new Vector3[(targetCurvySpline.ControlPointCount + roundOffset) * 2];
         Vector2[] uv1 = new Vector2[vertices.Length];
@@ -52,9 +55,8 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
             }
             else
             {
-                // The height is added after the local conversion using the world up direction, so
-                // it matches only when the spline is not rotated.
-                vertices[i] = targetCurvySpline.transform.InverseTransformPoint(targetCurvySpline.ControlPoints[tempIndex % count].Position) + targetCurvySpline.transform.up * fenceHeight;
+                // The height is added after the local conversion along the spline's local up.
+                vertices[i] = targetCurvySpline.transform.InverseTransformPoint(targetCurvySpline.ControlPoints[tempIndex % count].Position) + Vector3.up * fenceHeight;
             }
 
             if (i == 0)

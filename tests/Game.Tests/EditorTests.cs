@@ -39,6 +39,13 @@ public class EditorTests : GameTest
         }
         Assert.Equal(12, mesh.triangles.Length);
         Assert.Same(mesh, Get<MeshCollider>("Fence").sharedMesh);
+
+        // Rebuilt every frame, the fence keeps one mesh: the one before is destroyed.
+        GameHost.Execute("set Fence CurvySplineFenceMaker.autoRefresh true");
+        Engine.Run(0.1f);
+        Mesh rebuilt = Get<MeshFilter>("Fence").sharedMesh;
+        Assert.True(mesh == null && rebuilt != null && rebuilt.vertexCount == 6);
+        Assert.Same(rebuilt, Get<MeshCollider>("Fence").sharedMesh);
     }
 
     [Fact]

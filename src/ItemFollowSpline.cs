@@ -107,9 +107,9 @@ public class ItemFollowSpline : MonoBehaviour
                 yield return null;
             }
             InitPosAndRot();
+            // Kept disabled while moving; the failure path re-enables it before restarting.
+            Spline.enabled = false;
         }
-        // Kept disabled while moving; the failure path re-enables it before restarting.
-        Spline.enabled = false;
         isMoving = true;
     }
 
@@ -152,7 +152,7 @@ public class ItemFollowSpline : MonoBehaviour
             // restarts from InitialF 0.1 s later.
             try
             {
-                Spline.MoveFast(ref mTF, ref _curDir, Speed * Time.unscaledDeltaTime, Clamping);
+                Spline.MoveFast(ref mTF, ref _curDir, Speed * (UpdateIn == CurvyUpdateMethod.FixedUpdate ? Time.fixedUnscaledDeltaTime : Time.unscaledDeltaTime), Clamping);
                 getInterpolatedSourcePosition(Spline, mTF, out targetPos, out targetTan, out targetUp);
             }
             catch (System.Exception)
@@ -199,9 +199,9 @@ public class ItemFollowSpline : MonoBehaviour
     {
         if (!Spline)
             return;
-        // When the object already sits on the InitialF point, FreshItem reuses the previous target
-        // values.
-        if (CurvySplineAdapter.WorldPosition(Spline, InitialF) != mTransform.position)
+        // When the object already sits on the InitialF point and the target values are that point,
+        // FreshItem reuses them.
+        if (CurvySplineAdapter.WorldPosition(Spline, InitialF) != mTransform.position || targetPos != mTransform.position)
         {
             getInterpolatedSourcePosition(Spline, InitialF, out targetPos, out targetTan, out targetUp);
         }

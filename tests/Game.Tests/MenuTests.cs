@@ -310,6 +310,28 @@ public class MenuTests : GameTest
     }
 
     [Fact]
+    public void M10_TheRewardTipClosesOnlyItselfNotAPanelOpenedAfterOrOverIt()
+    {
+        Cover();
+        SDKManager.Instance().pays = true;
+        GameHost.Click("OfferMap2");
+        GameHost.Click("Setting"); // closes the tip early, opens the settings
+        Engine.Run(7f);
+        Assert.NotNull(Widgets.GetWidget(WidgetName.SettingPanel));
+
+        Engine.Reset();
+        PlayerPrefs.DeleteAll();
+        GameHost.Start("Garage");
+        SDKManager.Instance().pays = true;
+        GameHost.Click("Car4");
+        GameHost.Click("BuyUsd");
+        GameHost.Click("FirstPurchase"); // the offer opens over the tip
+        Engine.Run(7f);
+        Assert.Null(Widgets.GetWidget(WidgetName.ItemsTipPanel));
+        Assert.True(Widgets.GetWidget(WidgetName.FirstPurchasePanel).gameObject.activeSelf);
+    }
+
+    [Fact]
     public void M11_SDKButtonsSocialToggleAndASavedLight()
     {
         Cover();

@@ -19,6 +19,7 @@ namespace milaTor.FirstPurchase
         public float itemAnimDelay = 0.5f;
         public float itemAnimDuration = 2.0f;
         public string hideItemTweenName = "Congratulation";
+        Tween timer;
 
         /// <summary>
         /// Left empty on purpose to override the base Awake.
@@ -29,14 +30,18 @@ namespace milaTor.FirstPurchase
 
         protected virtual void Start()
         {
-            DOVirtual.DelayedCall(itemAnimDelay, PlayAnim);
+            timer = DOVirtual.DelayedCall(itemAnimDelay, PlayAnim);
         }
 
         /// <summary>
-        /// The widget is released when the object is destroyed.
+        /// The widget and its pending timer are released when the object is destroyed.
         /// </summary>
         void OnDestroy()
         {
+            if (timer != null)
+            {
+                timer.Kill();
+            }
             DestroyWidget();
         }
 
@@ -66,7 +71,7 @@ namespace milaTor.FirstPurchase
                 uiAnimation.StartPlay();
             }
 
-            DOVirtual.DelayedCall(infoShowDuration, () =>
+            timer = DOVirtual.DelayedCall(infoShowDuration, () =>
             {
                 PlayItemAnim();
             });
@@ -78,7 +83,7 @@ namespace milaTor.FirstPurchase
             {
                 UITween.HideTween(hideItemTweenName);
             }           
-            DOVirtual.DelayedCall(itemAnimDuration, () =>
+            timer = DOVirtual.DelayedCall(itemAnimDuration, () =>
             {
                 PlayItemAnimFinish();
             });
@@ -91,8 +96,16 @@ namespace milaTor.FirstPurchase
 
         public void CloseTip()
         {
-            // Pop removes the top widget, so this only closes this tip if it is still on top.
-            WidgetManager.Instance.Pop();
+            // Pop removes the top widget and shows the one below, so it is used only while this tip
+            // is on top (shown); hidden under another widget, the tip only takes itself away.
+            if (gameObject.activeSelf)
+            {
+                WidgetManager.Instance.Pop();
+            }
+            else
+            {
+                DestroyWidget();
+            }
             FirstPurchaseSingleton.RewardTipClosed();
         }
     }

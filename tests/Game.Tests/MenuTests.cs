@@ -373,5 +373,10 @@ public class MenuTests : GameTest
         Assert.Empty(UnityEngine.Object.FindObjectsOfType<CoinFly>());
         BezierSpline path = GameObject.Find("CoinPath").GetComponent<BezierSpline>();
         Assert.Equal(path.transform.TransformPoint(new Vector3(300f, 400f, 0f)), path.GetPoint(1f));
+
+        FlyingMoneyManage.GetSigleton().PlayAnim(coin, FlyPathType.Coin, 0.5f, 6, () => arrived++);
+        Engine.Run(0.75f); // every copy arrives, the later ones no slower than the fourth
+        Assert.Equal(2, arrived);
+        Assert.Empty(UnityEngine.Object.FindObjectsOfType<CoinFly>());
     }
 }

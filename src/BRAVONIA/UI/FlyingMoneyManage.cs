@@ -59,8 +59,9 @@ namespace BRAVONIA.UI
                 // space, so the flight starts where the coin is.
                 flyPath.SetControlPoint(0, flyPath.transform.InverseTransformPoint(flyObj.transform.position));
                 flyObj.transform.SetParent(flyPath.transform.parent);
-                // Each later copy flies faster: with 0.5 s the durations are 0.5, 0.375 and 0.25.
-                flyObj.StartFly(flyPath, _duration * (1 - i * .25f), () =>
+                // Each later copy flies faster: with 0.5 s the durations are 0.5, 0.375, 0.25 and
+                // 0.125, and every copy from the fourth on takes 0.125.
+                flyObj.StartFly(flyPath, _duration * Mathf.Max(1 - i * .25f, .25f), () =>
                 {
                     // _doOnce is shared by all copies, so _callBack runs only for the first coin
                     // to arrive.

@@ -30,6 +30,9 @@ public class GetRewardAnim : MonoBehaviour
         if (targetText)
         {
             _targetObj = Instantiate(targetText, targetText.position, targetText.rotation) as Transform;
+            // Each step puts its own copy back in _targetObj, so a second PlayAnim before this one
+            // ends does not take it over.
+            Transform copy = _targetObj;
             _targetObj.gameObject.SetActive(true);
             _targetObj.parent = targetText.parent;
             _targetObj.localScale = Vector3.one;
@@ -38,7 +41,7 @@ public class GetRewardAnim : MonoBehaviour
             // SetUpdate(true) runs the tweens on unscaled time so the effect still plays with
             // timeScale at 0. Example: animTime 2 and moveUpTimePecent 0.5 give a 1 second rise.
             _targetObj.DOMoveY(_targetObj.position.y + moveUpDistance, animTime*moveUpTimePecent).SetUpdate(true)
-                .OnComplete(Anim2);
+                .OnComplete(() => { _targetObj = copy; Anim2(); });
         }
 
     }
@@ -49,6 +52,7 @@ public class GetRewardAnim : MonoBehaviour
 		// is 2 * (1 - 0.5 - 0.1) = 0.8 seconds; if the two percents add up to more than 1 it goes
 		// negative.
 		float animTime2 = animTime * (1f - moveUpTimePecent - disappearTimepesent);
+		Transform copy = _targetObj;
 		if (FindObjectOfType<FinalPosition>() != null)
 		{
 			Transform finalPos = FindObjectOfType<FinalPosition>().transform;
@@ -56,7 +60,7 @@ public class GetRewardAnim : MonoBehaviour
 			// Reparenting before the move means the copy stays attached to the target when that
 			// moves.
 			_targetObj.SetParent(finalPos);
-			_targetObj.DOMove(finalPos.position, animTime2).SetUpdate(true).OnComplete(Anim3).SetEase(Ease.InQuad);
+			_targetObj.DOMove(finalPos.position, animTime2).SetUpdate(true).OnComplete(() => { _targetObj = copy; Anim3(); }).SetEase(Ease.InQuad);
 		}
 		else
 		{
@@ -70,11 +74,12 @@ public class GetRewardAnim : MonoBehaviour
 	/// </summary>
 	public void Anim3()
 	{
+		Transform copy = _targetObj;
 		if (_targetObj.GetComponent<CanvasGroup>())
 		{
 			_targetObj.GetComponent<CanvasGroup>().DOFade(0f, animTime * disappearTimepesent).SetUpdate(true).OnComplete(()=>
 			{
-				Destroy(_targetObj.gameObject);
+				Destroy(copy.gameObject);
 			});
 		}
 		else
@@ -82,7 +87,7 @@ public class GetRewardAnim : MonoBehaviour
 			var canvasGroup = _targetObj.gameObject.AddComponent<CanvasGroup>();
 			canvasGroup.DOFade(0f, animTime * 0.1f ).SetUpdate(true).OnComplete(()=>
 			{
-				Destroy(_targetObj.gameObject);
+				Destroy(copy.gameObject);
 			});
 		}
 	}

@@ -227,6 +227,18 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void TheRewardTextPlayedTwiceInARowLeavesNoCopyBehind()
+    {
+        StartLevel(1);
+        GameHost.Execute("menu RewardAnim PlayAnim");
+        Engine.Run(0.5f);
+        GameHost.Execute("menu RewardAnim PlayAnim");
+        Assert.NotNull(GameObject.Find("RewardAnimText(Clone)"));
+        Engine.Run(3f);
+        Assert.Null(GameObject.Find("RewardAnimText(Clone)"));
+    }
+
+    [Fact]
     public void L7_WatchingTheAdSkipsToTheNextLevel()
     {
         CarParkGameRule rule = StartLevel(3);

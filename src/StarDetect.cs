@@ -98,9 +98,10 @@ public class StarDetect : MonoBehaviour {
         // A rise of more than 50 animates the bar over the duration; smaller changes snap at once.
         if (_nowTime - nowTime > 50)
         {
+            float fromTime = nowTime;
             nowTime = _nowTime;
             PlayChangeTimeAnim();
-            DOTween.To(() => nowTime, x => nowTime = x, _nowTime, duration).OnUpdate(UpdataView);
+            DOTween.To(() => fromTime, x => nowTime = x, _nowTime, duration).OnUpdate(UpdataView);
             // The outline pulses to full alpha and back; the red channel is copied into green and
             // blue as well.
             outLineImage.DOColor(new Color(outLineImage.color.r, outLineImage.color.r, outLineImage.color.r, 1), 0.5f * duration).SetLoops(2, LoopType.Yoyo);
@@ -179,13 +180,13 @@ public class StarDetect : MonoBehaviour {
         // scaling.
         if (fistImageTween == null)
         {
-            fistImageTween = fistImage.transform.DOScale(0.1f, 0.1f).SetRelative(true).SetLoops(3, LoopType.Yoyo);
+            fistImageTween = fistImage.transform.DOScale(0.1f, 0.1f).SetRelative(true).SetLoops(2, LoopType.Yoyo);
         }     
         else
         {
             if (!fistImageTween.IsPlaying())
             {
-                fistImageTween = fistImage.transform.DOScale(0.1f, 0.1f).SetRelative(true).SetLoops(3, LoopType.Yoyo);
+                fistImageTween = fistImage.transform.DOScale(0.1f, 0.1f).SetRelative(true).SetLoops(2, LoopType.Yoyo);
             }               
         }
     }

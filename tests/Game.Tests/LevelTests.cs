@@ -115,6 +115,18 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void L3_EachPulseOfTheBarOnALargeRiseLeavesTheFistAtItsSize()
+    {
+        StarDetect bar = StartLevel(1).uiCtrl.scoreVSUIPanel.playerItem;
+        Vector3 size = bar.fistImage.transform.localScale;
+        GameHost.Execute("menu StarBar Test"); // a rise of 100
+        Engine.Run(0.5f);
+        GameHost.Execute("menu StarBar Test");
+        Engine.Run(0.5f);
+        Assert.Equal(size, bar.fistImage.transform.localScale);
+    }
+
+    [Fact]
     public void L4_ReachingThreeStarsWinsPaysNewStarsOnlyAndUnlocksTheNextLevel()
     {
         LevelData(1).nowStars = 1;

@@ -45,11 +45,12 @@ public class RewardResponses : MonoBehaviour
         ADButton.enabled = false;
         // TargetText must hold a plain integer, or int.Parse throws.
         int reward = int.Parse(TargetText.text.ToString());
-        // Money is credited at once here, while the count-up waits for the animation time.
-        Main.Sington().GetUserData().money += reward;
+        // Money (reward times pesent, what the labels count up by) is credited at once here,
+        // while the count-up waits for the animation time.
+        Main.Sington().GetUserData().money += (int)(reward * pesent);
         if (cashAnimText != null)
         {
-            cashAnimText.text = "+" + TargetText.text;
+            cashAnimText.text = "+" + (int)(reward * pesent);
         }
         if (cashAnim != null)
         {

@@ -239,6 +239,21 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void M12_ARewardWithAnotherMultiplierPaysWhatItShowsAndCountsUp()
+    {
+        CarParkGameRule rule = StartLevel(1);
+        HitTargets(rule, 7);
+        Engine.Run(8f);
+        int money = User.money;
+        GameObject.Find("DoubleReward").GetComponent<RewardResponses>().CoinRewardWithAnim(2); // triples the 330
+        Assert.Equal(money + 660, User.money);
+        Engine.Run(1.5f);
+        Assert.Equal("+660", GameObject.Find("WinMoneyCounter").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Engine.Run(2f);
+        Assert.Equal("990", rule.uiCtrl.winTexts[0].text);
+    }
+
+    [Fact]
     public void TheRewardTextPlayedTwiceInARowLeavesNoCopyBehind()
     {
         StartLevel(1);

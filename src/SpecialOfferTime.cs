@@ -33,10 +33,10 @@ public class SpecialOfferTime : MonoBehaviour
             PlayerPrefs.SetInt("fristStart_SpecialOffer", 1);
             PlayerPrefs.SetInt(SpecialOfferShowFlag, 0);
 
-            // Times are seconds since the start of the year, from day of year and time of day, so
-            // they jump back at the new year.
-            PlayerPrefs.SetString(lastRemainTime, (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds + waitTime).ToString());
-            PlayerPrefs.SetString(futureTime_30min, (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds + showTime).ToString());
+            // Times are seconds on the local clock since DateTime.MinValue, so they run on across
+            // the new year.
+            PlayerPrefs.SetString(lastRemainTime, ((DateTime.Now - DateTime.MinValue).TotalSeconds + waitTime).ToString());
+            PlayerPrefs.SetString(futureTime_30min, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime).ToString());
         }
 
         // The timers are stored as strings and parsed here; the first-start block above guarantees
@@ -57,7 +57,7 @@ public class SpecialOfferTime : MonoBehaviour
         {
             hideSpecialOffer();
 
-            float remainShowTimeValue =(float)( _lastRemainTime - (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds));
+            float remainShowTimeValue =(float)( _lastRemainTime - (DateTime.Now - DateTime.MinValue).TotalSeconds);
 
             if (remainShowTime != null)
             {
@@ -70,11 +70,11 @@ public class SpecialOfferTime : MonoBehaviour
 
                 // The next wait end is set after this show period plus the wait, e.g. 1800+3600 =
                 // 5400 seconds from now.
-                PlayerPrefs.SetString(lastRemainTime, (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds + showTime + waitTime).ToString());
+                PlayerPrefs.SetString(lastRemainTime, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime + waitTime).ToString());
 
                 _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTime));
 
-                PlayerPrefs.SetString(futureTime_30min, (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds + showTime).ToString());
+                PlayerPrefs.SetString(futureTime_30min, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime).ToString());
 
 
             }
@@ -86,7 +86,7 @@ public class SpecialOfferTime : MonoBehaviour
         {
             showSpecialOffer();
             // Show phase: counts down futureTime_30min and hides when it reaches zero.
-            float remainTimeValue = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds));
+            float remainTimeValue = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - (DateTime.Now - DateTime.MinValue).TotalSeconds);
 
             SetTime(remainTime, remainTimeValue);
             SetTime(remainTime2, remainTimeValue);

@@ -213,7 +213,7 @@ public class MenuTests : GameTest
     }
 
     static string Clock(double offset)
-        => (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds + offset).ToString();
+        => ((DateTime.Now - DateTime.MinValue).TotalSeconds + offset).ToString();
 
     [Fact]
     public void M8_TheSpecialOfferWaitsHiddenThenShowsWithACountdown()

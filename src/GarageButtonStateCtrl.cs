@@ -18,6 +18,7 @@ public class GarageButtonStateCtrl : MonoBehaviour
     {
         isactive = true;
         bg.sprite = activeBg;
+        text.sprite = activetext;
         // Selecting the cars button hides the carsbutton tween target, and SetNoActive shows it
         // again.
         if(isCarsButton)
@@ -30,6 +31,7 @@ public class GarageButtonStateCtrl : MonoBehaviour
     {
         isactive = false;
         bg.sprite = noActiveBg;
+        text.sprite = noActivetext;
         if (isCarsButton)
         {
             UITween.ShowTween("carsbutton");

@@ -141,6 +141,18 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void L3_EachPulseOfTheBarOnALargeRiseLeavesTheFistAtItsSize()
+    {
+        StarDetect bar = StartLevel(1).uiCtrl.scoreVSUIPanel.playerItem;
+        Vector3 size = bar.fistImage.transform.localScale;
+        GameHost.Execute("menu StarBar Test"); // a rise of 100
+        Engine.Run(0.5f);
+        GameHost.Execute("menu StarBar Test");
+        Engine.Run(0.5f);
+        Assert.Equal(size, bar.fistImage.transform.localScale);
+    }
+
+    [Fact]
     public void L4_ReachingThreeStarsWinsPaysNewStarsOnlyAndUnlocksTheNextLevel()
     {
         LevelData(1).nowStars = 1;
@@ -250,6 +262,33 @@ public class LevelTests : GameTest
         Engine.Run(2f);
         Assert.Equal("660", rule.uiCtrl.winTexts[0].text);
         Assert.Null(GameObject.Find("DoubleCoins")); // the button goes once counted
+    }
+
+    [Fact]
+    public void M12_ARewardWithAnotherMultiplierPaysWhatItShowsAndCountsUp()
+    {
+        CarParkGameRule rule = StartLevel(1);
+        HitTargets(rule, 7);
+        Engine.Run(8f);
+        int money = User.money;
+        GameObject.Find("DoubleReward").GetComponent<RewardResponses>().CoinRewardWithAnim(2); // triples the 330
+        Assert.Equal(money + 660, User.money);
+        Engine.Run(1.5f);
+        Assert.Equal("+660", GameObject.Find("WinMoneyCounter").GetComponentInChildren<UnityEngine.UI.Text>().text);
+        Engine.Run(2f);
+        Assert.Equal("990", rule.uiCtrl.winTexts[0].text);
+    }
+
+    [Fact]
+    public void TheRewardTextPlayedTwiceInARowLeavesNoCopyBehind()
+    {
+        StartLevel(1);
+        GameHost.Execute("menu RewardAnim PlayAnim");
+        Engine.Run(0.5f);
+        GameHost.Execute("menu RewardAnim PlayAnim");
+        Assert.NotNull(GameObject.Find("RewardAnimText(Clone)"));
+        Engine.Run(3f);
+        Assert.Null(GameObject.Find("RewardAnimText(Clone)"));
     }
 
     [Fact]

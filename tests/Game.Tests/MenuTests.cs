@@ -213,7 +213,7 @@ public class MenuTests : GameTest
     }
 
     static string Clock(double offset)
-        => (DateTime.Now.DayOfYear * 24 * 60 * 60 + DateTime.Now.TimeOfDay.TotalSeconds + offset).ToString();
+        => ((DateTime.Now - DateTime.MinValue).TotalSeconds + offset).ToString();
 
     [Fact]
     public void M8_TheSpecialOfferWaitsHiddenThenShowsWithACountdown()
@@ -310,6 +310,28 @@ public class MenuTests : GameTest
     }
 
     [Fact]
+    public void M10_TheRewardTipClosesOnlyItselfNotAPanelOpenedAfterOrOverIt()
+    {
+        Cover();
+        SDKManager.Instance().pays = true;
+        GameHost.Click("OfferMap2");
+        GameHost.Click("Setting"); // closes the tip early, opens the settings
+        Engine.Run(7f);
+        Assert.NotNull(Widgets.GetWidget(WidgetName.SettingPanel));
+
+        Engine.Reset();
+        PlayerPrefs.DeleteAll();
+        GameHost.Start("Garage");
+        SDKManager.Instance().pays = true;
+        GameHost.Click("Car4");
+        GameHost.Click("BuyUsd");
+        GameHost.Click("FirstPurchase"); // the offer opens over the tip
+        Engine.Run(7f);
+        Assert.Null(Widgets.GetWidget(WidgetName.ItemsTipPanel));
+        Assert.True(Widgets.GetWidget(WidgetName.FirstPurchasePanel).gameObject.activeSelf);
+    }
+
+    [Fact]
     public void M11_SDKButtonsSocialToggleAndASavedLight()
     {
         Cover();
@@ -351,5 +373,10 @@ public class MenuTests : GameTest
         Assert.Empty(UnityEngine.Object.FindObjectsOfType<CoinFly>());
         BezierSpline path = GameObject.Find("CoinPath").GetComponent<BezierSpline>();
         Assert.Equal(path.transform.TransformPoint(new Vector3(300f, 400f, 0f)), path.GetPoint(1f));
+
+        FlyingMoneyManage.GetSigleton().PlayAnim(coin, FlyPathType.Coin, 0.5f, 6, () => arrived++);
+        Engine.Run(0.75f); // every copy arrives, the later ones no slower than the fourth
+        Assert.Equal(2, arrived);
+        Assert.Empty(UnityEngine.Object.FindObjectsOfType<CoinFly>());
     }
 }

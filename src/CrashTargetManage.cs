@@ -111,10 +111,11 @@ public class CrashTargetManage : MonoBehaviour {
     }
 
     /// <summary>
-    /// Does not clear nulls, so with one entry left it can return a destroyed item.
+    /// Destroyed items are cleared first, as for the main items.
     /// </summary>
     public CrashItemBase getNearestOtherItem(Transform from)
     {
+        otherCrashItem.RemoveAll(item => item == null);
         if (otherCrashItem.Count == 0)
         {
             return null;

@@ -112,6 +112,13 @@ public class LevelTests : GameTest
         MoveTo(rule, IngameScene.PropPosition(3, 0));
         Assert.Equal(2, rule.NowCrashItemNum);
         Assert.Equal(others - 1, rule.crashTargetManage.otherCrashItem.Count);
+
+        foreach (CrashItemBase item in rule.crashTargetManage.otherCrashItem)
+        {
+            Object.Destroy(item.gameObject); // props gone without a hit
+        }
+        Engine.Run(0.1f);
+        Assert.Null(rule.crashTargetManage.getNearestOtherItem(rule.dinosaur.transform));
     }
 
     [Fact]

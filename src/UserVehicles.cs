@@ -142,6 +142,7 @@ public class UserVehicles : MonoBehaviour
         Destroy(nowUserCar.gameObject);
         vehicles.Clear();
         userDinosaur.Clear();
+        userTruck.Clear();
     }
 
 
@@ -501,9 +502,11 @@ public class VehicleMachineCtrl : MonoBehaviour
                
                 rigidbody.velocity = Vector3.zero;
                 rigidbody.angularVelocity = Vector3.zero;
+                // The mass is stored before it is set to 1, so unfreezing can restore it; a body
+                // frozen already keeps the mass its first freeze stored.
+                if (!rigidbody.isKinematic)
+                    oldMass = rigidbody.mass;
                 rigidbody.isKinematic = true;
-                // The mass is stored before it is set to 1, so unfreezing can restore it.
-                oldMass = rigidbody.mass;
                 rigidbody.mass = 1;
             }
 

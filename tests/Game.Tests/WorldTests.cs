@@ -221,4 +221,20 @@ public class WorldTests : GameTest
         GameHost.Menu("Truck", "ShowInfo");
         Assert.Contains(Engine.Log, line => line.StartsWith("velocity:" + velocity));
     }
+
+    [Fact]
+    public void X1_ClearedVehiclesLeaveNoTruckToFind()
+    {
+        GameHost.Start("Editor");
+        UserVehicles vehicles = UserVehicles.GetSington();
+        foreach (VehicleMachineCtrl vehicle in vehicles.vehicles.ToArray())
+        {
+            vehicle.VType = VehicleType.Truck;
+            vehicles.RegisterVehicle(vehicle);
+        }
+        Assert.Equal(2, vehicles.userTruck.Count);
+        vehicles.ClearVehicles();
+        Engine.Run(0.1f);
+        Assert.Null(vehicles.GetClosedVehicleByDiatance(GameObject.Find("VehicleTest").transform, VehicleType.Truck));
+    }
 }

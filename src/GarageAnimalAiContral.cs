@@ -74,8 +74,8 @@ public class GarageAnimalAiContral : MonoBehaviour {
     }
 
     public float getRdTime() {
-        // Int bounds give whole values from 100000 to 299999; the upper bound is excluded.
-        float time = UnityEngine.Random.Range(100000, 300000);
+        // Int bounds give whole seconds from 10 to 29; the upper bound is excluded.
+        float time = UnityEngine.Random.Range(10, 30);
         return time;
     }
 

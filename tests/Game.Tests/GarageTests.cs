@@ -189,6 +189,16 @@ public class GarageTests : GameTest
     }
 
     [Fact]
+    public void G5_AWalkTurnsIdleWithinHalfAMinute()
+    {
+        GarageAnimalAiContral ai = WalkingAnimal();
+        Assert.True(ai.isWalkState);
+        ai.idleWeight = 10; // the next draw is idle
+        Engine.Run(30f);
+        Assert.True(ai.isIdleState && ai.idleState.activeSelf);
+    }
+
+    [Fact]
     public void G5_AWalkingAnimalSeeksItsFoodAndFleesTheDinosaur()
     {
         GarageAnimalAiContral ai = WalkingAnimal();

@@ -183,7 +183,8 @@ public class NPCContral : MonoBehaviour
         {
             vec = (obj.transform.position - this.transform.position).normalized;
             cc.SimpleMove(vec * speed);
-            if (Vector3.Distance(obj.transform.position, this.transform.position) <= 0.1f)
+            // On the ground plane, as in Update: SimpleMove does not climb to a target's height.
+            if (Vector3.Distance(new Vector3(obj.transform.position.x, 0, obj.transform.position.z), new Vector3(this.transform.position.x, 0, this.transform.position.z)) <= 0.1f)
             {
                 break;
             }

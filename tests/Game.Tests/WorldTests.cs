@@ -149,6 +149,17 @@ public class WorldTests : GameTest
     }
 
     [Fact]
+    public void L21_APersonWalksUpToTheDinosaursSeatAboveTheGround()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(IngameScene.WalkLevel);
+        NPCContral walker = Object.FindObjectOfType<NPCContral>();
+        Vector3 seat = rule.dinosourMachineCon.sit.sitPosition.position;
+        Assert.True(System.Threading.Tasks.Task.Run(() => walker.playNPCWalkAni(rule.dinosourMachineCon.sit.sitPosition.gameObject)).Wait(5000));
+        Vector3 at = walker.transform.position;
+        Assert.True(Vector2.Distance(new Vector2(seat.x, seat.z), new Vector2(at.x, at.z)) <= 0.1f);
+    }
+
+    [Fact]
     public void L21_TheAnimalKnowsItsFenceTheSensorFindsNearPointsTheOrcLooksAndWhistles()
     {
         CarParkGameRule rule = LevelTests.StartLevel(1);

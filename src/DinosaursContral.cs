@@ -8,7 +8,11 @@ using UnityEngine;
 /// </summary>
 public class DinosaursContral : MonoBehaviour
 {
-    public bool canContral = true;
+    [SerializeField]
+    bool contral = true;
+    /// <summary>Counts the writes of canContral, so a timed lock can tell whether another has taken the controls since.</summary>
+    public int contralChanges;
+    public bool canContral { get { return contral; } set { contral = value; contralChanges++; } }
     public bool eatFoodState;
     public Animator animator;
     public CharacterController cc;

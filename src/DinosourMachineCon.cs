@@ -178,24 +178,28 @@ public class DinosourMachineCon : VehicleMachineCtrl
     }
     /// <summary>
     /// Stun keeps control locked for the whole _showTime, default 5 seconds, and zeroes velocity so
-    /// the body stops at once.
+    /// the body stops at once. Control comes back only if nothing else (a mission step) has taken
+    /// it since.
     /// </summary>
     public void ShowLighted(float _showTime=5)
     {
         SetColor(lightedColor);
         dinosaursControl.canContral = false;
+        int changes = dinosaursControl.contralChanges;
         GetComponent<Rigidbody>().velocity = Vector3.zero;
         GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
         dinosaursControl.animator.SetTrigger("heat");
         DOVirtual.DelayedCall(_showTime, () =>
         {
             ResoreColor();
-            dinosaursControl.canContral = true;
+            if (dinosaursControl.contralChanges == changes)
+                dinosaursControl.canContral = true;
           });
     }
     /// <summary>
     /// Poison tints for _showTime but only locks control for a fixed 2 seconds, so a _showTime
-    /// under 2 leaves control locked after the colour fades.
+    /// under 2 leaves control locked after the colour fades. As for the stun, control comes back
+    /// only if nothing else has taken it since.
     /// </summary>
     public void ShowPoisoned(float _showTime=5)
     {
@@ -209,9 +213,11 @@ public class DinosourMachineCon : VehicleMachineCtrl
 
         });
         dinosaursControl.canContral = false;
+        int changes = dinosaursControl.contralChanges;
         DOVirtual.DelayedCall(2, () =>
         {
-            dinosaursControl.canContral = true;
+            if (dinosaursControl.contralChanges == changes)
+                dinosaursControl.canContral = true;
 
         });
         

@@ -68,6 +68,22 @@ public class ExtrasTests : GameTest
     }
 
     [Fact]
+    public void L9_AStepThatTakesTheControlsDuringThePoisonOrTheLightningKeepsThemTillItEnds()
+    {
+        foreach ((Vector3 hazard, float over) in new[] { (IngameScene.HazardAt, 2.5f), (IngameScene.LightningAt, 5.2f) })
+        {
+            Restart();
+            CarParkGameRule rule = LevelTests.StartLevel(IngameScene.PassengerLevel);
+            LevelTests.MoveTo(rule, hazard);
+            LevelTests.MoveTo(rule, IngameScene.FirstStop); // the passenger walks up, the controls are the step's
+            Engine.Run(over); // the hazard's lock is over, the passenger still walks
+            Assert.False(rule.dinosaur.canContral || Object.FindObjectOfType<GetOnNode>().isComplete);
+            Engine.Run(4f);
+            Assert.True(rule.dinosaur.canContral && Object.FindObjectOfType<GetOnNode>().isComplete);
+        }
+    }
+
+    [Fact]
     public void LightningAndTheCageTakeTheControlsForFiveSecondsEachSplatCoversTheScreen()
     {
         CarParkGameRule rule = LevelTests.StartLevel(4);

@@ -44,6 +44,8 @@ public class LookAtIk : MonoBehaviour
 
 	public void lookNPC(Vector3 npcPos)
 	{
+		// Random looking comes back after the look, unless a drift was pending: its backLook brings it back.
+		bool goRandomLook = isGoRandomLook;
 		isGoRandomLook = false;
 		// Unparenting makes the target stay at that world point while the body moves.
 		transform.parent = null;
@@ -53,7 +55,13 @@ public class LookAtIk : MonoBehaviour
 			DOVirtual.DelayedCall(2f, () =>
 			{
 				transform.parent = parentOld;
-				transform.DOLocalMove(oldPos, 2f);
+				transform.DOLocalMove(oldPos, 2f).OnComplete(() =>
+				{
+					if (goRandomLook)
+					{
+						isGoRandomLook = true;
+					}
+				});
 			});
 		});
 	}

@@ -84,7 +84,10 @@ public class PlantationClearer : MonoBehaviour
     private void CheckUserCar()
     {
         this.userCar = GetComponentInParent<RCCCarControllerV2>();
-        targetRigidbody = userCar.gameObject.GetComponent<Rigidbody>();
+        if (userCar != null)
+        {
+            targetRigidbody = userCar.gameObject.GetComponent<Rigidbody>();
+        }
         Debug.Log(userCar);
     }
 

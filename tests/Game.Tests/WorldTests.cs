@@ -154,7 +154,9 @@ public class WorldTests : GameTest
         CarParkGameRule rule = LevelTests.StartLevel(IngameScene.WalkLevel);
         NPCContral walker = Object.FindObjectOfType<NPCContral>();
         Vector3 seat = rule.dinosourMachineCon.sit.sitPosition.position;
-        Assert.True(System.Threading.Tasks.Task.Run(() => walker.playNPCWalkAni(rule.dinosourMachineCon.sit.sitPosition.gameObject)).Wait(5000));
+        var walk = new System.Threading.Thread(() => walker.playNPCWalkAni(rule.dinosourMachineCon.sit.sitPosition.gameObject)) { IsBackground = true };
+        walk.Start();
+        Assert.True(walk.Join(5000)); // it returns
         Vector3 at = walker.transform.position;
         Assert.True(Vector2.Distance(new Vector2(seat.x, seat.z), new Vector2(at.x, at.z)) <= 0.1f);
     }

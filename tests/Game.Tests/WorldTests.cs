@@ -178,6 +178,19 @@ public class WorldTests : GameTest
     }
 
     [Fact]
+    public void L21_APersonWalksUpToTheDinosaursSeatAboveTheGround()
+    {
+        CarParkGameRule rule = LevelTests.StartLevel(IngameScene.WalkLevel);
+        NPCContral walker = Object.FindObjectOfType<NPCContral>();
+        Vector3 seat = rule.dinosourMachineCon.sit.sitPosition.position;
+        var walk = new System.Threading.Thread(() => walker.playNPCWalkAni(rule.dinosourMachineCon.sit.sitPosition.gameObject)) { IsBackground = true };
+        walk.Start();
+        Assert.True(walk.Join(5000)); // it returns
+        Vector3 at = walker.transform.position;
+        Assert.True(Vector2.Distance(new Vector2(seat.x, seat.z), new Vector2(at.x, at.z)) <= 0.1f);
+    }
+
+    [Fact]
     public void L21_TheAnimalKnowsItsFenceTheSensorFindsNearPointsTheOrcLooksAndWhistles()
     {
         CarParkGameRule rule = LevelTests.StartLevel(1);
@@ -249,5 +262,21 @@ public class WorldTests : GameTest
         Assert.True(velocity.z > 5);
         GameHost.Menu("Truck", "ShowInfo");
         Assert.Contains(Engine.Log, line => line.StartsWith("velocity:" + velocity));
+    }
+
+    [Fact]
+    public void X1_ClearedVehiclesLeaveNoTruckToFind()
+    {
+        GameHost.Start("Editor");
+        UserVehicles vehicles = UserVehicles.GetSington();
+        foreach (VehicleMachineCtrl vehicle in vehicles.vehicles.ToArray())
+        {
+            vehicle.VType = VehicleType.Truck;
+            vehicles.RegisterVehicle(vehicle);
+        }
+        Assert.Equal(2, vehicles.userTruck.Count);
+        vehicles.ClearVehicles();
+        Engine.Run(0.1f);
+        Assert.Null(vehicles.GetClosedVehicleByDiatance(GameObject.Find("VehicleTest").transform, VehicleType.Truck));
     }
 }

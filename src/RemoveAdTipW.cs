@@ -7,16 +7,22 @@ public class RemoveAdTipW : milaTor.Widget.Widget
     public GetRewardAnim[] anims;
     public UiAnimation uiAnimation;
     public float itemAnimDelay = 0.5f;
+    Tween timer;
 
     protected override void Awake()
     {
     }
     void Start()
     {
-        DOVirtual.DelayedCall(itemAnimDelay, PlayAnim);
+        timer = DOVirtual.DelayedCall(itemAnimDelay, PlayAnim);
     }
+    // The pending timer goes with the widget.
     private void OnDestroy()
     {
+        if (timer != null)
+        {
+            timer.Kill();
+        }
         DestroyWidget();
     }
     [ContextMenu("PlayAnim")]
@@ -24,7 +30,7 @@ public class RemoveAdTipW : milaTor.Widget.Widget
     {
         uiAnimation.StartPlay();
         // With the default itemAnimDelay of 0.5, rewards play 2.5 seconds after Start.
-        DOVirtual.DelayedCall(2, () =>
+        timer = DOVirtual.DelayedCall(2, () =>
         {
             for (int i = 0; i < anims.Length; i++)
             {
@@ -33,10 +39,17 @@ public class RemoveAdTipW : milaTor.Widget.Widget
             }
             UITween.HideTween("Congratulation");
             // Closing waits only for the first item's animTime, so anims must hold at least one
-            // entry.
-            DOVirtual.DelayedCall(anims[0].animTime, () =>
+            // entry. Pop closes the top widget, so a tip hidden under another only takes itself away.
+            timer = DOVirtual.DelayedCall(anims[0].animTime, () =>
             {
-                milaTor.Widget.wSingleton<milaTor.Widget.WidgetManager>.Instance.Pop(true);
+                if (gameObject.activeSelf)
+                {
+                    milaTor.Widget.wSingleton<milaTor.Widget.WidgetManager>.Instance.Pop(true);
+                }
+                else
+                {
+                    DestroyWidget();
+                }
 
             });
         });

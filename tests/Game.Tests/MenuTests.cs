@@ -329,6 +329,20 @@ public class MenuTests : GameTest
         Engine.Run(7f);
         Assert.Null(Widgets.GetWidget(WidgetName.ItemsTipPanel));
         Assert.True(Widgets.GetWidget(WidgetName.FirstPurchasePanel).gameObject.activeSelf);
+
+        Engine.Reset(); // the remove-ad tip as well
+        PlayerPrefs.DeleteAll();
+        Cover();
+        SDKManager.Instance().pays = true;
+        GameHost.Click("RemoveAd");
+        GameHost.Click("OpenRemoveAd");
+        Engine.Run(0.5f);
+        GameHost.Click("BuyRemoveAd");
+        Engine.Run(7f);
+        GameHost.Click("Setting"); // opens over the remove-ad tip
+        Engine.Run(5f);
+        Assert.Null(Widgets.GetWidget(WidgetName.RemoveAdTipPanel));
+        Assert.True(Widgets.GetWidget(WidgetName.SettingPanel).gameObject.activeSelf);
     }
 
     [Fact]

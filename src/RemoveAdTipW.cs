@@ -39,17 +39,10 @@ public class RemoveAdTipW : milaTor.Widget.Widget
             }
             UITween.HideTween("Congratulation");
             // Closing waits only for the first item's animTime, so anims must hold at least one
-            // entry. Pop closes the top widget, so a tip hidden under another only takes itself away.
+            // entry. It closes this tip, not whatever widget is on top.
             timer = DOVirtual.DelayedCall(anims[0].animTime, () =>
             {
-                if (gameObject.activeSelf)
-                {
-                    milaTor.Widget.wSingleton<milaTor.Widget.WidgetManager>.Instance.Pop(true);
-                }
-                else
-                {
-                    DestroyWidget();
-                }
+                milaTor.Widget.wSingleton<milaTor.Widget.WidgetManager>.Instance.Pop(this, true);
 
             });
         });

@@ -96,16 +96,8 @@ namespace milaTor.FirstPurchase
 
         public void CloseTip()
         {
-            // Pop removes the top widget and shows the one below, so it is used only while this tip
-            // is on top (shown); hidden under another widget, the tip only takes itself away.
-            if (gameObject.activeSelf)
-            {
-                WidgetManager.Instance.Pop();
-            }
-            else
-            {
-                DestroyWidget();
-            }
+            // Closes this tip, not whatever widget is on top.
+            WidgetManager.Instance.Pop(this);
             FirstPurchaseSingleton.RewardTipClosed();
         }
     }

@@ -79,6 +79,19 @@ namespace milaTor.Widget
             }
         }
 
+        /// <summary>Closes that widget: as Pop while it is on top; under another, it only leaves the stack.</summary>
+        public void Pop(Widget widget, bool isWithTween = false)
+        {
+            if (nowStackSize > 0 && stack[stack.Count - 1] == widget)
+            {
+                Pop(isWithTween);
+            }
+            else
+            {
+                widget.DestroyWidget();
+            }
+        }
+
         /// <summary>The open widget of that name, or null.</summary>
         public Widget GetWidget(WidgetName name)
         {

@@ -92,12 +92,12 @@ public class RecieveGoodsNode : MissionNode
     /// </summary>
     public void ShowChooseGoods()
     {
-        var received = Instantiate(Resources.Load("SellGoodsButton")) as GameObject;
-        received.GetComponent<SceneUIItem>().target = goodItem.transform;
-        var one = received.GetComponent<ReceiveGoodUIControl>();
-        one.foodInfo = foodInfo;
-       one.targetPosition = dinosourMachineCon.dinosaurBag.leftPos;
-       one.onClickEvent = () =>
+        var sellButton = Instantiate(Resources.Load("SellGoodsButton")) as GameObject;
+        sellButton.GetComponent<SceneUIItem>().target = goodItem.transform;
+        var sellControl = sellButton.GetComponent<ReceiveGoodUIControl>();
+        sellControl.foodInfo = foodInfo;
+       sellControl.targetPosition = dinosourMachineCon.dinosaurBag.leftPos;
+       sellControl.onClickEvent = () =>
        {
             nPCPersonControl.pickUpBox.Drop();
             nPCPersonControl.animator.SetTrigger("GetGood");
@@ -108,7 +108,7 @@ public class RecieveGoodsNode : MissionNode
         MasterAudio.PlaySound("Buy");
 
        };
-       one.flyOverEvent=()=>{
+       sellControl.flyOverEvent=()=>{
         dinosourMachineCon.dinosaurBag.ADDGood(foodInfo.type);
         DOVirtual.DelayedCall(1, () =>
         {

@@ -46,18 +46,18 @@ public class SellGoodsUICtrl : MonoBehaviour
 		tip.SetActive (false);
 		arrows.SetActive (false);
 		GetComponent<Image> ().enabled = false;
-		Collider[] _cols = goods.GetComponentsInChildren<Collider> ();
-		for (int i = 0; i < _cols.Length; i++) {
+		Collider[] colliders = goods.GetComponentsInChildren<Collider> ();
+		for (int i = 0; i < colliders.Length; i++) {
 		// Colliders become triggers and the body is kinematic so the tween path is not pushed by
 		// physics.
-		_cols [i].isTrigger = true;
+		colliders [i].isTrigger = true;
 		}
 		goods.GetComponent<Rigidbody> ().isKinematic = true;
 		// The arc peak is the midpoint raised by half the Z distance, for example 10 units apart
 		// in Z lifts it by 5.
-		Vector3 oriPos = new Vector3 ((goods.transform.position.x + mission.getTarget.position.x) / 2, (goods.transform.position.y + mission.getTarget.position.y) / 2 + Mathf.Abs (goods.transform.position.z - mission.getTarget.position.z) * 0.5f, (goods.transform.position.z + mission.getTarget.position.z) / 2);
+		Vector3 middlePos = new Vector3 ((goods.transform.position.x + mission.getTarget.position.x) / 2, (goods.transform.position.y + mission.getTarget.position.y) / 2 + Mathf.Abs (goods.transform.position.z - mission.getTarget.position.z) * 0.5f, (goods.transform.position.z + mission.getTarget.position.z) / 2);
 		// Moves in two stages: 0.3 s up to the peak, then 0.2 s down to the buyer's hand.
-		goods.transform.DOMove (oriPos, 0.3f).SetEase (Ease.Linear).OnComplete (sendGoodStage2);
+		goods.transform.DOMove (middlePos, 0.3f).SetEase (Ease.Linear).OnComplete (sendGoodStage2);
 		goods.transform.DORotate (Vector3.zero, 0.5f);
 		MasterAudio.PlaySound ("GetGood");
 	}

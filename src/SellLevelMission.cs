@@ -16,7 +16,7 @@ public class SellLevelMission : MonoBehaviour
 	}
     void Start ()
 	{
-		List<GameObject> goods = new List<GameObject> ();
+		List<GameObject> markers = new List<GameObject> ();
 		for (int i = 0; i < transform.childCount; i++) {
 			if (transform.GetChild (i).name == "CarCreatPoint") {
 				continue;
@@ -63,12 +63,12 @@ public class SellLevelMission : MonoBehaviour
 
 			list.Add (buildMission.GetComponent<SellGoodMission> ());
 			buildMission.SetActive (false);
-			goods.Add (transform.GetChild (i).gameObject);
+			markers.Add (transform.GetChild (i).gameObject);
 		}
-		for (int i = 0; i < goods.Count; i++) {
+		for (int i = 0; i < markers.Count; i++) {
 			// The markers are destroyed only after the loop, because destroying them inside it
 			// would shift the child indices.
-			Destroy (goods [i].gameObject);
+			Destroy (markers [i].gameObject);
 		}
 		for (int i = 0; i < list.Count; i++) {
 			list [i].transform.parent = transform;

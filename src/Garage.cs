@@ -313,7 +313,7 @@ public class Garage : SDKComponent
 			WidgetManager.Instance.Pop(isWithTween: true);
 			if (firstBuyGift.choosed)
 			{
-				firstBuyGift.SetChoosed(b: false);
+				firstBuyGift.SetChoosed(chosen: false);
 			}
 			NotificationCenter.DefaultCenter.PostNotification(this, "setNoChoosed");
 		}

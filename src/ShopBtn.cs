@@ -17,10 +17,10 @@ public class ShopBtn : MonoBehaviour {
     /// <summary>
     /// 设置商店按钮隐藏
     /// </summary>
-    /// <param name="show">If set to <c>true</c> hide.</param>
-    public void setShowBtn(bool show)
+    /// <param name="hide">If set to <c>true</c> hide.</param>
+    public void setShowBtn(bool hide)
     {
-        if (show)
+        if (hide)
         {
             // Scaling to zero hides the button while its object stays active.
             this.gameObject.transform.localScale = Vector3.zero;

@@ -9,12 +9,12 @@ public class ThreeStateButton : MonoBehaviour
     public Sprite normalSprite;
     public Sprite choosedSprite;
 
-    public void SetChoosed(bool b)
+    public void SetChoosed(bool chosen)
     {
-        choosed = b;
+        choosed = chosen;
         if (image != null)
         {
-            image.sprite = b ? choosedSprite : normalSprite;
+            image.sprite = chosen ? choosedSprite : normalSprite;
         }
     }
 }

@@ -46,7 +46,7 @@ public class StarDetect : MonoBehaviour {
     public Text targetScoreText;
     #endregion
 
-    private float UUU = 0;
+    private float testScore = 0;
 
     #region 功能函数
     public void Start()
@@ -87,8 +87,8 @@ public class StarDetect : MonoBehaviour {
     [ContextMenu("Test")]
     public void Test()
     {
-        UUU += 100;
-        FreshStarShow(UUU);
+        testScore += 100;
+        FreshStarShow(testScore);
     }
 
 

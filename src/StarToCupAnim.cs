@@ -24,7 +24,7 @@ public class StarToCupAnim : MonoBehaviour
     public float starTime = 0.2f;
 
     private string moveSound = "StarMove";
-    private string getCupImage = "GetCup";
+    private string getCupSound = "GetCup";
 
 
     #endregion
@@ -52,19 +52,19 @@ public class StarToCupAnim : MonoBehaviour
         FlyingMoneyManage.GetSigleton().PlayAnim(_Obj, flyPathType, _flyTime,1, _CallBack, false, true,UIParticlesManage.single.congratulationParticle);
     }
 
-    public void ShowOverAnim(StarDetect _StarVSItem, Vector3 _finalCupPosition, FlyPathType _FlyPathType_Star = FlyPathType.AmericanCupPath, FlyPathType _FlyPathType_Cup = FlyPathType.AmericanCupPath, System.Action _callBack = null)
+    public void ShowOverAnim(StarDetect _starDetect, Vector3 _finalCupPosition, FlyPathType _FlyPathType_Star = FlyPathType.AmericanCupPath, FlyPathType _FlyPathType_Cup = FlyPathType.AmericanCupPath, System.Action _callBack = null)
     {
         // Game time is paused for the whole chain and set back to 1 only in the last callback, so
         // if any step never completes time stays frozen.
         TimeManager.scale = 0;
         float _flyTime = 1;
-        _StarVSItem.StarsRoot[0].gameObject.SetActive(false);
+        _starDetect.StarsRoot[0].gameObject.SetActive(false);
         MasterAudio.PlaySound(moveSound);
-        Fly(_StarVSItem.StarsRoot[0].gameObject, _flyTime, _FlyPathType_Star, () =>
+        Fly(_starDetect.StarsRoot[0].gameObject, _flyTime, _FlyPathType_Star, () =>
         {
-            _StarVSItem.StarsRoot[1].gameObject.SetActive(false);
+            _starDetect.StarsRoot[1].gameObject.SetActive(false);
             MasterAudio.PlaySound(moveSound);
-            Fly(_StarVSItem.StarsRoot[1].gameObject, _flyTime, _FlyPathType_Star, () =>
+            Fly(_starDetect.StarsRoot[1].gameObject, _flyTime, _FlyPathType_Star, () =>
             {
                 float time = 0.5f;
                 cupImage.gameObject.SetActive(true);
@@ -74,7 +74,7 @@ public class StarToCupAnim : MonoBehaviour
                 cupImage.transform.DOScale(Vector3.one, time).SetUpdate(true).OnComplete(()=> 
                 {
                     UIParticlesManage.single.PlayParticle(cupImage.transform.position, UIParticlesManage.single.starParticle, transform);
-                    MasterAudio.PlaySound(getCupImage);
+                    MasterAudio.PlaySound(getCupSound);
                     DOVirtual.DelayedCall(0.5f, () =>
                     {
                         cupImage.gameObject.SetActive(false);

@@ -9,9 +9,9 @@ using System;
 
 public class SpecialOfferTime : MonoBehaviour
 {
-    string lastRemainTime = "lastRemainTime";
+    string lastRemainTimeKey = "lastRemainTime";
 
-    string futureTime_30min = "futureTime_30min";
+    string futureTime_30minKey = "futureTime_30min";
 
     double _lastRemainTime;
 
@@ -35,13 +35,13 @@ public class SpecialOfferTime : MonoBehaviour
 
             // Times are seconds on the local clock since DateTime.MinValue, so they run on across
             // the new year.
-            PlayerPrefs.SetString(lastRemainTime, ((DateTime.Now - DateTime.MinValue).TotalSeconds + waitTime).ToString());
-            PlayerPrefs.SetString(futureTime_30min, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime).ToString());
+            PlayerPrefs.SetString(lastRemainTimeKey, ((DateTime.Now - DateTime.MinValue).TotalSeconds + waitTime).ToString());
+            PlayerPrefs.SetString(futureTime_30minKey, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime).ToString());
         }
 
         // The timers are stored as strings and parsed here; the first-start block above guarantees
         // the key exists.
-        _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTime));
+        _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTimeKey));
 
     }
 
@@ -70,11 +70,11 @@ public class SpecialOfferTime : MonoBehaviour
 
                 // The next wait end is set after this show period plus the wait, e.g. 1800+3600 =
                 // 5400 seconds from now.
-                PlayerPrefs.SetString(lastRemainTime, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime + waitTime).ToString());
+                PlayerPrefs.SetString(lastRemainTimeKey, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime + waitTime).ToString());
 
-                _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTime));
+                _lastRemainTime = double.Parse(PlayerPrefs.GetString(lastRemainTimeKey));
 
-                PlayerPrefs.SetString(futureTime_30min, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime).ToString());
+                PlayerPrefs.SetString(futureTime_30minKey, ((DateTime.Now - DateTime.MinValue).TotalSeconds + showTime).ToString());
 
 
             }
@@ -86,7 +86,7 @@ public class SpecialOfferTime : MonoBehaviour
         {
             showSpecialOffer();
             // Show phase: counts down futureTime_30min and hides when it reaches zero.
-            float remainTimeValue = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30min)) - (DateTime.Now - DateTime.MinValue).TotalSeconds);
+            float remainTimeValue = (float)(double.Parse(PlayerPrefs.GetString(futureTime_30minKey)) - (DateTime.Now - DateTime.MinValue).TotalSeconds);
 
             SetTime(remainTime, remainTimeValue);
             SetTime(remainTime2, remainTimeValue);
@@ -156,12 +156,12 @@ public class SpecialOfferTime : MonoBehaviour
         }
         else
         {
-            TimeSpan t = TimeSpan.FromSeconds(time);
+            TimeSpan span = TimeSpan.FromSeconds(time);
 
             text.text = string.Format("{0:D2}:{1:D2}:{2:D2}",
-                            t.Hours,
-                            t.Minutes,
-                            t.Seconds);
+                            span.Hours,
+                            span.Minutes,
+                            span.Seconds);
 
 
         }

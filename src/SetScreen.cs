@@ -48,30 +48,30 @@ public class SetScreen : MonoBehaviour
         // 檢查是否適配解析度
         if (scaleWidth == 0 && scaleHeight == 0)
         {
-            int w = Screen.currentResolution.width;
-            int h = Screen.currentResolution.height;
-            int dw = designedWidth;
-            int dh = designedHight;
-            float designScale = (dw * 1.0f) / (dh * 1.0f);
-            float realScale = (w * 1.0f) / (h * 1.0f);
+            int screenWidth = Screen.currentResolution.width;
+            int screenHeight = Screen.currentResolution.height;
+            int targetWidth = designedWidth;
+            int targetHeight = designedHight;
+            float designScale = (targetWidth * 1.0f) / (targetHeight * 1.0f);
+            float realScale = (screenWidth * 1.0f) / (screenHeight * 1.0f);
             // Widens or heightens the design size to match the device aspect, e.g. 1280x768 on a
             // 2400x1080 screen becomes 1706x768.
             if (designScale < realScale)
             {
-                dw = Mathf.FloorToInt(dh * realScale);
+                targetWidth = Mathf.FloorToInt(targetHeight * realScale);
             }
             else if (designScale > realScale)
             {
-                dh = Mathf.FloorToInt(dw / realScale);
+                targetHeight = Mathf.FloorToInt(targetWidth / realScale);
             }
 
-            float scale = (dw * 1.0f) / (w * 1.0f);
+            float scale = (targetWidth * 1.0f) / (screenWidth * 1.0f);
             // Only scales down; a device no larger than the widened design width keeps its native
             // resolution.
             if (scale < 1)
             {
-                scaleWidth = dw;
-                scaleHeight = dh;
+                scaleWidth = targetWidth;
+                scaleHeight = targetHeight;
             }
         }
         if (scaleWidth > 0 && scaleHeight > 0)

@@ -39,18 +39,18 @@ public class RewardResponses : MonoBehaviour
             MasterAudio.PlaySound("Buy", 1f, null, 0f, null, false, false);
         }
     }
-    public void CoinRewardWithAnim(float pesent = 1f)
+    public void CoinRewardWithAnim(float multiplier = 1f)
     {
         // Disabling ADButton blocks further clicks while the reward runs.
         ADButton.enabled = false;
         // TargetText must hold a plain integer, or int.Parse throws.
         int reward = int.Parse(TargetText.text.ToString());
-        // Money (reward times pesent, what the labels count up by) is credited at once here,
+        // Money (reward times multiplier, what the labels count up by) is credited at once here,
         // while the count-up waits for the animation time.
-        Main.Sington().GetUserData().money += (int)(reward * pesent);
+        Main.Sington().GetUserData().money += (int)(reward * multiplier);
         if (cashAnimText != null)
         {
-            cashAnimText.text = "+" + (int)(reward * pesent);
+            cashAnimText.text = "+" + (int)(reward * multiplier);
         }
         if (cashAnim != null)
         {
@@ -62,21 +62,21 @@ public class RewardResponses : MonoBehaviour
                 if (TargetText != null)
                 {
                     MasterAudio.PlaySound("GetReward", 1f, null, 0f, null, false, false);
-                    // With reward 100 and pesent 1 the label counts up to 200. Each count-up that
+                    // With reward 100 and multiplier 1 the label counts up to 200. Each count-up that
                     // finishes hides this pop-up 0.3 seconds later.
-                    StartCoroutine(DoAnim(TargetText,reward,(int)(reward+reward*pesent),1,()=> { DOVirtual.DelayedCall(0.3f, () => { gameObject.SetActive(false); }); }));
+                    StartCoroutine(DoAnim(TargetText,reward,(int)(reward+reward*multiplier),1,()=> { DOVirtual.DelayedCall(0.3f, () => { gameObject.SetActive(false); }); }));
                 }
                 if(TargetTotalText != null)
                 {
                     int origin = int.Parse(TargetTotalText.text.ToString());
-                    StartCoroutine(DoAnim(TargetTotalText, origin, (int)(origin + reward * pesent), 1, () => { DOVirtual.DelayedCall(0.3f, () => { gameObject.SetActive(false); }); }));
+                    StartCoroutine(DoAnim(TargetTotalText, origin, (int)(origin + reward * multiplier), 1, () => { DOVirtual.DelayedCall(0.3f, () => { gameObject.SetActive(false); }); }));
                 }
                 if(TargetMultiText!=null)
                 {
                   
                     // Drops the leading character before parsing, so "x3" becomes "x6".
-                    int num = int.Parse(TargetMultiText.text.Remove(0,1));
-                    TargetMultiText.text = "x" + (2 * num).ToString();
+                    int multiple = int.Parse(TargetMultiText.text.Remove(0,1));
+                    TargetMultiText.text = "x" + (2 * multiple).ToString();
                 }
             });
         }
@@ -111,8 +111,8 @@ public class RewardResponses : MonoBehaviour
                 if (TargetMultiText != null)
                 {
 
-                    int num = int.Parse(TargetMultiText.text.Remove(0, 1));
-                    TargetMultiText.text = "x" + (2 * num).ToString();
+                    int multiple = int.Parse(TargetMultiText.text.Remove(0, 1));
+                    TargetMultiText.text = "x" + (2 * multiple).ToString();
                 }
             });
         }

@@ -66,13 +66,13 @@ public class StuntInfoShow : MonoBehaviour
             {
 
                 StuntTextData data = new StuntTextData();
-                GameObject temp = (GameObject)Instantiate(simpleText);
-                temp.transform.parent = transform;
-                temp.transform.position = simpleText.transform.position;
-                temp.transform.rotation = simpleText.transform.rotation;
-                temp.transform.localScale = Vector3.one;
+                GameObject label = (GameObject)Instantiate(simpleText);
+                label.transform.parent = transform;
+                label.transform.position = simpleText.transform.position;
+                label.transform.rotation = simpleText.transform.rotation;
+                label.transform.localScale = Vector3.one;
 
-                data.info = temp.GetComponent<Text>();
+                data.info = label.GetComponent<Text>();
                 data.stuntName = sname;
                 data.score = score;
                 data.SetText();
@@ -91,13 +91,13 @@ public class StuntInfoShow : MonoBehaviour
         else
         {
             StuntTextData data = new StuntTextData();
-            GameObject temp = (GameObject)Instantiate(simpleText);
-            temp.transform.parent = transform;
-            temp.transform.position = simpleText.transform.position;
-            temp.transform.rotation = simpleText.transform.rotation;
-            temp.transform.localScale = Vector3.one;
+            GameObject label = (GameObject)Instantiate(simpleText);
+            label.transform.parent = transform;
+            label.transform.position = simpleText.transform.position;
+            label.transform.rotation = simpleText.transform.rotation;
+            label.transform.localScale = Vector3.one;
 
-            data.info = temp.GetComponent<Text>();
+            data.info = label.GetComponent<Text>();
             data.stuntName = sname;
             data.score = score;
             data.SetText();

@@ -22,11 +22,11 @@ public class UIParticlesManage : MonoBehaviour {
     {
         // The template is copied, so the original is left as it is. Position is set before
         // parenting, and assigning parent keeps the world position.
-        GameObject go = Instantiate(_particle.gameObject);
-        go.SetActive(true);
-        go.transform.position = _position;
-        go.transform.parent = _parent;
-        go.GetComponent<UiAnimation>().PlayOnce(null, true);
+        GameObject copy = Instantiate(_particle.gameObject);
+        copy.SetActive(true);
+        copy.transform.position = _position;
+        copy.transform.parent = _parent;
+        copy.GetComponent<UiAnimation>().PlayOnce(null, true);
 
     }
 

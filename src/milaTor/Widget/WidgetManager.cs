@@ -45,14 +45,14 @@ namespace milaTor.Widget
                 stack[stack.Count - 1].gameObject.SetActive(false);
             }
             GameObject prefab = Resources.Load<GameObject>("Widget/" + name);
-            GameObject go = Instantiate(prefab, transform, false);
-            Widget widget = go.GetComponent<Widget>() ?? go.AddComponent<Widget>();
+            GameObject widgetObject = Instantiate(prefab, transform, false);
+            Widget widget = widgetObject.GetComponent<Widget>() ?? widgetObject.AddComponent<Widget>();
             widget.widgetName = name;
             stack.Add(widget);
             if (isWithTween)
             {
-                go.transform.localScale = Vector3.zero;
-                go.transform.DOScale(Vector3.one, tweenTime).SetUpdate(true);
+                widgetObject.transform.localScale = Vector3.zero;
+                widgetObject.transform.DOScale(Vector3.one, tweenTime).SetUpdate(true);
             }
         }
 

@@ -66,7 +66,7 @@ public class StuntInfoShow : MonoBehaviour
             {
 
                 StuntTextData data = new StuntTextData();
-                GameObject label = (GameObject)Instantiate(simpleText);
+                GameObject label = Instantiate(simpleText);
                 label.transform.parent = transform;
                 label.transform.position = simpleText.transform.position;
                 label.transform.rotation = simpleText.transform.rotation;
@@ -91,7 +91,7 @@ public class StuntInfoShow : MonoBehaviour
         else
         {
             StuntTextData data = new StuntTextData();
-            GameObject label = (GameObject)Instantiate(simpleText);
+            GameObject label = Instantiate(simpleText);
             label.transform.parent = transform;
             label.transform.position = simpleText.transform.position;
             label.transform.rotation = simpleText.transform.rotation;

@@ -53,7 +53,7 @@ public class SellGoodMission : MonoBehaviour
 		RaycastHit hit;
 		// Casts down from 5 units above along the target's own down axis, against layer 10 only
 		// (mask 1024), to set it on the ground and tilt it to the slope.
-		if (Physics.Raycast (fixTarget.position + fixTarget.up * 5, -fixTarget.up, out hit, 1000, 1024)) {
+		if (Physics.Raycast (fixTarget.position + fixTarget.up * 5, -fixTarget.up, out hit, 1000, SRLayerMask.Ground)) {
 			fixTarget.up = hit.normal;
 			fixTarget.position = hit.point;
 		}

@@ -52,17 +52,17 @@ public class SetScreen : MonoBehaviour
             int screenHeight = Screen.currentResolution.height;
             int targetWidth = designedWidth;
             int targetHeight = designedHight;
-            float designScale = (targetWidth * 1.0f) / (targetHeight * 1.0f);
-            float realScale = (screenWidth * 1.0f) / (screenHeight * 1.0f);
+            float designAspect = (targetWidth * 1.0f) / (targetHeight * 1.0f);
+            float screenAspect = (screenWidth * 1.0f) / (screenHeight * 1.0f);
             // Widens or heightens the design size to match the device aspect, e.g. 1280x768 on a
             // 2400x1080 screen becomes 1706x768.
-            if (designScale < realScale)
+            if (designAspect < screenAspect)
             {
-                targetWidth = Mathf.FloorToInt(targetHeight * realScale);
+                targetWidth = Mathf.FloorToInt(targetHeight * screenAspect);
             }
-            else if (designScale > realScale)
+            else if (designAspect > screenAspect)
             {
-                targetHeight = Mathf.FloorToInt(targetWidth / realScale);
+                targetHeight = Mathf.FloorToInt(targetWidth / screenAspect);
             }
 
             float scale = (targetWidth * 1.0f) / (screenWidth * 1.0f);

@@ -161,7 +161,7 @@ public class CarParkGameRule : MonoBehaviour
 		else if(isFreeMode)
 		{
 			time = 1;
-			GameObject temp = (GameObject)GameObject.Instantiate(Resources.Load("Level/FreeModeLevel"));
+			GameObject freeModeLevel = (GameObject)GameObject.Instantiate(Resources.Load("Level/FreeModeLevel"));
 			Invoke("LoadFreeModeDinosaurs", 0.5f);
 			uiCtrl.changeDinosaurButton.onClick.AddListener(ChangeVehicle);
             DOVirtual.DelayedCall(5, () => {
@@ -201,9 +201,9 @@ public class CarParkGameRule : MonoBehaviour
 		//订阅查询到的数据名称
 		for (int i = 0; i < keys.Count; i++)
 		{
-			GameDataEditor.GDECarData temp;
-			GameDataEditor.DictionaryExtensions.TryGetCustom(GameDataEditor.GDEDataManager.DataDictionary, keys[i], out temp);
-			dinosaurs.Add(temp);
+			GameDataEditor.GDECarData carData;
+			GameDataEditor.DictionaryExtensions.TryGetCustom(GameDataEditor.GDEDataManager.DataDictionary, keys[i], out carData);
+			dinosaurs.Add(carData);
 		}
 		for (int i = 0; i < dinosaurs.Count; i++)
 		{
@@ -253,9 +253,9 @@ public class CarParkGameRule : MonoBehaviour
 
 		for (int i = 0; i < keys.Count; i++)
 		{
-			GameDataEditor.GDECarData temp;
-			GameDataEditor.DictionaryExtensions.TryGetCustom(GameDataEditor.GDEDataManager.DataDictionary, keys[i], out temp);
-			dinosaurs.Add(temp);
+			GameDataEditor.GDECarData carData;
+			GameDataEditor.DictionaryExtensions.TryGetCustom(GameDataEditor.GDEDataManager.DataDictionary, keys[i], out carData);
+			dinosaurs.Add(carData);
 		}
 
 		for (int i = 0; i < dinosaurs.Count; i++)
@@ -279,10 +279,10 @@ public class CarParkGameRule : MonoBehaviour
 	/// </summary>
 	public void StoreCarPosition(Vector3 _position, Vector3 _angle, string _carName)
 	{
-		GameDataEditor.GDECarData temp;
-		GameDataEditor.DictionaryExtensions.TryGetCustom(GameDataEditor.GDEDataManager.DataDictionary, _carName, out temp);
-		temp.oldPosition = _position;
-		temp.oldAngle = _angle;
+		GameDataEditor.GDECarData carData;
+		GameDataEditor.DictionaryExtensions.TryGetCustom(GameDataEditor.GDEDataManager.DataDictionary, _carName, out carData);
+		carData.oldPosition = _position;
+		carData.oldAngle = _angle;
 	}
 
 	public DinosourMachineCon LoaderCar(string _carName)
@@ -302,16 +302,16 @@ public class CarParkGameRule : MonoBehaviour
 	public GetRewardAnim anim;
 	public void levelGetReward()
 	{
-		int rewardMocney = 200;
-		anim.transform.GetChild(0).GetComponent<Text>().text = rewardMocney + string.Empty;
-		Main.Sington().GetUserData().money += rewardMocney;
+		int rewardMoney = 200;
+		anim.transform.GetChild(0).GetComponent<Text>().text = rewardMoney + string.Empty;
+		Main.Sington().GetUserData().money += rewardMoney;
 		anim.PlayAnim();
 		MasterAudio.PlaySound("Buy");
 	}
 	public void initcar(bool isLoadDino)
 	{
-		GameDataEditor.GDECarData tdvo;
-		GameDataEditor.DictionaryExtensions.TryGetCustom(Main.Sington().GetGameDate(), Main.Sington().GetUserData().nowcar, out tdvo);
+		GameDataEditor.GDECarData carData;
+		GameDataEditor.DictionaryExtensions.TryGetCustom(Main.Sington().GetGameDate(), Main.Sington().GetUserData().nowcar, out carData);
 		if (userCar != null)
 		{
 			partyBus = userCar.gameObject.GetComponent<PartyBus>();
@@ -395,22 +395,22 @@ public class CarParkGameRule : MonoBehaviour
 		// Precondition: itemlist2 is non-empty and dinosaur is set, because index 0 is read before
 		// the loop. Update checks both before calling this. It returns the index of the nearest
 		// item, and on a tie the earlier item wins.
-		int _dex = 0;
-		mixDiatance = Vector3.Distance(dinosaur.transform.position, itemlist2[0].transform.position);
+		int nearestIndex = 0;
+		minDistance = Vector3.Distance(dinosaur.transform.position, itemlist2[0].transform.position);
 		for (int i = 0; i < itemlist2.Count; i++)
 		{
-			diatance = Vector3.Distance(dinosaur.transform.position, itemlist2[i].transform.position);
-			if (diatance < mixDiatance)
+			distance = Vector3.Distance(dinosaur.transform.position, itemlist2[i].transform.position);
+			if (distance < minDistance)
 			{
-				mixDiatance = diatance;
-				_dex = i;
+				minDistance = distance;
+				nearestIndex = i;
 			}
 		}
-		return _dex;
+		return nearestIndex;
 
 	}
-	float mixDiatance;
-	float diatance;
+	float minDistance;
+	float distance;
 	int carNumber;
 	private void Update()
 	{
@@ -536,9 +536,9 @@ public class CarParkGameRule : MonoBehaviour
 		{
 			userCar.canControl = false;
 			userCar.GetComponent<Rigidbody>().velocity = Vector3.zero;
-			foreach (var a in userCar.transform.GetComponentsInChildren<AudioSource>())
+			foreach (var audioSource in userCar.transform.GetComponentsInChildren<AudioSource>())
 			{
-				a.enabled = false;
+				audioSource.enabled = false;
 			}
 			Object.FindObjectOfType<RCCTruckTrailer>().GetComponent<Rigidbody>().velocity = Vector3.zero;
 		}

@@ -30,12 +30,12 @@ public class CarItem : MonoBehaviour {
 				transform.localScale = new Vector3 (transform.localScale.x,transform.localScale.y, 3.6f);
 				// The broken model copies the intact one's pose and parent, then sits 0.4 lower
 				// with a random yaw of plus or minus 20 degrees.
-				GameObject newT = Instantiate (breakState,normalState.transform.position,normalState.transform.rotation)as GameObject;
-				newT.transform.parent = normalState.transform.parent;
+				GameObject brokenModel = Instantiate (breakState,normalState.transform.position,normalState.transform.rotation)as GameObject;
+				brokenModel.transform.parent = normalState.transform.parent;
 				normalState.SetActive(false);
-                newT.transform.position = new Vector3(newT.transform.position.x, newT.transform.position.y-0.4f, newT.transform.position.z);
-                newT.transform.localScale=new Vector3(1,1,1);
-                newT.transform.eulerAngles += new Vector3(0,Random.Range(-20,20), 0);
+                brokenModel.transform.position = new Vector3(brokenModel.transform.position.x, brokenModel.transform.position.y-0.4f, brokenModel.transform.position.z);
+                brokenModel.transform.localScale=new Vector3(1,1,1);
+                brokenModel.transform.eulerAngles += new Vector3(0,Random.Range(-20,20), 0);
 				MasterAudio.PlaySound3DAndForget("Explo_Small",transform);
                 if (par)
                 {

@@ -37,9 +37,9 @@ public class CrashItem : CrashItemBase {
     {
         if (meshRigids.Length == 0)
             GetRigids();
-        for (int a = 0; a <= meshRigids.Length - 1; a++)
+        for (int i = 0; i <= meshRigids.Length - 1; i++)
         {
-            meshRigids[a].isKinematic = true;
+            meshRigids[i].isKinematic = true;
         }
     }
 	// Use this for initialization
@@ -103,15 +103,15 @@ public class CrashItem : CrashItemBase {
     public void OnCrash()
     {
         arrow.gameObject.SetActive(false);
-        for (int a = 0; a <= meshRigids.Length - 1; a++)
+        for (int i = 0; i <= meshRigids.Length - 1; i++)
         {
-            meshRigids[a].gameObject.layer = 15;
-            meshRigids[a].isKinematic = false;
+            meshRigids[i].gameObject.layer = 15;
+            meshRigids[i].isKinematic = false;
             // Pieces fly along the player's velocity scaled by forceRate, are unparented so
             // destroying the root leaves them in place, and are removed after DestroyTime.
-            meshRigids[a].AddForce(player.velocity * forceRate);
-            meshRigids[a].transform.parent = null;        
-            Destroy(meshRigids[a].gameObject, DestroyTime);
+            meshRigids[i].AddForce(player.velocity * forceRate);
+            meshRigids[i].transform.parent = null;        
+            Destroy(meshRigids[i].gameObject, DestroyTime);
         }
 
         if (particle != null)
@@ -123,10 +123,10 @@ public class CrashItem : CrashItemBase {
 
     public void OnSpeedOff()
     {
-        for (int a = 0; a <= meshRigids.Length - 1; a++)
+        for (int i = 0; i <= meshRigids.Length - 1; i++)
         {
-            meshRigids[a].gameObject.layer = 0;
-            meshRigids[a].isKinematic = true;
+            meshRigids[i].gameObject.layer = 0;
+            meshRigids[i].isKinematic = true;
         }
     }
 

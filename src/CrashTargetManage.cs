@@ -140,22 +140,22 @@ public class CrashTargetManage : MonoBehaviour {
             return 0;
         }
 
-        var close = -1;
-        var distance = Mathf.Infinity;
+        var closestIndex = -1;
+        var closestSqrDistance = Mathf.Infinity;
         for (var i = 0; i < targetList.Count; i++)
         {
             if (targetList[i] != null)
             {
-                var vectorToText = targetList[i].transform.position - _from.transform.position;
-                var sqrDistance = vectorToText.sqrMagnitude;
+                var vectorToTarget = targetList[i].transform.position - _from.transform.position;
+                var sqrDistance = vectorToTarget.sqrMagnitude;
 
-                if (sqrDistance < distance)
+                if (sqrDistance < closestSqrDistance)
                 {
-                    close = i;
-                    distance = sqrDistance;
+                    closestIndex = i;
+                    closestSqrDistance = sqrDistance;
                 }
             }
         }
-        return close;
+        return closestIndex;
     }
 }

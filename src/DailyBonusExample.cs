@@ -17,9 +17,9 @@ public class DailyBonusExample : MonoBehaviour
     {
         System.DateTime origin = System.DateTime.Now;
         // Post-increment: the first call shifts by 0 days, the next by -1, then -2.
-        System.DateTime OneDayLater = origin.AddDays(-(d++));
+        System.DateTime shiftedDay = origin.AddDays(-(d++));
         PlayerPrefs.SetInt("HasGotReward", 0);
-        PlayerPrefs.SetInt("NowDay", OneDayLater.DayOfYear);
+        PlayerPrefs.SetInt("NowDay", shiftedDay.DayOfYear);
         Debug.Log("OneDayLater");
     }
 }

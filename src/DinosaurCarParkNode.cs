@@ -6,7 +6,7 @@ using UnityEngine;
 public class DinosaurCarParkNode : MissionNode {
 
     public GameObject stopPoint;
-    bool isdo;
+    bool levelCompleted;
 
     void Start()
     {
@@ -40,11 +40,11 @@ public class DinosaurCarParkNode : MissionNode {
 
     public void completeLevel(){
         // The flag lets repeated calls complete the level only once.
-        if(!isdo)
+        if(!levelCompleted)
         {
             NotificationCenter.DefaultCenter.PostNotification(this, "MissionComplete");
             MissionComplete();
-            isdo = true;
+            levelCompleted = true;
         }
     }
 }

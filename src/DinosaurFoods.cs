@@ -45,9 +45,9 @@ public class DinosaurFoods : MissionNode
         }
         else
         {
-            int ran = Random.Range(0, 2);
-            foods[ran].SetActive(true);
-            food = foods[ran];
+            int foodIndex = Random.Range(0, 2);
+            foods[foodIndex].SetActive(true);
+            food = foods[foodIndex];
 
         }
     }

@@ -29,21 +29,21 @@ public class DinosaurMeatTrigger : MonoBehaviour
                 FadeEffect.DoFade(0.6f, null, string.Empty, 0.6f);
                 collider.gameObject.transform.GetComponent<DinosaursContral>().eatFoodState = true;
                 CarParkGameRule.single.uiCtrl.ctrls[3].SetActive(false);
-                float v=CnControls.CnInputManager.GetAxis("VerticalAni");
-                float h=CnControls.CnInputManager.GetAxis("HorizontalAni");
+                float vertical=CnControls.CnInputManager.GetAxis("VerticalAni");
+                float horizontal=CnControls.CnInputManager.GetAxis("HorizontalAni");
 
-                DinosaursContral dinosaurs = collider.gameObject.GetComponent<DinosaursContral>();
+                DinosaursContral dinosaur = collider.gameObject.GetComponent<DinosaursContral>();
                 // Damped SetFloat with one frame's delta only moves the values part way to zero.
-                dinosaurs.setZero();
-                dinosaurs.animator.SetFloat("direction", 0, 0.1f, Time.deltaTime);
-                dinosaurs.animator.SetFloat("speed", 0, 0.1f, Time.deltaTime);
+                dinosaur.setZero();
+                dinosaur.animator.SetFloat("direction", 0, 0.1f, Time.deltaTime);
+                dinosaur.animator.SetFloat("speed", 0, 0.1f, Time.deltaTime);
 
-                Transform pos= CarParkGameRule.single.userCar.GetComponent<DinosaurCarContral>().DinosaurPosition;
+                Transform dinosaurPosition= CarParkGameRule.single.userCar.GetComponent<DinosaurCarContral>().DinosaurPosition;
                 Vector3 playerFoodPos = CarParkGameRule.single.userCar.GetComponent<DinosaurCarContral>().playerFood.transform.position;
                 // Puts the dinosaur 2 units behind and 0.2 up from the player food.
                 collider.transform.position=new Vector3(playerFoodPos.x,playerFoodPos.y+0.2f,playerFoodPos.z-2);
-                collider.transform.rotation=pos.rotation;
-                collider.transform.LookAt(pos.transform);
+                collider.transform.rotation=dinosaurPosition.rotation;
+                collider.transform.LookAt(dinosaurPosition.transform);
 
                 collider.gameObject.transform.GetComponent<DinosaurAI>().enabled = true;
                 // Removes the parent of this trigger so it cannot fire again.

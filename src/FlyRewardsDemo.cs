@@ -65,23 +65,23 @@ public class FlyRewardsDemo : MonoBehaviour
     /// <summary>
     /// Null components are ignored, and SetActive is called only when the state actually changes.
     /// </summary>
-    public static void ToggleOjectActive<T>(T obj, bool flag) where T:Component {
-        if (obj != null) {
-            if (obj.gameObject.activeSelf!=flag) {
-                obj.gameObject.SetActive(flag);
+    public static void ToggleOjectActive<T>(T component, bool active) where T:Component {
+        if (component != null) {
+            if (component.gameObject.activeSelf!=active) {
+                component.gameObject.SetActive(active);
             }
         }
     }
     /// <summary>
     /// With no argument, the reward is 60% fuel.
     /// </summary>
-    public void GasReward(float pesent=60)
+    public void GasReward(float percent=60)
     {
-        GetComponent<FlyRewardControl>().dialogPanel_FlyReward.ShowInfo("You got <color=green>" + pesent + "</color> % strength.", delegate ()
+        GetComponent<FlyRewardControl>().dialogPanel_FlyReward.ShowInfo("You got <color=green>" + percent + "</color> % strength.", delegate ()
         {
 
             // Fuel is added in the dialog callback rather than straight away.
-            OilAdder.GetSington().WatchADsdPlayerLife(pesent);
+            OilAdder.GetSington().WatchADsdPlayerLife(percent);
 
         }, true, null, null, null);
     }

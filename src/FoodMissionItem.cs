@@ -158,16 +158,16 @@ public class FoodMissionItem : MissionItem {
 
     public void FreshFood()
     {
-        PartyBus party = UserVehicles.GetSington().nowUserVehicleMachineCtrl.GetComponent<PartyBus>();
+        PartyBus bus = UserVehicles.GetSington().nowUserVehicleMachineCtrl.GetComponent<PartyBus>();
         // Any diet other than Plant is fed meat. Exactly one food of the matching kind is shown
         // and every other food is hidden. An empty array shows none.
-        if (party.foodClassis == PartyBus.FoodClassis.Plant)
+        if (bus.foodClassis == PartyBus.FoodClassis.Plant)
         {
-            // Integer Random.Range excludes its upper bound. With 4 items, rand is 0 to 3.
-            int rand = Random.Range(0, grassFoods.Length);
+            // Integer Random.Range excludes its upper bound. With 4 items, foodIndex is 0 to 3.
+            int foodIndex = Random.Range(0, grassFoods.Length);
             for (int i = 0; i < grassFoods.Length; i++)
             {
-                if (i == rand)
+                if (i == foodIndex)
                 {
                     grassFoods[i].SetActive(true);
                 }
@@ -183,10 +183,10 @@ public class FoodMissionItem : MissionItem {
         }
         else
         {
-            int rand = Random.Range(0, meatFoods.Length);
+            int foodIndex = Random.Range(0, meatFoods.Length);
             for (int i = 0; i < meatFoods.Length; i++)
             {
-                if (i == rand)
+                if (i == foodIndex)
                 {
                     meatFoods[i].SetActive(true);
                 }

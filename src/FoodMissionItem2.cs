@@ -116,11 +116,11 @@ public class FoodMissionItem2 : MissionNode {
         {
             // Random.Range with ints excludes the upper bound, so this is a valid index; with an
             // empty array it returns 0 and nothing is shown.
-            int random = Random.Range(0, grassFoods.Length);
+            int foodIndex = Random.Range(0, grassFoods.Length);
 
             for (int i = 0; i < grassFoods.Length; i++)
             {
-                if (i == random)
+                if (i == foodIndex)
                 {
                     grassFoods[i].SetActive(true);
                 }
@@ -137,11 +137,11 @@ public class FoodMissionItem2 : MissionNode {
         }
         else
         {
-            int random = Random.Range(0, meatFoods.Length);
+            int foodIndex = Random.Range(0, meatFoods.Length);
 
             for (int i = 0; i < meatFoods.Length; i++)
             {
-                if (i == random)
+                if (i == foodIndex)
                 {
                     meatFoods[i].SetActive(true);
                 }

@@ -35,11 +35,11 @@ namespace ExtensityMethodLibrary
         public static List<Component> GetComponentsInChildren(GameObject root, string typeName, bool includeInactive)
         {
             List<Component> found = new List<Component>();
-            foreach (Component c in root.GetComponentsInChildren<Component>(includeInactive))
+            foreach (Component component in root.GetComponentsInChildren<Component>(includeInactive))
             {
-                if (c.GetType().Name == typeName)
+                if (component.GetType().Name == typeName)
                 {
-                    found.Add(c);
+                    found.Add(component);
                 }
             }
             return found;

@@ -32,11 +32,11 @@ namespace BRAVONIA.UI
         {
             // The copy keeps the source's world pose, parent and local scale, and is active even
             // if the source is not.
-            GameObject _item = GameObject.Instantiate(_Obj, _Obj.transform.position, _Obj.transform.rotation);
-            _item.gameObject.SetActive(true);
-            _item.transform.SetParent(_Obj.transform.parent);
-            _item.transform.localScale = _Obj.transform.localScale;
-            return _item;
+            GameObject _copy = GameObject.Instantiate(_Obj, _Obj.transform.position, _Obj.transform.rotation);
+            _copy.gameObject.SetActive(true);
+            _copy.transform.SetParent(_Obj.transform.parent);
+            _copy.transform.localScale = _Obj.transform.localScale;
+            return _copy;
         }
 
         /// <summary>
@@ -84,8 +84,8 @@ namespace BRAVONIA.UI
         {
             if (singleton == null)
             {
-                GameObject _myself = new GameObject() { name = "FlyingMoneyManage" };
-                singleton = _myself.AddComponent<FlyingMoneyManage>();
+                GameObject _managerObject = new GameObject() { name = "FlyingMoneyManage" };
+                singleton = _managerObject.AddComponent<FlyingMoneyManage>();
                 Init();
                 return singleton;
             }

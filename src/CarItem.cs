@@ -34,7 +34,7 @@ public class CarItem : MonoBehaviour {
 				brokenModel.transform.parent = normalState.transform.parent;
 				normalState.SetActive(false);
                 brokenModel.transform.position = new Vector3(brokenModel.transform.position.x, brokenModel.transform.position.y-0.4f, brokenModel.transform.position.z);
-                brokenModel.transform.localScale=new Vector3(1,1,1);
+                brokenModel.transform.localScale=Vector3.one;
                 brokenModel.transform.eulerAngles += new Vector3(0,Random.Range(-20,20), 0);
 				MasterAudio.PlaySound3DAndForget("Explo_Small",transform);
                 if (par)

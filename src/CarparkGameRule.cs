@@ -967,7 +967,7 @@ public class CarParkGameRule : MonoBehaviour
 		uiCtrl.ShowInjuredOnScreen(time);
 		Handheld.Vibrate();
 		uiCtrl.closeDinosaurContral();
-		dinosourMachineCon.ShowCaged(5);
+		dinosourMachineCon.ShowCaged(time);
 		DOVirtual.DelayedCall(time, () =>
 		{
 			// The controls come back after the cage effect unless the level has failed in the

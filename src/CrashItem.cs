@@ -105,7 +105,7 @@ public class CrashItem : CrashItemBase {
         arrow.gameObject.SetActive(false);
         for (int i = 0; i <= meshRigids.Length - 1; i++)
         {
-            meshRigids[i].gameObject.layer = 15;
+            meshRigids[i].gameObject.layer = TypeSafe.SRLayers.Build.index;
             meshRigids[i].isKinematic = false;
             // Pieces fly along the player's velocity scaled by forceRate, are unparented so
             // destroying the root leaves them in place, and are removed after DestroyTime.
@@ -125,7 +125,7 @@ public class CrashItem : CrashItemBase {
     {
         for (int i = 0; i <= meshRigids.Length - 1; i++)
         {
-            meshRigids[i].gameObject.layer = 0;
+            meshRigids[i].gameObject.layer = TypeSafe.SRLayers.Default.index;
             meshRigids[i].isKinematic = true;
         }
     }

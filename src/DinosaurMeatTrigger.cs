@@ -22,8 +22,8 @@ public class DinosaurMeatTrigger : MonoBehaviour
 
     void OnTriggerEnter(Collider collider)
     {
-        // Layer 20 with a solid collider only, so the dinosaur's own trigger volumes are ignored.
-        if (collider.gameObject.layer == 20 && !collider.isTrigger)
+        // The dinosaur layer with a solid collider only, so the dinosaur's own trigger volumes are ignored.
+        if (collider.gameObject.layer == SRLayers.dinosaur.index && !collider.isTrigger)
         {
                 // The fade hides the jump to the new position.
                 FadeEffect.DoFade(0.6f, null, string.Empty, 0.6f);

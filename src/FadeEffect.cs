@@ -19,7 +19,7 @@ public static class FadeEffect
                 Object.DontDestroyOnLoad(go);
                 go.AddComponent<Canvas>().sortingOrder = short.MaxValue;
                 black = go.AddComponent<Image>();
-                black.color = new Color(0f, 0f, 0f, 0f);
+                black.color = Color.clear;
                 black.raycastTarget = false;
             }
             return black;

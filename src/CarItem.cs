@@ -30,7 +30,7 @@ public class CarItem : MonoBehaviour {
 				transform.localScale = new Vector3 (transform.localScale.x,transform.localScale.y, 3.6f);
 				// The broken model copies the intact one's pose and parent, then sits 0.4 lower
 				// with a random yaw of plus or minus 20 degrees.
-				GameObject brokenModel = Instantiate (breakState,normalState.transform.position,normalState.transform.rotation)as GameObject;
+				GameObject brokenModel = Instantiate (breakState,normalState.transform.position,normalState.transform.rotation);
 				brokenModel.transform.parent = normalState.transform.parent;
 				normalState.SetActive(false);
                 brokenModel.transform.position = new Vector3(brokenModel.transform.position.x, brokenModel.transform.position.y-0.4f, brokenModel.transform.position.z);

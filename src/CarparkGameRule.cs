@@ -287,7 +287,7 @@ public class CarParkGameRule : MonoBehaviour
 
 	public DinosourMachineCon LoaderCar(string _carName)
 	{
-		dinosaur = ((GameObject)(GameObject.Instantiate(Resources.Load("Bus/" + _carName)) as GameObject)).GetComponent<DinosaursContral>();
+		dinosaur = (GameObject.Instantiate(Resources.Load("Bus/" + _carName)) as GameObject).GetComponent<DinosaursContral>();
 		// Each instance is named by its car key. exitStoreCarPosition and SetCarNumber match
 		// vehicles by this name.
 		dinosaur.name = _carName;
@@ -784,8 +784,7 @@ public class CarParkGameRule : MonoBehaviour
 	{
 		// The percent runs from 0 to 100 and fillAmount from 0 to 1. For example, 45 gives a fill
 		// of 0.45 and the text "45%".
-		float temp = plantationLevelMission.missionOffsetFinishPercent / 100;
-		uiCtrl.ploughPessentImage.fillAmount = temp;
+		uiCtrl.ploughPessentImage.fillAmount = plantationLevelMission.missionOffsetFinishPercent / 100;
 		uiCtrl.ploughText.text = ((int)plantationLevelMission.missionOffsetFinishPercent).ToString() + "%";
 	}
 
@@ -883,7 +882,7 @@ public class CarParkGameRule : MonoBehaviour
 	}
 	public GameObject CopyObj(GameObject _obj, Transform _parent)
 	{
-		GameObject _objNew = Instantiate(_obj) as GameObject;
+		GameObject _objNew = Instantiate(_obj);
 		_objNew.transform.SetParent(_parent);
 		_objNew.SetActive(true);
 		_objNew.transform.localScale = Vector3.one;

@@ -7,7 +7,7 @@ public class DailyBonusExample : MonoBehaviour
 
     public void OnOpen()
     {
-        GameObject dailyBonus = Instantiate(Resources.Load("DailyBonusCanvas")) as GameObject;
+        Instantiate(Resources.Load("DailyBonusCanvas"));
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using import = TypeSafe;
 
 #pragma warning disable 1591
 
@@ -21,34 +20,34 @@ namespace TypeSafe
         private SRInput() { }
         
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Horizontal.</summary>
-        public static readonly import.InputAxis Horizontal = new import.InputAxis("Horizontal");
+        public static readonly InputAxis Horizontal = new InputAxis("Horizontal");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Vertical.</summary>
-        public static readonly import.InputAxis Vertical = new import.InputAxis("Vertical");
+        public static readonly InputAxis Vertical = new InputAxis("Vertical");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Fire1.</summary>
-        public static readonly import.InputAxis Fire1 = new import.InputAxis("Fire1");
+        public static readonly InputAxis Fire1 = new InputAxis("Fire1");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Fire2.</summary>
-        public static readonly import.InputAxis Fire2 = new import.InputAxis("Fire2");
+        public static readonly InputAxis Fire2 = new InputAxis("Fire2");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Fire3.</summary>
-        public static readonly import.InputAxis Fire3 = new import.InputAxis("Fire3");
+        public static readonly InputAxis Fire3 = new InputAxis("Fire3");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Jump.</summary>
-        public static readonly import.InputAxis Jump = new import.InputAxis("Jump");
+        public static readonly InputAxis Jump = new InputAxis("Jump");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Mouse X.</summary>
-        public static readonly import.InputAxis Mouse_X = new import.InputAxis("Mouse X");
+        public static readonly InputAxis Mouse_X = new InputAxis("Mouse X");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Mouse Y.</summary>
-        public static readonly import.InputAxis Mouse_Y = new import.InputAxis("Mouse Y");
+        public static readonly InputAxis Mouse_Y = new InputAxis("Mouse Y");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Mouse ScrollWheel.</summary>
-        public static readonly import.InputAxis Mouse_ScrollWheel = new import.InputAxis("Mouse ScrollWheel");
+        public static readonly InputAxis Mouse_ScrollWheel = new InputAxis("Mouse ScrollWheel");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Submit.</summary>
-        public static readonly import.InputAxis Submit = new import.InputAxis("Submit");
+        public static readonly InputAxis Submit = new InputAxis("Submit");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > Cancel.</summary>
-        public static readonly import.InputAxis Cancel = new import.InputAxis("Cancel");
+        public static readonly InputAxis Cancel = new InputAxis("Cancel");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > LeftVertical.</summary>
-        public static readonly import.InputAxis LeftVertical = new import.InputAxis("LeftVertical");
+        public static readonly InputAxis LeftVertical = new InputAxis("LeftVertical");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > LeftHorizontal.</summary>
-        public static readonly import.InputAxis LeftHorizontal = new import.InputAxis("LeftHorizontal");
+        public static readonly InputAxis LeftHorizontal = new InputAxis("LeftHorizontal");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > VerticalAni.</summary>
-        public static readonly import.InputAxis VerticalAni = new import.InputAxis("VerticalAni");
+        public static readonly InputAxis VerticalAni = new InputAxis("VerticalAni");
         /// <summary>This InputAxis is defined at path Edit > Project Settings > Input > Axes > HorizontalAni.</summary>
-        public static readonly import.InputAxis HorizontalAni = new import.InputAxis("HorizontalAni");
+        public static readonly InputAxis HorizontalAni = new InputAxis("HorizontalAni");
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using import = TypeSafe;
 
 #pragma warning disable 1591
 
@@ -21,184 +20,184 @@ namespace TypeSafe
         /// </summary>
         private static System.Collections.Generic.IList<Layer> __all = new System.Collections.ObjectModel.ReadOnlyCollection<Layer>(new Layer[]
         {
-            new import.Layer("Default", 0),
-            new import.Layer("TransparentFX", 1),
-            new import.Layer("Ignore Raycast", 2),
-            new import.Layer("Water", 4),
-            new import.Layer("UI", 5),
-            new import.Layer("Vehicle", 8),
-            new import.Layer("Wheel", 9),
-            new import.Layer("Ground", 10),
-            new import.Layer("Shodow", 11),
-            new import.Layer("Item", 12),
-            new import.Layer("TrafficPoint", 13),
-            new import.Layer("SmallItem", 14),
-            new import.Layer("Build", 15),
-            new import.Layer("NpcCar", 16),
-            new import.Layer("NoColliderGround", 17),
-            new import.Layer("Land", 18),
-            new import.Layer("cage", 19),
-            new import.Layer("dinosaur", 20),
-            new import.Layer("OnlyGround", 21),
-            new import.Layer("CarTriggerPoint", 22),
-            new import.Layer("FootPrintTrigger", 23),
-            new import.Layer("Trigger", 24),
-            new import.Layer("Road", 25),
-            new import.Layer("CarGreatTrigger", 26),
-            new import.Layer("Food", 27),
-            new import.Layer("DontWithWheel", 28),
-            new import.Layer("RoadLight", 29),
-            new import.Layer("Tree", 30),
-            new import.Layer("CrashItem", 31)
+            new Layer("Default", 0),
+            new Layer("TransparentFX", 1),
+            new Layer("Ignore Raycast", 2),
+            new Layer("Water", 4),
+            new Layer("UI", 5),
+            new Layer("Vehicle", 8),
+            new Layer("Wheel", 9),
+            new Layer("Ground", 10),
+            new Layer("Shodow", 11),
+            new Layer("Item", 12),
+            new Layer("TrafficPoint", 13),
+            new Layer("SmallItem", 14),
+            new Layer("Build", 15),
+            new Layer("NpcCar", 16),
+            new Layer("NoColliderGround", 17),
+            new Layer("Land", 18),
+            new Layer("cage", 19),
+            new Layer("dinosaur", 20),
+            new Layer("OnlyGround", 21),
+            new Layer("CarTriggerPoint", 22),
+            new Layer("FootPrintTrigger", 23),
+            new Layer("Trigger", 24),
+            new Layer("Road", 25),
+            new Layer("CarGreatTrigger", 26),
+            new Layer("Food", 27),
+            new Layer("DontWithWheel", 28),
+            new Layer("RoadLight", 29),
+            new Layer("Tree", 30),
+            new Layer("CrashItem", 31)
         });
         
         /// <summary>Layer 0 is defined at path Edit > Project Settings > Tags and Layers > Layer 0.</summary>
-        public static import.Layer Default
+        public static Layer Default
         {
             // The indexes below are offsets into __all; adding or removing a layer shifts every
             // later index, so they change together when the list is regenerated.
             get { return __all[0]; }
         }
 		/// <summary>Layer 1 is defined at path Edit > Project Settings > Tags and Layers > Layer 1.</summary>
-        public static import.Layer TransparentFX
+        public static Layer TransparentFX
         {
             get { return __all[1]; }
         }
 		/// <summary>Layer 2 is defined at path Edit > Project Settings > Tags and Layers > Layer 2.</summary>
-        public static import.Layer Ignore_Raycast
+        public static Layer Ignore_Raycast
         {
             get { return __all[2]; }
         }
 		/// <summary>Layer 4 is defined at path Edit > Project Settings > Tags and Layers > Layer 4.</summary>
-        public static import.Layer Water
+        public static Layer Water
         {
             // Layer 3 has no name, so from here on every index is one less than the layer number.
             get { return __all[3]; }
         }
 		/// <summary>Layer 5 is defined at path Edit > Project Settings > Tags and Layers > Layer 5.</summary>
-        public static import.Layer UI
+        public static Layer UI
         {
             get { return __all[4]; }
         }
 		/// <summary>Layer 8 is defined at path Edit > Project Settings > Tags and Layers > Layer 8.</summary>
-        public static import.Layer Vehicle
+        public static Layer Vehicle
         {
             // Layers 6 and 7 have no name either, so from here on the index is three less than the
             // layer number, e.g. Vehicle, layer 8, is index 5.
             get { return __all[5]; }
         }
 		/// <summary>Layer 9 is defined at path Edit > Project Settings > Tags and Layers > Layer 9.</summary>
-        public static import.Layer Wheel
+        public static Layer Wheel
         {
             get { return __all[6]; }
         }
 		/// <summary>Layer 10 is defined at path Edit > Project Settings > Tags and Layers > Layer 10.</summary>
-        public static import.Layer Ground
+        public static Layer Ground
         {
             get { return __all[7]; }
         }
 		/// <summary>Layer 11 is defined at path Edit > Project Settings > Tags and Layers > Layer 11.</summary>
-        public static import.Layer Shodow
+        public static Layer Shodow
         {
             get { return __all[8]; }
         }
 		/// <summary>Layer 12 is defined at path Edit > Project Settings > Tags and Layers > Layer 12.</summary>
-        public static import.Layer Item
+        public static Layer Item
         {
             get { return __all[9]; }
         }
 		/// <summary>Layer 13 is defined at path Edit > Project Settings > Tags and Layers > Layer 13.</summary>
-        public static import.Layer TrafficPoint
+        public static Layer TrafficPoint
         {
             get { return __all[10]; }
         }
 		/// <summary>Layer 14 is defined at path Edit > Project Settings > Tags and Layers > Layer 14.</summary>
-        public static import.Layer SmallItem
+        public static Layer SmallItem
         {
             get { return __all[11]; }
         }
 		/// <summary>Layer 15 is defined at path Edit > Project Settings > Tags and Layers > Layer 15.</summary>
-        public static import.Layer Build
+        public static Layer Build
         {
             get { return __all[12]; }
         }
 		/// <summary>Layer 16 is defined at path Edit > Project Settings > Tags and Layers > Layer 16.</summary>
-        public static import.Layer NpcCar
+        public static Layer NpcCar
         {
             get { return __all[13]; }
         }
 		/// <summary>Layer 17 is defined at path Edit > Project Settings > Tags and Layers > Layer 17.</summary>
-        public static import.Layer NoColliderGround
+        public static Layer NoColliderGround
         {
             get { return __all[14]; }
         }
 		/// <summary>Layer 18 is defined at path Edit > Project Settings > Tags and Layers > Layer 18.</summary>
-        public static import.Layer Land
+        public static Layer Land
         {
             get { return __all[15]; }
         }
 		/// <summary>Layer 19 is defined at path Edit > Project Settings > Tags and Layers > Layer 19.</summary>
-        public static import.Layer cage
+        public static Layer cage
         {
             get { return __all[16]; }
         }
 		/// <summary>Layer 20 is defined at path Edit > Project Settings > Tags and Layers > Layer 20.</summary>
-        public static import.Layer dinosaur
+        public static Layer dinosaur
         {
             get { return __all[17]; }
         }
 		/// <summary>Layer 21 is defined at path Edit > Project Settings > Tags and Layers > Layer 21.</summary>
-        public static import.Layer OnlyGround
+        public static Layer OnlyGround
         {
             get { return __all[18]; }
         }
 		/// <summary>Layer 22 is defined at path Edit > Project Settings > Tags and Layers > Layer 22.</summary>
-        public static import.Layer CarTriggerPoint
+        public static Layer CarTriggerPoint
         {
             get { return __all[19]; }
         }
 		/// <summary>Layer 23 is defined at path Edit > Project Settings > Tags and Layers > Layer 23.</summary>
-        public static import.Layer FootPrintTrigger
+        public static Layer FootPrintTrigger
         {
             get { return __all[20]; }
         }
 		/// <summary>Layer 24 is defined at path Edit > Project Settings > Tags and Layers > Layer 24.</summary>
-        public static import.Layer Trigger
+        public static Layer Trigger
         {
             get { return __all[21]; }
         }
 		/// <summary>Layer 25 is defined at path Edit > Project Settings > Tags and Layers > Layer 25.</summary>
-        public static import.Layer Road
+        public static Layer Road
         {
             get { return __all[22]; }
         }
 		/// <summary>Layer 26 is defined at path Edit > Project Settings > Tags and Layers > Layer 26.</summary>
-        public static import.Layer CarGreatTrigger
+        public static Layer CarGreatTrigger
         {
             get { return __all[23]; }
         }
 		/// <summary>Layer 27 is defined at path Edit > Project Settings > Tags and Layers > Layer 27.</summary>
-        public static import.Layer Food
+        public static Layer Food
         {
             get { return __all[24]; }
         }
 		/// <summary>Layer 28 is defined at path Edit > Project Settings > Tags and Layers > Layer 28.</summary>
-        public static import.Layer DontWithWheel
+        public static Layer DontWithWheel
         {
             get { return __all[25]; }
         }
 		/// <summary>Layer 29 is defined at path Edit > Project Settings > Tags and Layers > Layer 29.</summary>
-        public static import.Layer RoadLight
+        public static Layer RoadLight
         {
             get { return __all[26]; }
         }
 		/// <summary>Layer 30 is defined at path Edit > Project Settings > Tags and Layers > Layer 30.</summary>
-        public static import.Layer Tree
+        public static Layer Tree
         {
             get { return __all[27]; }
         }
 		/// <summary>Layer 31 is defined at path Edit > Project Settings > Tags and Layers > Layer 31.</summary>
-        public static import.Layer CrashItem
+        public static Layer CrashItem
         {
             // Last entry: layer 31 at index 28, which is also the count of 29 named layers minus
             // one.

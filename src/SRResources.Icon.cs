@@ -70,9 +70,9 @@ public sealed partial class SRResources {
     /// </summary>
     public static IList<IResource> GetContentsRecursive() {
       if (__ts_internal_recursiveLookupCache is null) {
-        var recursiveLookupCache = new List<IResource>();
-        recursiveLookupCache.AddRange(GetContents());
-        __ts_internal_recursiveLookupCache = recursiveLookupCache;
+        var collected = new List<IResource>();
+        collected.AddRange(GetContents());
+        __ts_internal_recursiveLookupCache = collected;
       }
       return __ts_internal_recursiveLookupCache;
     }

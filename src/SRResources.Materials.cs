@@ -119,17 +119,17 @@ public sealed partial class SRResources
             }
             // Each nested group is filled from its own cached recursive list. Touching a nested
             // group here runs its static constructor if that has not run yet.
-            List<IResource> tempList = new List<IResource>();
-            tempList.AddRange(GetContents());
+            List<IResource> collected = new List<IResource>();
+            collected.AddRange(GetContents());
             // Adding a new subfolder group needs one more AddRange line here, or its materials are
             // missing from the recursive listing and from GetContentsRecursive<TResource>().
-            tempList.AddRange(roads.GetContentsRecursive());
-            tempList.AddRange(sidewalks.GetContentsRecursive());
-            tempList.AddRange(roundabouts.GetContentsRecursive());
-            tempList.AddRange(crossings.GetContentsRecursive());
+            collected.AddRange(roads.GetContentsRecursive());
+            collected.AddRange(sidewalks.GetContentsRecursive());
+            collected.AddRange(roundabouts.GetContentsRecursive());
+            collected.AddRange(crossings.GetContentsRecursive());
             // The combined list is built only once. A nested group's contents are copied in at
             // that moment, and the cache keeps that copy from then on.
-            __ts_internal_recursiveLookupCache = tempList;
+            __ts_internal_recursiveLookupCache = collected;
             return __ts_internal_recursiveLookupCache;
         }
         
@@ -337,9 +337,9 @@ public sealed partial class SRResources
                 {
                     return __ts_internal_recursiveLookupCache;
                 }
-                List<IResource> tempList = new List<IResource>();
-                tempList.AddRange(GetContents());
-                __ts_internal_recursiveLookupCache = tempList;
+                List<IResource> collected = new List<IResource>();
+                collected.AddRange(GetContents());
+                __ts_internal_recursiveLookupCache = collected;
                 return __ts_internal_recursiveLookupCache;
             }
             
@@ -417,9 +417,9 @@ public sealed partial class SRResources
                 {
                     return __ts_internal_recursiveLookupCache;
                 }
-                List<IResource> tempList = new List<IResource>();
-                tempList.AddRange(GetContents());
-                __ts_internal_recursiveLookupCache = tempList;
+                List<IResource> collected = new List<IResource>();
+                collected.AddRange(GetContents());
+                __ts_internal_recursiveLookupCache = collected;
                 return __ts_internal_recursiveLookupCache;
             }
             
@@ -490,9 +490,9 @@ public sealed partial class SRResources
                 {
                     return __ts_internal_recursiveLookupCache;
                 }
-                List<IResource> tempList = new List<IResource>();
-                tempList.AddRange(GetContents());
-                __ts_internal_recursiveLookupCache = tempList;
+                List<IResource> collected = new List<IResource>();
+                collected.AddRange(GetContents());
+                __ts_internal_recursiveLookupCache = collected;
                 return __ts_internal_recursiveLookupCache;
             }
             
@@ -565,9 +565,9 @@ public sealed partial class SRResources
                 {
                     return __ts_internal_recursiveLookupCache;
                 }
-                List<IResource> tempList = new List<IResource>();
-                tempList.AddRange(GetContents());
-                __ts_internal_recursiveLookupCache = tempList;
+                List<IResource> collected = new List<IResource>();
+                collected.AddRange(GetContents());
+                __ts_internal_recursiveLookupCache = collected;
                 return __ts_internal_recursiveLookupCache;
             }
             

@@ -39,9 +39,9 @@ new TypeSafe.Resource<UnityEngine.Texture2D>("avatar_female", @"Multiple Cell Ty
                     if (__ts_internal_recursiveLookupCache != null)
 						return __ts_internal_recursiveLookupCache;
 	
-					var returnList = new List<IResource>();
-					returnList.AddRange(GetContents());
-					__ts_internal_recursiveLookupCache = returnList;
+					var collected = new List<IResource>();
+					collected.AddRange(GetContents());
+					__ts_internal_recursiveLookupCache = collected;
 					return __ts_internal_recursiveLookupCache;
                 }
 

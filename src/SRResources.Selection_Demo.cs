@@ -168,12 +168,12 @@ public sealed partial class SRResources
 				return __ts_internal_recursiveLookupCache;
 
 			// With no child groups, this copy holds only the 18 entries of this group.
-			List<TypeSafe.IResource> _builder = new List<TypeSafe.IResource>();
+			List<TypeSafe.IResource> collected = new List<TypeSafe.IResource>();
 
-			_builder.AddRange(GetContents());
+			collected.AddRange(GetContents());
 
 			// Later calls return this stored list unchanged, unless a caller modifies it.
-			__ts_internal_recursiveLookupCache = _builder;
+			__ts_internal_recursiveLookupCache = collected;
 			return __ts_internal_recursiveLookupCache;
 		}
 

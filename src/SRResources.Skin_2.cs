@@ -97,9 +97,9 @@ public sealed partial class SRResources
             {
                 return __ts_internal_recursiveLookupCache;
             }
-            var internalResourceList = new List<IResource>();
-            internalResourceList.AddRange(GetContents());
-            __ts_internal_recursiveLookupCache = internalResourceList;
+            var collected = new List<IResource>();
+            collected.AddRange(GetContents());
+            __ts_internal_recursiveLookupCache = collected;
             return __ts_internal_recursiveLookupCache;
         }
         /// <summary>

@@ -223,12 +223,12 @@ public sealed partial class SRResources
 				return __ts_internal_recursiveLookupCache;
 
 			// The group has no children, so this copies only its own entries into a mutable list.
-			List<TypeSafe.IResource> _builder = new List<TypeSafe.IResource>();
+			List<TypeSafe.IResource> collected = new List<TypeSafe.IResource>();
 
-			_builder.AddRange(GetContents());
+			collected.AddRange(GetContents());
 
 			// Storing the list here makes later calls return this exact object.
-			__ts_internal_recursiveLookupCache = _builder;
+			__ts_internal_recursiveLookupCache = collected;
 			return __ts_internal_recursiveLookupCache;
 		}
 

@@ -292,9 +292,9 @@ public sealed partial class SRResources
             }
             // With no nested groups, this list holds exactly the same 26 entries as GetContents,
             // just in a mutable List.
-            List<IResource> tempList = new List<IResource>();
-            tempList.AddRange(GetContents());
-            __ts_internal_recursiveLookupCache = tempList;
+            List<IResource> collected = new List<IResource>();
+            collected.AddRange(GetContents());
+            __ts_internal_recursiveLookupCache = collected;
             return __ts_internal_recursiveLookupCache;
         }
         

@@ -213,14 +213,14 @@ public sealed partial class SRResources
 
 			// The group has no child groups, so the recursive result is a flat copy of its own 25
 			// entries. The copy is a mutable List, unlike GetContents.
-			List<TypeSafe.IResource> _builder = new List<TypeSafe.IResource>();
+			List<TypeSafe.IResource> collected = new List<TypeSafe.IResource>();
 
-			_builder.AddRange(GetContents());
+			collected.AddRange(GetContents());
 
 			// The cached list is the same object every caller receives. If a caller adds to or
 			// removes from it, the change shows up in every later GetContentsRecursive call and in
 			// every filter or unload that reads it.
-			__ts_internal_recursiveLookupCache = _builder;
+			__ts_internal_recursiveLookupCache = collected;
 			return __ts_internal_recursiveLookupCache;
 		}
 

@@ -36,9 +36,9 @@ using TypeSafe;
                     if (__ts_internal_recursiveLookupCache != null)
 						return __ts_internal_recursiveLookupCache;
 	
-					var returnList = new List<IResource>();
-					returnList.AddRange(GetContents());
-					__ts_internal_recursiveLookupCache = returnList;
+					var collected = new List<IResource>();
+					collected.AddRange(GetContents());
+					__ts_internal_recursiveLookupCache = collected;
 					return __ts_internal_recursiveLookupCache;
                 }
 

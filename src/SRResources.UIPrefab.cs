@@ -38,9 +38,9 @@ new TypeSafe.PrefabResource("LevelPanel", @"UIPrefab/LevelPanel")
                     if (__ts_internal_recursiveLookupCache != null)
 						return __ts_internal_recursiveLookupCache;
 	
-					var returnList = new List<IResource>();
-					returnList.AddRange(GetContents());
-					__ts_internal_recursiveLookupCache = returnList;
+					var collected = new List<IResource>();
+					collected.AddRange(GetContents());
+					__ts_internal_recursiveLookupCache = collected;
 					return __ts_internal_recursiveLookupCache;
                 }
 

@@ -40,9 +40,9 @@ new TypeSafe.PrefabResource("Roundabout 4 connections", @"dynamic prefabs/Rounda
                     if (__ts_internal_recursiveLookupCache != null)
 						return __ts_internal_recursiveLookupCache;
 	
-					var returnList = new List<IResource>();
-					returnList.AddRange(GetContents());
-					__ts_internal_recursiveLookupCache = returnList;
+					var collected = new List<IResource>();
+					collected.AddRange(GetContents());
+					__ts_internal_recursiveLookupCache = collected;
 					return __ts_internal_recursiveLookupCache;
                 }
 

@@ -65,9 +65,9 @@ public sealed partial class SRResources {
                     if (__ts_internal_recursiveLookupCache != null)
 						return __ts_internal_recursiveLookupCache;
 	
-					var returnList = new List<IResource>();
-					returnList.AddRange(GetContents());
-					__ts_internal_recursiveLookupCache = returnList;
+					var collected = new List<IResource>();
+					collected.AddRange(GetContents());
+					__ts_internal_recursiveLookupCache = collected;
 					return __ts_internal_recursiveLookupCache;
                 }
 
@@ -135,9 +135,9 @@ new TypeSafe.Resource<UnityEngine.Texture2D>("uteEyeIcon_n", @"uteForEditor/uteU
                     if (__ts_internal_recursiveLookupCache != null)
 						return __ts_internal_recursiveLookupCache;
 	
-					var returnList = new List<IResource>();
-					returnList.AddRange(GetContents());
-					__ts_internal_recursiveLookupCache = returnList;
+					var collected = new List<IResource>();
+					collected.AddRange(GetContents());
+					__ts_internal_recursiveLookupCache = collected;
 					return __ts_internal_recursiveLookupCache;
                 }
 
@@ -228,12 +228,12 @@ new TypeSafe.Resource<UnityEngine.Texture2D>("uteEyeIcon_n", @"uteForEditor/uteU
     /// </summary>
     public static IList<IResource> GetContentsRecursive() {
       if (__ts_internal_recursiveLookupCache is null) {
-        var recursiveLookupCache = new List<IResource>();
-        recursiveLookupCache.AddRange(GetContents());
+        var collected = new List<IResource>();
+        collected.AddRange(GetContents());
         // Pulls in the uteImgs textures, including those without a named property.
-        recursiveLookupCache.AddRange(uteImgs.GetContentsRecursive());
-        recursiveLookupCache.AddRange(uteUI.GetContentsRecursive());
-        __ts_internal_recursiveLookupCache = recursiveLookupCache;
+        collected.AddRange(uteImgs.GetContentsRecursive());
+        collected.AddRange(uteUI.GetContentsRecursive());
+        __ts_internal_recursiveLookupCache = collected;
       }
       return __ts_internal_recursiveLookupCache;
     }

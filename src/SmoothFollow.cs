@@ -82,7 +82,7 @@ public class SmoothFollow : MonoBehaviour
     public SmoothFollowUpdateType updateType;
 
     public Vector3 crossWallOffset = Vector3.zero;
-    public delegate void SmoothFollowEvent(Transform starget, SmoothFollowData nowsfdata);
+    public delegate void SmoothFollowEvent(Transform target, SmoothFollowData followData);
     public Transform target;
     public List<SmoothFollowData> cameraList = new List<SmoothFollowData>();
     public SmoothFollowData nowFollowData;//当前的摄像机配置情况
@@ -96,11 +96,11 @@ public class SmoothFollow : MonoBehaviour
     /// <summary>
     /// Holds the target's position from the previous Update; targetSpeed is derived from it.
     /// </summary>
-    Vector3 oldSpeed = Vector3.zero;
+    Vector3 oldTargetPosition = Vector3.zero;
     public Vector3 targetSpeed = Vector3.zero;
     Transform AnchorPoint;
 
-    SmoothFollowData sfdsave;
+    SmoothFollowData fadeCameraData;
     Transform nextTarget;
 
     float oldDistance;
@@ -119,13 +119,13 @@ public class SmoothFollow : MonoBehaviour
         }
     }
 
-    public SmoothFollowData ReturnCamera(string getCameraName)
+    public SmoothFollowData ReturnCamera(string cameraName)
     {
-        for (var a = 0; a < cameraList.Count; a++)
+        for (var i = 0; i < cameraList.Count; i++)
         {
-            if (cameraList[a].name == getCameraName)
+            if (cameraList[i].name == cameraName)
             {
-                return cameraList[a];
+                return cameraList[i];
             }
         }
         return null;
@@ -156,13 +156,13 @@ public class SmoothFollow : MonoBehaviour
     /// Stores newData itself rather than a copy, and replaces every entry with that name, not only
     /// the first; the live view is left as it is.
     /// </summary>
-    public void FreashCameraData(string getCameraName, SmoothFollowData newData)
+    public void FreashCameraData(string cameraName, SmoothFollowData newData)
     {
-        for (var a = 0; a < cameraList.Count; a++)
+        for (var i = 0; i < cameraList.Count; i++)
         {
-            if (cameraList[a].name == getCameraName)
+            if (cameraList[i].name == cameraName)
             {
-                cameraList[a] = newData;
+                cameraList[i] = newData;
             }
         }
     }
@@ -171,11 +171,11 @@ public class SmoothFollow : MonoBehaviour
     /// Keeps the view found now and applies it when the fade time has passed; a null result only
     /// logs at that point.
     /// </summary>
-    public void ChangeCameraByNameWithFade(string getCameraName, float ftime = 0.5f, float keeptime = 0)
+    public void ChangeCameraByNameWithFade(string cameraName, float fadeTime = 0.5f, float keepTime = 0)
     {
-        sfdsave = ReturnCamera(getCameraName);
-        FadeEffect.DoFade(ftime, gameObject, "FadeChange", keeptime);
-        Invoke("FadeChange2", ftime);
+        fadeCameraData = ReturnCamera(cameraName);
+        FadeEffect.DoFade(fadeTime, gameObject, "FadeChange", keepTime);
+        Invoke("FadeChange2", fadeTime);
     }
 
     /// <summary>
@@ -183,19 +183,19 @@ public class SmoothFollow : MonoBehaviour
     /// that same view. The live view gets its own copy, so drift and wall changes leave cameraList
     /// as it is, and wall detection restores the new distance.
     /// </summary>
-    public void OverrideCamera(SmoothFollowData cdata)
+    public void OverrideCamera(SmoothFollowData cameraData)
     {
-        for (var a = 0; a < cameraList.Count; a++)
+        for (var i = 0; i < cameraList.Count; i++)
         {
-            if (cameraList[a].name == cdata.name)
+            if (cameraList[i].name == cameraData.name)
             {
-                cameraList[a] = cdata.Copy();
-                if (nowFollowData.name == cameraList[a].name)
+                cameraList[i] = cameraData.Copy();
+                if (nowFollowData.name == cameraList[i].name)
                 {
-                    nowFollowData = cameraList[a].Copy();
+                    nowFollowData = cameraList[i].Copy();
                     oldDistance = nowFollowData.distance;
                 }
-                Debug.Log("Override:" + cdata.name);
+                Debug.Log("Override:" + cameraData.name);
                 break;
             }
         }
@@ -207,16 +207,16 @@ public class SmoothFollow : MonoBehaviour
     }
     void FadeChange2()
     {
-        GetCameraValue(sfdsave, false);
+        GetCameraValue(fadeCameraData, false);
     }
 
     /// <summary>
     /// 切换摄像机模式
     /// </summary>
-    /// <param name="getCameraName"></param>
-    public void ChangeCameraByName(string getCameraName, bool smooth = true)
+    /// <param name="cameraName"></param>
+    public void ChangeCameraByName(string cameraName, bool smooth = true)
     {
-        SmoothFollowData newCameraData = ReturnCamera(getCameraName);
+        SmoothFollowData newCameraData = ReturnCamera(cameraName);
         GetCameraValue(newCameraData, smooth);
     }
 
@@ -484,9 +484,9 @@ public class SmoothFollow : MonoBehaviour
         // A paused game has zero deltaTime; skipping the divide keeps targetSpeed finite.
         if (Time.deltaTime != 0)
         {
-            targetSpeed = (target.position - oldSpeed) / Time.deltaTime;
+            targetSpeed = (target.position - oldTargetPosition) / Time.deltaTime;
         }
-        oldSpeed = target.position;
+        oldTargetPosition = target.position;
     }
 
     void FixedUpdate()

@@ -93,11 +93,11 @@ public class UserVehicles : MonoBehaviour
     /// <summary>
     /// 注册移动端的控制UI
     /// </summary>
-    public void RegisterMobileUI(VehicleUIBase VehicleUI)
+    public void RegisterMobileUI(VehicleUIBase vehicleUI)
     {
-        if (!VehicleUIs.Contains(VehicleUI))
+        if (!VehicleUIs.Contains(vehicleUI))
         {
-            VehicleUIs.Add(VehicleUI);
+            VehicleUIs.Add(vehicleUI);
         }
     }
 
@@ -281,7 +281,7 @@ public class UserVehicles : MonoBehaviour
     }
 
 
-    public int GetClosestVehicle<T>(T targetList, Transform _from)
+    public int GetClosestVehicle<T>(T targetList, Transform from)
         where T : List<VehicleMachineCtrl>
     {
         // A single-entry list returns 0 without a null or distance check. Otherwise null entries
@@ -307,7 +307,7 @@ public class UserVehicles : MonoBehaviour
             if (targetList[i] != null)
             {
 
-                Vector3 directionToTarget = targetList[i].transform.position - _from.transform.position;
+                Vector3 directionToTarget = targetList[i].transform.position - from.transform.position;
 
                 // Squared distance keeps the same ordering without a square root. For example, 3 m
                 // vs 4 m compares 9 with 16.
@@ -439,10 +439,10 @@ public class VehicleMachineCtrl : MonoBehaviour
     {
         // Every OverrideLanvozaCamera on this object writes its data into the shared follow
         // camera.
-        OverrideLanvozaCamera[] overCamera = GetComponents<OverrideLanvozaCamera>();
-        for(int i = 0;i<overCamera.Length;i++)
+        OverrideLanvozaCamera[] overrides = GetComponents<OverrideLanvozaCamera>();
+        for(int i = 0;i<overrides.Length;i++)
         {
-            overCamera[i].OverrideTargetData(followCamera);
+            overrides[i].OverrideTargetData(followCamera);
 
 
         }

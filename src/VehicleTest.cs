@@ -5,7 +5,7 @@ using UnityEngine.Events;
 
 public class VehicleTest : MonoBehaviour
 {
-    int number;
+    int vehicleIndex;
     public void Start()
     {
         // Switches using the list as it stands, before SearchVehicle refreshes it.
@@ -21,17 +21,17 @@ public class VehicleTest : MonoBehaviour
     [ContextMenu("ChangeVehicle")]
     public void ChangeVehicle()
     {
-        // An empty list changes nothing and leaves number as it is.
+        // An empty list changes nothing and leaves vehicleIndex as it is.
         if (UserVehicles.GetSington().vehicles.Count>0)
         {
             // Increments before indexing, so the first switch lands on index 1; with one vehicle
             // it wraps to 0.
-            number++;
-            if (number>= UserVehicles.GetSington().vehicles.Count)
+            vehicleIndex++;
+            if (vehicleIndex>= UserVehicles.GetSington().vehicles.Count)
             {
-                number = 0;
+                vehicleIndex = 0;
             }
-            UserVehicles.GetSington().ChangeVehicle(UserVehicles.GetSington().vehicles[number].gameObject, () => { });
+            UserVehicles.GetSington().ChangeVehicle(UserVehicles.GetSington().vehicles[vehicleIndex].gameObject, () => { });
         }
 
 

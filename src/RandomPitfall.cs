@@ -14,10 +14,10 @@ public class RandomPitfall : MonoBehaviour
 
 	public void ShowRandom()
 	{
-		int ran = Random.Range(0,fitfalls.Length);
+		int chosen = Random.Range(0,fitfalls.Length);
 		for (int i = 0; i < fitfalls.Length; i++)
 		{
-			if(i==ran)
+			if(i==chosen)
 			{
 				fitfalls[i].SetActive(true);
 			}else fitfalls[i].SetActive(false);

@@ -15,19 +15,19 @@ public class RelevanceRuin : MonoBehaviour {
 
 	public void Replace()
 	{
-		GameObject newT = Instantiate(reobj, transform.position, transform.rotation )as GameObject;
-		newT.transform.parent = gameObject.transform.parent;
+		GameObject copy = Instantiate(reobj, transform.position, transform.rotation )as GameObject;
+		copy.transform.parent = gameObject.transform.parent;
 		gameObject.SetActive(false);
         // Copies under these parent names clean up after 5 seconds; others stay.
-        if (newT.transform.parent.name == "house" || newT.transform.parent.name == "Container" || newT.transform.parent.name == "Water_Tower" || newT.transform.parent.name== "SandBag" || newT.transform.parent.name== "Oildrum" || newT.transform.parent.name== "Wheel" || newT.transform.parent.name== "Box")
+        if (copy.transform.parent.name == "house" || copy.transform.parent.name == "Container" || copy.transform.parent.name == "Water_Tower" || copy.transform.parent.name== "SandBag" || copy.transform.parent.name== "Oildrum" || copy.transform.parent.name== "Wheel" || copy.transform.parent.name== "Box")
         {
-            Destroy(newT, 5);
+            Destroy(copy, 5);
         }
 
         // Only these kinds are thrown; the copy must have a Rigidbody.
-        if (newT.transform.parent.name == "SandBag"|| newT.transform.parent.name == "Wheel")
+        if (copy.transform.parent.name == "SandBag"|| copy.transform.parent.name == "Wheel")
 		{
-			rigi=newT.GetComponent<Rigidbody>();
+			rigi=copy.GetComponent<Rigidbody>();
 			rigi.AddForce(new Vector3(Random.Range(0,0), Random.Range(15,30), Random.Range(0,0)),ForceMode.Impulse);
 			rigi.maxAngularVelocity = 100;
 			rigi.drag = 0.6f;

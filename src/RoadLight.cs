@@ -29,12 +29,12 @@ public class RoadLight : MonoBehaviour
         }
     }
 
-    void OnTriggerEnter(Collider collision)
+    void OnTriggerEnter(Collider other)
     {
         if (hasDestroy)
             return;
-        if (collision.transform.root.gameObject.tag == "Player" 
-            || collision.transform.root.gameObject.tag == "NPC")
+        if (other.transform.root.gameObject.tag == "Player" 
+            || other.transform.root.gameObject.tag == "NPC")
         {
             // A Rigidbody is added only when none is assigned, so one set in the inspector is kept
             // and its colliders stay as they are.
@@ -44,10 +44,10 @@ public class RoadLight : MonoBehaviour
 
                 if (!islight)
                 {
-                    CapsuleCollider[] capcoll = transform.GetComponentsInChildren<CapsuleCollider>();
-                    for (int i = 0; i < capcoll.Length; i++)
+                    CapsuleCollider[] capsuleColliders = transform.GetComponentsInChildren<CapsuleCollider>();
+                    for (int i = 0; i < capsuleColliders.Length; i++)
                     {
-                        capcoll[i].isTrigger = false;
+                        capsuleColliders[i].isTrigger = false;
 
                     }
                     GetComponent<CapsuleCollider>().isTrigger = false; // 重复

@@ -76,7 +76,7 @@ public class RoadMapCreator : MonoBehaviour
 		mediumCountSave = mediumCount;
 		hardCountSave = hardCount;
 
-		int freeze = 1000;
+		int triesLeft = 1000;
 
 		// Runs until one difficulty count goes below zero, which a tile can only cause through a
 		// zero count in CreatOne, so the cap of 1000 tries ends the loop.
@@ -84,7 +84,7 @@ public class RoadMapCreator : MonoBehaviour
 
 			CreatOne ();
 
-			if (--freeze <= 0) {
+			if (--triesLeft <= 0) {
 				break;
 			}
 		}
@@ -149,16 +149,16 @@ public class RoadMapCreator : MonoBehaviour
 	/// </summary>
 	void CreatOne ()
 	{
-		int random = Random.Range (0, maps.Length);
+		int chosen = Random.Range (0, maps.Length);
 
-		if (maps [random].GetComponent<Map> ().easy) {
+		if (maps [chosen].GetComponent<Map> ().easy) {
 			if (easyCountSave > 0) {
 				easyCountSave--;	
 			} else {
 				return;
 			}
 		}
-		if (maps [random].GetComponent<Map> ().medium) {
+		if (maps [chosen].GetComponent<Map> ().medium) {
 			if (mediumCountSave > 0) {
 				mediumCountSave--;
 			} else {
@@ -166,7 +166,7 @@ public class RoadMapCreator : MonoBehaviour
 			}
 
 		}
-		if (maps [random].GetComponent<Map> ().hard) {
+		if (maps [chosen].GetComponent<Map> ().hard) {
 			if (hardCountSave > 0) {
 				hardCountSave--;
 			} else {
@@ -183,8 +183,8 @@ public class RoadMapCreator : MonoBehaviour
 			inVec = loadmap [loadmap.Count - 1].outMapVec;
 		}
 		nowVec += inVec;
-		Map clone = (Instantiate (maps [random], new Vector3 (nowVec.x * 130, 0, nowVec.y * 130), Quaternion.Euler (0, 0, 0))).GetComponent<Map> ();
-		clone.gameObject.name = maps [random].name;
+		Map clone = (Instantiate (maps [chosen], new Vector3 (nowVec.x * 130, 0, nowVec.y * 130), Quaternion.Euler (0, 0, 0))).GetComponent<Map> ();
+		clone.gameObject.name = maps [chosen].name;
 		// The rotation must be chosen before its position and angle are saved below, so that the
 		// rebuild matches.
 		clone.ChooseRotateRandom (inVec);

@@ -14,12 +14,12 @@ public class SlerpTest : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        Vector3 v1 = rise.position - mid.position;
-        Vector3 v2 = set.position - mid.position;
+        Vector3 riseOffset = rise.position - mid.position;
+        Vector3 setOffset = set.position - mid.position;
         // Reaches 1 after times seconds; with times 10 and 5 s elapsed it is 0.5, halfway along
-        // the arc. Vector3.Slerp clamps it, so motion stops at v2.
-        float fcenter = (Time.time - startime) / times;
-        transform.position = Vector3.Slerp(v1, v2, fcenter) + mid.position;
+        // the arc. Vector3.Slerp clamps it, so motion stops at setOffset.
+        float progress = (Time.time - startime) / times;
+        transform.position = Vector3.Slerp(riseOffset, setOffset, progress) + mid.position;
 
     }
 }

@@ -228,20 +228,20 @@ public class ToggleItem : MonoBehaviour
     /// <summary>
     /// 显示开关
     /// </summary>
-    /// <param name="flag"></param>
-    public void Toggle(bool flag)
+    /// <param name="show"></param>
+    public void Toggle(bool show)
     {
-        Toggle(flag, false);
+        Toggle(show, false);
     }
 
     /// <summary>
     /// 显示开关
     /// </summary>
-    /// <param name="flag"></param>
+    /// <param name="show"></param>
     /// <param name="withoutTween">不使用过渡</param>
-    public void Toggle(bool flag, bool withoutTween)
+    public void Toggle(bool show, bool withoutTween)
     {
-        inShowing = flag;
+        inShowing = show;
 
         FreshItem(withoutTween);
     }
@@ -309,9 +309,9 @@ public class ToggleItem : MonoBehaviour
     /// 对列表开关
     /// </summary>
     /// <param name="list"></param>
-    /// <param name="flag"></param>
+    /// <param name="show"></param>
     /// <param name="withoutTween"></param>
-    public static void Toggle(List<ToggleItem> list, bool flag, bool withoutTween = false)
+    public static void Toggle(List<ToggleItem> list, bool show, bool withoutTween = false)
     {
         if (list == null || list.Count == 0)
         {
@@ -319,21 +319,21 @@ public class ToggleItem : MonoBehaviour
         }
         // Copies to an array; a null or empty list does nothing, while the array overload expects
         // a non-null array.
-        Toggle(list.ToArray(), flag, withoutTween);
+        Toggle(list.ToArray(), show, withoutTween);
     }
 
     /// <summary>
     /// 对数组开关
     /// </summary>
-    /// <param name="list"></param>
-    /// <param name="flag"></param>
+    /// <param name="items"></param>
+    /// <param name="show"></param>
     /// <param name="withoutTween"></param>
-    public static void Toggle(ToggleItem[] list, bool flag, bool withoutTween = false)
+    public static void Toggle(ToggleItem[] items, bool show, bool withoutTween = false)
     {
-        for (int i = 0; i < list.Length; i++)
+        for (int i = 0; i < items.Length; i++)
         {
             // Null entries are skipped by ToggleItemState.
-            ToggleItemState(list[i], flag, withoutTween);
+            ToggleItemState(items[i], show, withoutTween);
         }
     }
 
@@ -341,13 +341,13 @@ public class ToggleItem : MonoBehaviour
     /// 使开关
     /// </summary>
     /// <param name="item"></param>
-    /// <param name="flag"></param>
+    /// <param name="show"></param>
     /// <param name="withoutTween">没有过度</param>
-    public static void ToggleItemState(ToggleItem item, bool flag, bool withoutTween = false)
+    public static void ToggleItemState(ToggleItem item, bool show, bool withoutTween = false)
     {
         if (item != null)
         {
-            item.Toggle(flag, withoutTween);
+            item.Toggle(show, withoutTween);
         }
     }
 

@@ -44,7 +44,7 @@ public class TriangleCounter : MonoBehaviour
             }
         }
 
-        int resultNum = 0;
+        int triangleCount = 0;
 
         for (int i = 0; i < filterList.Count; i++)
         {
@@ -52,7 +52,7 @@ public class TriangleCounter : MonoBehaviour
             {
                 // The index buffer holds three entries per triangle, so 36 indices are 12
                 // triangles.
-                resultNum += filterList[i].sharedMesh.triangles.Length / 3;
+                triangleCount += filterList[i].sharedMesh.triangles.Length / 3;
             }
         }
 
@@ -77,23 +77,23 @@ public class TriangleCounter : MonoBehaviour
             {
                 // Skinned meshes are counted from the shared mesh at rest, and meshes without one
                 // are skipped.
-                resultNum += skinMesh[i].sharedMesh.triangles.Length / 3;
+                triangleCount += skinMesh[i].sharedMesh.triangles.Length / 3;
             }
         }
 
-        RenameWithCountNumber(resultNum);
+        RenameWithCountNumber(triangleCount);
     }
 
-    public void RenameWithCountNumber(int num)
+    public void RenameWithCountNumber(int count)
     {
         // Anything from the first colon on is dropped first, so counting again replaces the
         // suffix: "Car:120" becomes "Car:98", not "Car:120:98".
-        int tempIndex = gameObject.name.IndexOf(":");
-        if (tempIndex != -1)
+        int colonIndex = gameObject.name.IndexOf(":");
+        if (colonIndex != -1)
         {
-            gameObject.name = gameObject.name.Substring(0, tempIndex);
+            gameObject.name = gameObject.name.Substring(0, colonIndex);
         }
-        gameObject.name = gameObject.name + ":" + num;
+        gameObject.name = gameObject.name + ":" + count;
     }
     #endregion
 }

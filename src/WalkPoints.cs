@@ -23,14 +23,14 @@ public class WalkPoints : MonoBehaviour {
         walkOutPathPoints.Clear();
         // GetComponentsInChildren includes this object's own Transform, so it is the first
         // out-point and the last in-point.
-        Transform[] arr = this.GetComponentsInChildren<Transform>();
-        for (int i = 0; i < arr.Length; i++)
+        Transform[] points = this.GetComponentsInChildren<Transform>();
+        for (int i = 0; i < points.Length; i++)
         {
-            walkOutPathPoints.Add(arr[i]);
+            walkOutPathPoints.Add(points[i]);
         }
-        for(int i=arr.Length-1; i >= 0; i--)
+        for(int i=points.Length-1; i >= 0; i--)
         {
-            walkInPathPoints.Add(arr[i]);
+            walkInPathPoints.Add(points[i]);
         }
     }
 }

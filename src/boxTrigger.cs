@@ -21,16 +21,16 @@ public class boxTrigger : MonoBehaviour {
     /// </summary>
     public void OnTriggerEnter(Collider collider) {
         print("触发");
-        Vector3 vec = Camera.main.WorldToScreenPoint(sp.transform.position);
+        Vector3 screenPoint = Camera.main.WorldToScreenPoint(sp.transform.position);
         hideimage();
-        showimage(new Vector2(vec.x,vec.y));
+        showimage(new Vector2(screenPoint.x,screenPoint.y));
         moveImage();
     }
 
     public void hideimage() {
         sp.GetComponent<Image>().enabled = false;
     }
-    public void showimage(Vector2 vec) {
+    public void showimage(Vector2 screenPoint) {
         sp.GetComponent<Image>().enabled = true;
     }
     public void moveImage() {

@@ -69,10 +69,10 @@ public class TranslateToTarget : MonoBehaviour
         {
             // Borrows the forward direction to read the yaw toward the point, then restores the
             // rotation and turns at 300 degrees per second.
-            Quaternion q1 = transform.rotation;
+            Quaternion oldRotation = transform.rotation;
             transform.forward = walkPoints[nowPoint].position - transform.position;
             Vector3 euler = new Vector3(0, transform.eulerAngles.y, 0);
-            transform.rotation = q1;
+            transform.rotation = oldRotation;
             transform.rotation = UnityEngine.Quaternion.RotateTowards(transform.rotation, Quaternion.Euler(euler), 300 * Time.deltaTime);
             transform.Translate(0, 0, 1 * Time.deltaTime);
             // Arrival is checked on the XZ plane only, within 0.3 units; a new path starts again

@@ -14,20 +14,20 @@ namespace RootMotion.Demos
         public Transform holdPoint;
         InteractionObject held;
 
-        public void PickUp(InteractionObject obj, Transform pivot, Action onPickedUp)
+        public void PickUp(InteractionObject interactionObject, Transform pivot, Action onPickedUp)
         {
-            held = obj;
-            interactionSystem.OnInteractionPickUp = (effector, o) =>
+            held = interactionObject;
+            interactionSystem.OnInteractionPickUp = (effector, picked) =>
             {
-                o.transform.SetParent(holdPoint);
-                o.transform.position += holdPoint.position - pivot.position;
-                o.GetComponent<Rigidbody>().isKinematic = true;
+                picked.transform.SetParent(holdPoint);
+                picked.transform.position += holdPoint.position - pivot.position;
+                picked.GetComponent<Rigidbody>().isKinematic = true;
                 if (onPickedUp != null)
                 {
                     onPickedUp();
                 }
             };
-            interactionSystem.StartInteraction(FullBodyBipedEffector.RightHand, obj, true);
+            interactionSystem.StartInteraction(FullBodyBipedEffector.RightHand, interactionObject, true);
         }
 
         public void Drop()

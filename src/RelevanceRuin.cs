@@ -15,7 +15,7 @@ public class RelevanceRuin : MonoBehaviour {
 
 	public void Replace()
 	{
-		GameObject copy = Instantiate(reobj, transform.position, transform.rotation )as GameObject;
+		GameObject copy = Instantiate(reobj, transform.position, transform.rotation );
 		copy.transform.parent = gameObject.transform.parent;
 		gameObject.SetActive(false);
         // Copies under these parent names clean up after 5 seconds; others stay.

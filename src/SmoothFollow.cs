@@ -45,7 +45,7 @@ public class SmoothFollowData
     /// </summary>
     public SmoothFollowData Copy()
     {
-        SmoothFollowData newd = new SmoothFollowData
+        return new SmoothFollowData
         {
             name = this.name,
             motionType = this.motionType,
@@ -70,7 +70,6 @@ public class SmoothFollowData
             useLineMove = this.useLineMove,
             lineMoveSpeed = this.lineMoveSpeed
         };
-        return newd;
     }
 }
 /// <summary>

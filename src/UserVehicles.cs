@@ -113,9 +113,7 @@ public class UserVehicles : MonoBehaviour
         // Rebuilds only the combined list. userDinosaur and userTruck keep their old entries.
         vehicles.Clear();
 
-        VehicleMachineCtrl[] temp = FindObjectsOfType<VehicleMachineCtrl>();
-
-        vehicles.AddRange(temp);
+        vehicles.AddRange(FindObjectsOfType<VehicleMachineCtrl>());
 
         if (vehicles.Count > 0)
         {

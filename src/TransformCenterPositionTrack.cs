@@ -59,17 +59,17 @@ public class TransformCenterPositionTrack : MonoBehaviour
         if (itemList.Count > 0)
         {
             // Starts at the extremes so the first item sets both bounds.
-            Vector3 minX = Vector3.one * float.MaxValue;
-            Vector3 maxX = -Vector3.one * float.MaxValue;
+            Vector3 min = Vector3.one * float.MaxValue;
+            Vector3 max = -Vector3.one * float.MaxValue;
             for (int i = 0; i < itemList.Count; i++)
             {
                 // A null or destroyed entry in itemList throws here.
-                minX = ClampPosition(minX, itemList[i].transform.position, Mathf.Min);
-                maxX = ClampPosition(maxX, itemList[i].transform.position, Mathf.Max);
+                min = ClampPosition(min, itemList[i].transform.position, Mathf.Min);
+                max = ClampPosition(max, itemList[i].transform.position, Mathf.Max);
             }
             // Centre of the bounding box, not the average: items at x 0, 1 and 10 give 5, not
             // about 3.7.
-            position = (minX + maxX) / 2;
+            position = (min + max) / 2;
             centerTransform.position = position;
         }
     }

@@ -379,7 +379,7 @@ public class VehicleMachineCtrl : MonoBehaviour
     }
 
 
-    Rigidbody tempRigidbody;
+    Rigidbody wheelResetRigidbody;
 
     public bool useBreakSound = true;
 
@@ -603,7 +603,7 @@ public class VehicleMachineCtrl : MonoBehaviour
     void WheelColliderReset(Rigidbody rigidbody)
     {
 
-        tempRigidbody = rigidbody;
+        wheelResetRigidbody = rigidbody;
 
         //解冻
         rigidbody.isKinematic = false;

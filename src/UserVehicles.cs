@@ -93,11 +93,11 @@ public class UserVehicles : MonoBehaviour
     /// <summary>
     /// 注册移动端的控制UI
     /// </summary>
-    public void RegisterMobileUI(VehicleUIBase VehicleUI)
+    public void RegisterMobileUI(VehicleUIBase vehicleUI)
     {
-        if (!VehicleUIs.Contains(VehicleUI))
+        if (!VehicleUIs.Contains(vehicleUI))
         {
-            VehicleUIs.Add(VehicleUI);
+            VehicleUIs.Add(vehicleUI);
         }
     }
 
@@ -113,9 +113,7 @@ public class UserVehicles : MonoBehaviour
         // Rebuilds only the combined list. userDinosaur and userTruck keep their old entries.
         vehicles.Clear();
 
-        VehicleMachineCtrl[] temp = FindObjectsOfType<VehicleMachineCtrl>();
-
-        vehicles.AddRange(temp);
+        vehicles.AddRange(FindObjectsOfType<VehicleMachineCtrl>());
 
         if (vehicles.Count > 0)
         {
@@ -281,7 +279,7 @@ public class UserVehicles : MonoBehaviour
     }
 
 
-    public int GetClosestVehicle<T>(T targetList, Transform _from)
+    public int GetClosestVehicle<T>(T targetList, Transform from)
         where T : List<VehicleMachineCtrl>
     {
         // A single-entry list returns 0 without a null or distance check. Otherwise null entries
@@ -307,7 +305,7 @@ public class UserVehicles : MonoBehaviour
             if (targetList[i] != null)
             {
 
-                Vector3 directionToTarget = targetList[i].transform.position - _from.transform.position;
+                Vector3 directionToTarget = targetList[i].transform.position - from.transform.position;
 
                 // Squared distance keeps the same ordering without a square root. For example, 3 m
                 // vs 4 m compares 9 with 16.
@@ -381,7 +379,7 @@ public class VehicleMachineCtrl : MonoBehaviour
     }
 
 
-    Rigidbody tempRigidbody;
+    Rigidbody wheelResetRigidbody;
 
     public bool useBreakSound = true;
 
@@ -439,10 +437,10 @@ public class VehicleMachineCtrl : MonoBehaviour
     {
         // Every OverrideLanvozaCamera on this object writes its data into the shared follow
         // camera.
-        OverrideLanvozaCamera[] overCamera = GetComponents<OverrideLanvozaCamera>();
-        for(int i = 0;i<overCamera.Length;i++)
+        OverrideLanvozaCamera[] overrides = GetComponents<OverrideLanvozaCamera>();
+        for(int i = 0;i<overrides.Length;i++)
         {
-            overCamera[i].OverrideTargetData(followCamera);
+            overrides[i].OverrideTargetData(followCamera);
 
 
         }
@@ -605,7 +603,7 @@ public class VehicleMachineCtrl : MonoBehaviour
     void WheelColliderReset(Rigidbody rigidbody)
     {
 
-        tempRigidbody = rigidbody;
+        wheelResetRigidbody = rigidbody;
 
         //解冻
         rigidbody.isKinematic = false;

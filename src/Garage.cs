@@ -100,20 +100,20 @@ public class Garage : SDKComponent
 	{
 		watchadcar.availableActionButton = OnClickWatchVideo;
 		watchadcar.finishWatchAdAction = watchevent;
-		List<string> keysBySchema = Main.Sington().GetKeysBySchema("Car");
-		for (int i = 0; i < keysBySchema.Count; i++)
+		List<string> carKeys = Main.Sington().GetKeysBySchema("Car");
+		for (int i = 0; i < carKeys.Count; i++)
 		{
-			GDECarData value;
-			GDEDataManager.DataDictionary.TryGetCustom<string, object, GDECarData>(keysBySchema[i], out value);
-			cars.Add(value);
+			GDECarData car;
+			GDEDataManager.DataDictionary.TryGetCustom<string, object, GDECarData>(carKeys[i], out car);
+			cars.Add(car);
 		}
 		for (int j = 0; j < cars.Count; j++)
 		{
 			// Models are created in the same order as cars, so carShows[j] is always the model for
 			// cars[j]. FreashPage relies on this pairing when it shows carShows[nowCar].
-			GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("ShowBus/" + cars[j].toshow)) as GameObject;
-			gameObject.transform.SetParent(busSpace, worldPositionStays: false);
-			carShows.Add(gameObject);
+			GameObject carShow = UnityEngine.Object.Instantiate(Resources.Load("ShowBus/" + cars[j].toshow)) as GameObject;
+			carShow.transform.SetParent(busSpace, worldPositionStays: false);
+			carShows.Add(carShow);
 			// If no key matches the saved car, nowCar keeps its previous value.
 			if (cars[j].Key == Main.Sington().GetUserData().nowcar)
 			{
@@ -188,22 +188,22 @@ public class Garage : SDKComponent
 		}
 	}
 
-	public void BuyCarDragEnd(int i)
+	public void BuyCarDragEnd(int carIndex)
 	{
-		nowCar = i;
+		nowCar = carIndex;
 		FreashPage();
 		paintItemControl.FreshView(true);
 		unlockAnimate.shake();
 	}
 
-	public void PaintDragEnd(int i)
+	public void PaintDragEnd(int paintIndex)
 	{
-		GDEItemData gDEItemData = cars[nowCar].paint_list[i];
+		GDEItemData paint = cars[nowCar].paint_list[paintIndex];
 		// Looks for the dragged-to paint in active cell 3, then cell 2, and clicks whichever holds
 		// the same resource. If neither matches, no paint is applied, but the page still
 		// refreshes.
 		CarItemsView carItemsView = paintScroller.activeCellViews[3] as CarItemsView;
-		if (carItemsView._data.resouce == gDEItemData.resouce)
+		if (carItemsView._data.resouce == paint.resouce)
 		{
 			carItemsView.type = CarItemsView.ItemType.paint;
 			carItemsView.OnClick();
@@ -211,7 +211,7 @@ public class Garage : SDKComponent
 		else
 		{
 			CarItemsView carItemsView2 = paintScroller.activeCellViews[2] as CarItemsView;
-			if (carItemsView2._data.resouce == gDEItemData.resouce)
+			if (carItemsView2._data.resouce == paint.resouce)
 			{
 				carItemsView2.type = CarItemsView.ItemType.paint;
 				carItemsView2.OnClick();

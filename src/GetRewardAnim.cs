@@ -29,7 +29,7 @@ public class GetRewardAnim : MonoBehaviour
     {
         if (targetText)
         {
-            _targetObj = Instantiate(targetText, targetText.position, targetText.rotation) as Transform;
+            _targetObj = Instantiate(targetText, targetText.position, targetText.rotation);
             // Each step puts its own copy back in _targetObj, so a second PlayAnim before this one
             // ends does not take it over.
             Transform copy = _targetObj;

@@ -229,7 +229,7 @@ public class PlantationClearer : MonoBehaviour
 
     private Vector3 GetGroundPosition(Vector3 targetPosition)
     {
-        return SetGroundPosition.GetGroundPosition(targetPosition, this.detectDistance, (int) this.groundLayer);
+        return SetGroundPosition.GetGroundPosition(targetPosition, this.detectDistance, this.groundLayer);
     }
 
     void OnTriggerEnter(Collider other)

@@ -104,7 +104,7 @@ public class PlantationLevelMission : MonoBehaviour
 
 
             List<PlantationLevelMapData> lvDatas = levelMaps[i].levelDatas;
-            GameObject landShow = Instantiate(levelMaps[i].landSurface.gameObject) as GameObject;
+            GameObject landShow = Instantiate(levelMaps[i].landSurface.gameObject);
             landShow.transform.parent = missionParent.transform;
             landShow.transform.localPosition = Vector3.zero;
             landShow.transform.localEulerAngles = Vector3.zero;

@@ -33,7 +33,7 @@ public class PlantationMissionPrefabLoader : MonoBehaviour
         {
             if (instance == null)
             {
-                instance = Instantiate(prefab) as PlantationMission;
+                instance = Instantiate(prefab);
             }
         }
         return instance;

@@ -51,7 +51,7 @@ public class GetRewardAnim : MonoBehaviour
 		// Flight time is whatever share is left after the rise and the fade. With the defaults it
 		// is 2 * (1 - 0.5 - 0.1) = 0.8 seconds; if the two percents add up to more than 1 it goes
 		// negative.
-		float animTime2 = animTime * (1f - moveUpTimePecent - disappearTimepesent);
+		float flyTime = animTime * (1f - moveUpTimePecent - disappearTimepesent);
 		Transform copy = _targetObj;
 		if (FindObjectOfType<FinalPosition>() != null)
 		{
@@ -60,7 +60,7 @@ public class GetRewardAnim : MonoBehaviour
 			// Reparenting before the move means the copy stays attached to the target when that
 			// moves.
 			_targetObj.SetParent(finalPos);
-			_targetObj.DOMove(finalPos.position, animTime2).SetUpdate(true).OnComplete(() => { _targetObj = copy; Anim3(); }).SetEase(Ease.InQuad);
+			_targetObj.DOMove(finalPos.position, flyTime).SetUpdate(true).OnComplete(() => { _targetObj = copy; Anim3(); }).SetEase(Ease.InQuad);
 		}
 		else
 		{
@@ -85,7 +85,7 @@ public class GetRewardAnim : MonoBehaviour
 		else
 		{
 			var canvasGroup = _targetObj.gameObject.AddComponent<CanvasGroup>();
-			canvasGroup.DOFade(0f, animTime * 0.1f ).SetUpdate(true).OnComplete(()=>
+			canvasGroup.DOFade(0f, animTime * disappearTimepesent ).SetUpdate(true).OnComplete(()=>
 			{
 				Destroy(copy.gameObject);
 			});

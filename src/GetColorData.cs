@@ -8,13 +8,13 @@ public class GetColorData : MonoBehaviour
     [ContextMenu("获取颜色")]
     public void GetColor()
     {
-        Color colortemp = nowColor;
+        Color color = nowColor;
         colordata = string.Empty;
         // The casts truncate, so a red of 0.999 gives 254, not 255; alpha is always written as
         // 255.
-        colordata = (int)(colortemp.r * 255f) + ","; //red
-        colordata = colordata + (int)(colortemp.g * 255f) + ","; //green
-        colordata = colordata + (int)(colortemp.b * 255f) + ","; //blue
+        colordata = (int)(color.r * 255f) + ","; //red
+        colordata = colordata + (int)(color.g * 255f) + ","; //green
+        colordata = colordata + (int)(color.b * 255f) + ","; //blue
         colordata += "255"; //alpha
     }
 }

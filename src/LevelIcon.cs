@@ -23,7 +23,7 @@ public class LevelIcon : MonoBehaviour
 
     private bool isLevelTypeImage = true;
 
-    GameDataEditor.GDELevelDataData leveldate;
+    GameDataEditor.GDELevelDataData levelData;
     public Text[] numText;
     public Image ItemImage;
     // Use this for initialization
@@ -35,9 +35,9 @@ public class LevelIcon : MonoBehaviour
         }
         // Reads the "level" + level entry, e.g. level 3 uses "level3"; the code below expects that
         // entry to exist.
-        leveldate = Main.Sington().GetNowLevelData(level);
+        levelData = Main.Sington().GetNowLevelData(level);
 
-        ItemImage.overrideSprite = Resources.Load<Sprite>("Icon/" + leveldate.itemImage);
+        ItemImage.overrideSprite = Resources.Load<Sprite>("Icon/" + levelData.itemImage);
 
         // Text slots go in pairs: 0 and 1 show g1st, 2 and 3 show g2st, 4 and 5 show g3st. Slots
         // past 5 keep their text.
@@ -45,15 +45,15 @@ public class LevelIcon : MonoBehaviour
         {
             if (i == 0 || i == 1)
             {
-                numText[i].text = leveldate.g1st.ToString();
+                numText[i].text = levelData.g1st.ToString();
             }
             else if (i == 2 || i == 3)
             {
-                numText[i].text = leveldate.g2st.ToString();
+                numText[i].text = levelData.g2st.ToString();
             }
             else if (i == 4 || i == 5)
             {
-                numText[i].text = leveldate.g3st.ToString();
+                numText[i].text = levelData.g3st.ToString();
             }
         }
 
@@ -105,8 +105,8 @@ public class LevelIcon : MonoBehaviour
                 if (i < count)
                 {
                     intImage.placeImage[i].gameObject.SetActive(true);
-                    int num = int.Parse(level.ToString().Substring(i, 1));
-                    intImage.placeImage[i].sprite = intImage.nums[num];
+                    int digit = int.Parse(level.ToString().Substring(i, 1));
+                    intImage.placeImage[i].sprite = intImage.nums[digit];
                 }
                 else
                 {

@@ -30,10 +30,10 @@ public class Main : MonoBehaviour
     }
     public GDELevelDataData GetNowLevelData(int levelIndex)
     {
-        GDELevelDataData leveldate;
+        GDELevelDataData levelData;
         // The key is "level" plus the index, e.g. "level7".
-        GDEDataManager.DataDictionary.TryGetCustom("level" + levelIndex, out leveldate);
-        return leveldate;
+        GDEDataManager.DataDictionary.TryGetCustom("level" + levelIndex, out levelData);
+        return levelData;
     }
 
     [SerializeField]

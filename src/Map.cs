@@ -9,7 +9,7 @@ public class Map : MonoBehaviour
 	public bool easy;
 	public bool medium;
 	public bool hard;
-	Renderer[] list;
+	Renderer[] renderers;
 
 	public MapData[] mapDatas;
 
@@ -23,7 +23,7 @@ public class Map : MonoBehaviour
 	/// </summary>
 	void Awake ()
 	{
-		list = transform.GetComponentsInChildren<Renderer> ();
+		renderers = transform.GetComponentsInChildren<Renderer> ();
 		Invoke ("BatchObj", 0.1f);
 	}
 
@@ -54,8 +54,8 @@ public class Map : MonoBehaviour
 
 	void SetDisVisibal ()
 	{
-		for (int i = 0; i < list.Length; i++) {
-			list [i].enabled = false;
+		for (int i = 0; i < renderers.Length; i++) {
+			renderers [i].enabled = false;
 		}
 	}
 
@@ -86,8 +86,8 @@ public class Map : MonoBehaviour
 
 	void SetVisibal ()
 	{
-		for (int i = 0; i < list.Length; i++) {
-			list [i].enabled = true;
+		for (int i = 0; i < renderers.Length; i++) {
+			renderers [i].enabled = true;
 		}
 	}
 }

@@ -3,7 +3,7 @@ using RootMotion.FinalIK;
 public class MapchildPosition : MonoBehaviour {
     public Transform targetRoot;
     public Transform poseRoot;
-    Transform[] targetchildren;
+    Transform[] targetChildren;
     Transform[] poseChildren;
 
     /// <summary>
@@ -13,17 +13,17 @@ public class MapchildPosition : MonoBehaviour {
     [ContextMenu("Map")]
     public void Map()
     {
-        targetchildren = targetRoot.GetComponentsInChildren<Transform>();
+        targetChildren = targetRoot.GetComponentsInChildren<Transform>();
         poseChildren = poseRoot.GetComponentsInChildren<Transform>();
-        for (int i = 0; i < targetchildren.Length; i++)
+        for (int i = 0; i < targetChildren.Length; i++)
         {
             // This object's own transform is skipped so the mapper does not move itself.
-            if (targetchildren[i] != transform)
+            if (targetChildren[i] != transform)
             {
-                targetchildren[i].localRotation = poseChildren[i].localRotation;
-                targetchildren[i].localPosition = poseChildren[i].localPosition;
+                targetChildren[i].localRotation = poseChildren[i].localRotation;
+                targetChildren[i].localPosition = poseChildren[i].localPosition;
             }
-            Debug.Log("--" + targetchildren[i].name);
+            Debug.Log("--" + targetChildren[i].name);
         }
     }
 }

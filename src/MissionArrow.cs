@@ -26,7 +26,7 @@ public class MissionArrow : MonoBehaviour
 
     // Update is called once per frame
     Vector3 point;
-    Vector3 point2;
+    Vector3 arrowForward;
     void Update()
     {
         if (CarParkGameRule.single.itemlist2.Count == 0)
@@ -71,13 +71,13 @@ public class MissionArrow : MonoBehaviour
         point.y = 0;
         point = point.normalized;
 
-        point2 = transform.forward;
-        point2.y = 0;
-        point2 = point2.normalized;
+        arrowForward = transform.forward;
+        arrowForward.y = 0;
+        arrowForward = arrowForward.normalized;
 
         // 0 when the arrow runs parallel to the vehicle and 1 when square to it; e.g. 30° apart
         // gives -60, then 0.67.
-        float angle = Vector3.Angle(point, point2) - 90;
+        float angle = Vector3.Angle(point, arrowForward) - 90;
 
         float angle2 = Mathf.Abs(angle) / 90f;
 

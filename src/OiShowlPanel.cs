@@ -31,10 +31,10 @@ public class OiShowlPanel : MonoBehaviour {
     public void OnBuyOil() {
         // The true flag ignores time scale, so the 0.1 s delay still passes when the game is
         // paused.
-        DOVirtual.DelayedCall(0.1f, ru, true);
+        DOVirtual.DelayedCall(0.1f, showOilAddCanvas, true);
     }
 
-    static TweenCallback ru = delegate()
+    static TweenCallback showOilAddCanvas = delegate()
     {
         GameObject cv = (GameObject)GameObject.Instantiate(Resources.Load("OilAddCanvas"));
 

@@ -21,9 +21,9 @@ public class PlantationLevelMap : MonoBehaviour
         levelDatas.Clear();
         for (int i = 0; i < missions.Count; i++)
         {
-            PlantationLevelMapData tempMissionData = new PlantationLevelMapData();
-            tempMissionData.GetData(missions[i]);
-            levelDatas.Add(tempMissionData);
+            PlantationLevelMapData missionData = new PlantationLevelMapData();
+            missionData.GetData(missions[i]);
+            levelDatas.Add(missionData);
         }
 
         // The root's local position is assigned as this object's world position, which matches

@@ -20,8 +20,7 @@ public class OiShowlPanel : MonoBehaviour {
     }
 
     public void FreshData() {
-        float remainaddoilTime = OilAdder.GetSington().remainAddoilTime;
-        OilAdder.GetSington().SetTime(remainText, remainaddoilTime);
+        OilAdder.GetSington().SetTime(remainText, OilAdder.GetSington().remainAddoilTime);
         pesentText.text = ((int)OilAdder.GetSington().OilPesent()).ToString() + "%";
         // fillAmount takes 0–1, so the percentage is divided by 100, e.g. 45% becomes 0.45.
         pesentImage.fillAmount = OilAdder.GetSington().OilPesent() / 100;
@@ -36,7 +35,7 @@ public class OiShowlPanel : MonoBehaviour {
 
     static TweenCallback showOilAddCanvas = delegate()
     {
-        GameObject cv = (GameObject)GameObject.Instantiate(Resources.Load("OilAddCanvas"));
+        GameObject.Instantiate(Resources.Load("OilAddCanvas"));
 
     };
 }

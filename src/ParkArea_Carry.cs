@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using System.Collections;
-
 /// <summary>
 /// Counts as parked once the tracked vehicle has stayed inside the trigger for completeTime seconds
 /// with a horizontal speed under 0.1.
@@ -43,8 +41,6 @@ public class ParkArea_Carry : MonoBehaviour
                     time = completeTime;
                     succeed = true;
 
-                    Hashtable hs = new Hashtable();
-                    hs.Add("fuck", this.gameObject);
                     // Sent once; succeed then stops all further checks for the life of this
                     // component.
                     base.gameObject.SendMessage("ParkOK", center.target.gameObject,SendMessageOptions.DontRequireReceiver);

@@ -19,8 +19,7 @@ public class PlantationTrigger : MonoBehaviour {
         {
             if (other.gameObject.tag.CompareTo("Goods") == 0)
             {
-                PlantationMission mission = null;
-                mission = other.GetComponentInParent<PlantationMission>();
+                PlantationMission mission = other.GetComponentInParent<PlantationMission>();
                 if (mission != null)
                 {
                     mission.SubOne(other);

@@ -129,15 +129,15 @@ public class PlantationClearer : MonoBehaviour
         this.ToggleClearer(!inOpen);
     }
 
-    public void ToggleClearer(bool flag)
+    public void ToggleClearer(bool open)
     {
-        inOpen = flag;
+        inOpen = open;
 
         // Particles are stopped on every toggle; the next track update decides again whether they
         // should play.
         ToggleParticles(false);
 
-        colterItem.SetPercentValue(flag ? colterItemPercentState.y : colterItemPercentState.x,
+        colterItem.SetPercentValue(open ? colterItemPercentState.y : colterItemPercentState.x,
             colterChangeStateWithTween);
 
         if (colterChangeStateSound.Length > 0)
@@ -145,7 +145,7 @@ public class PlantationClearer : MonoBehaviour
             MasterAudio.PlaySound(colterChangeStateSound);
         }
 
-        if (flag)
+        if (open)
         {
             // On opening, the first segment is laid on the next frame.
             skidMarkIntervalLeft = 0;
@@ -209,13 +209,13 @@ public class PlantationClearer : MonoBehaviour
         }
     }
 
-    public void ToggleParticles(bool flag)
+    public void ToggleParticles(bool play)
     {
         for (int i = 0; i < particles.Length; i++)
         {
-            if (particles[i].isPlaying != flag)
+            if (particles[i].isPlaying != play)
             {
-                if (flag)
+                if (play)
                 {
                     particles[i].Play();
                 }

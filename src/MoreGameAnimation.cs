@@ -32,14 +32,14 @@ public class MoreGameAnimation : MonoBehaviour
             if (!isPlaying && timer > timeDuration)
             {
                 isPlaying = true;
-                UnityAction call = null;
+                UnityAction onComplete = null;
                 // With loop 0 the animation's completion callback ends the cycle; otherwise
                 // EndPlayAnimation runs after a fixed half second.
                 if (yoAnimation.loop == 0)
                 {
-                    call = () => { EndPlayAnimation(); };
+                    onComplete = () => { EndPlayAnimation(); };
                 }
-                yoAnimation.PlayOnce(call, true);
+                yoAnimation.PlayOnce(onComplete, true);
                 if (yoAnimation.loop != 0)
                 {
                     DOVirtual.DelayedCall(0.5f, EndPlayAnimation);

@@ -103,23 +103,23 @@ public class PlantationLevelMission : MonoBehaviour
             }
 
 
-            List<PlantationLevelMapData> lvDatas = levelMaps[i].levelDatas;
+            List<PlantationLevelMapData> levelDatas = levelMaps[i].levelDatas;
             GameObject landShow = Instantiate(levelMaps[i].landSurface.gameObject);
             landShow.transform.parent = missionParent.transform;
             landShow.transform.localPosition = Vector3.zero;
             landShow.transform.localEulerAngles = Vector3.zero;
 
             landShowObjs.Add(landShow);
-            for (int j = 0; j < lvDatas.Count; j++)
+            for (int j = 0; j < levelDatas.Count; j++)
             {
                 // Entries without a prefab name are skipped and add no mission to the percent
                 // total.
-                if (lvDatas[j].prefabName != null)
+                if (levelDatas[j].prefabName != null)
                 {
                     // An unknown name falls back to the loader's default prefab; a null prefab
                     // yields a null mission.
-                    PlantationMission mission = levelMaps[i].prefabLoader.InstantiateMission(levelMaps[i].prefabLoader.GetPrefab(lvDatas[j].prefabName));
-                    lvDatas[j].SetData(mission, missionParent);
+                    PlantationMission mission = levelMaps[i].prefabLoader.InstantiateMission(levelMaps[i].prefabLoader.GetPrefab(levelDatas[j].prefabName));
+                    levelDatas[j].SetData(mission, missionParent);
                     missions.Add(mission);
                     mission.levelMission = this;
                 }

@@ -75,7 +75,7 @@ public class MissionArrow : MonoBehaviour
         arrowForward.y = 0;
         arrowForward = arrowForward.normalized;
 
-        // 0 when the arrow runs parallel to the vehicle and 1 when square to it; e.g. 30° apart
+        // 1 when the arrow runs parallel to the vehicle and 0 when square to it; e.g. 30° apart
         // gives -60, then 0.67.
         float angle = Vector3.Angle(point, arrowForward) - 90;
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using TypeSafe;
 
 /// <summary>
 /// Plays a footstep sound from the ground under the dinosaur.
@@ -21,8 +22,8 @@ public class DinosaurFootSound : MonoBehaviour {
         // Casts 10 units straight down; with no hit no sound plays.
         if (Physics.Raycast(ray, out hit, 10.0f))
         {
-            // On layer 10 the sound depends on the scene; every other layer uses footSound.
-            if (hit.transform.gameObject.layer == 10)
+            // On the Ground layer the sound depends on the scene; every other layer uses footSound.
+            if (hit.transform.gameObject.layer == (int)SRLayers.Ground)
             {
                 if (Main.Sington().GetUserData().nowScene == "scene2")
                 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using TypeSafe;
 
 /// <summary>
 /// Stamps footprints on alternate sides; the manager's isLeft flag decides which side goes next.
@@ -29,8 +30,8 @@ public class FootPrintCreater : MonoBehaviour
 		// Returns at once when nowScene is "scene2", so no prints are made there.
 		if(Main.Sington().GetUserData().nowScene=="scene2")
 			return;
-		// Only colliders on layer 23 start a step.
-		if (other.gameObject.layer == 23)
+		// Only colliders on the FootPrintTrigger layer start a step.
+		if (other.gameObject.layer == (int)SRLayers.FootPrintTrigger)
 		{
 			
 			if (isleft)

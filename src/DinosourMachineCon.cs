@@ -232,7 +232,7 @@ public class DinosourMachineCon : VehicleMachineCtrl
         GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
         var fallTime = 0.5f;
         var target = new Vector3(transform.position.x, transform.position.y+100, transform.position.z);
-        var _cage = Instantiate(cagePrefab, target, transform.rotation) as GameObject;
+        var _cage = Instantiate(cagePrefab, target, transform.rotation);
         _cage.transform.localScale = cageScale;
         // The landing plays the hit via PlayHeat, which is skipped if already in Attack.
         _cage.transform.DOMoveY(transform.position.y+cagePositionOffet.y, fallTime).OnComplete(() =>

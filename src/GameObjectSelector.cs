@@ -60,8 +60,7 @@ public class GameObjectSelector : MonoBehaviour
 
     public static string GetFilterStr<T>() where T : Object
     {
-        Type targetType = typeof(T);
-        return GetFilterStr(targetType);
+        return GetFilterStr(typeof(T));
     }
 
     public static string GetFilterStr(AssetType targetType)
@@ -130,9 +129,7 @@ public class GameObjectSelector : MonoBehaviour
         }
         try
         {
-            AssetType targetType = (AssetType)Enum.Parse(typeof(AssetType), targetTypeName);
-
-            return IsSubAssetType(targetType);
+            return IsSubAssetType((AssetType)Enum.Parse(typeof(AssetType), targetTypeName));
         }
         catch (Exception e)
         {

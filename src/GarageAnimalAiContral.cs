@@ -75,8 +75,7 @@ public class GarageAnimalAiContral : MonoBehaviour {
 
     public float getRdTime() {
         // Int bounds give whole seconds from 10 to 29; the upper bound is excluded.
-        float time = UnityEngine.Random.Range(10, 30);
-        return time;
+        return UnityEngine.Random.Range(10, 30);
     }
 
 }

@@ -323,8 +323,7 @@ namespace JointItems
 
         public float GetPercentValue()
         {
-            float value = GetCurrentValue();
-            return GetPercentFromValue(value);
+            return GetPercentFromValue(GetCurrentValue());
         }
 
         public void SetPercentValue(float percent)

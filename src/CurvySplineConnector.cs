@@ -33,21 +33,21 @@ public class CurvySplineConnector : MonoBehaviour
             if (sourceSplineList[i] == null) continue;
             CurvySpline targetSplien = SearchConnectableSpline(sourceSplineList[i], sourceSplineList, targetConnectType);
 
-            CurvySpline tempCurve = sourceSplineList[i];
+            CurvySpline currentSpline = sourceSplineList[i];
 
             if (targetSplien != null)
             {
                 // The spline with more points keeps its object and absorbs the other;
                 // LastConnectFirst always keeps the current one so point order is preserved.
-                if (tempCurve.ControlPoints.Count >= targetSplien.ControlPoints.Count || targetConnectType == CurvySplineConnectorType.LastConnectFirst)
+                if (currentSpline.ControlPoints.Count >= targetSplien.ControlPoints.Count || targetConnectType == CurvySplineConnectorType.LastConnectFirst)
                 {
-                    AddConnectSpline(ref tempCurve, ref targetSplien, combineTheTwoConnectPointToOnePoint, targetConnectType);
+                    AddConnectSpline(ref currentSpline, ref targetSplien, combineTheTwoConnectPointToOnePoint, targetConnectType);
                     targetSplien.gameObject.DestroyObject();
                 }
                 else
                 {
-                    AddConnectSpline(ref targetSplien, ref tempCurve, combineTheTwoConnectPointToOnePoint, targetConnectType);
-                    tempCurve.gameObject.DestroyObject();
+                    AddConnectSpline(ref targetSplien, ref currentSpline, combineTheTwoConnectPointToOnePoint, targetConnectType);
+                    currentSpline.gameObject.DestroyObject();
                 }
                 // The same index is tried again because the merged spline may now reach another
                 // piece.
@@ -115,9 +115,9 @@ public class CurvySplineConnector : MonoBehaviour
         // compared.
         target.RefreshImmediately(true, true, false);
 
-        Vector3 temp = Vector3.zero;
+        Vector3 offset = Vector3.zero;
 
-        Transform tempTransform = target.LastVisibleControlPoint.transform;
+        Transform endPoint = target.LastVisibleControlPoint.transform;
 
         if (connectType == CurvySplineConnectorType.LastConnectFirst)
         {
@@ -126,10 +126,10 @@ public class CurvySplineConnector : MonoBehaviour
                 if (searchList[j] == null || searchList[j] == target) continue;
 
                 searchList[j].RefreshImmediately(true, true, false);
-                temp = tempTransform.position - searchList[j].FirstVisibleControlPoint.transform.position;
-                if (ignoreHeighOffset) temp.y = 0;
+                offset = endPoint.position - searchList[j].FirstVisibleControlPoint.transform.position;
+                if (ignoreHeighOffset) offset.y = 0;
 
-                if (temp.magnitude < connectMaxOffset)
+                if (offset.magnitude < connectMaxOffset)
                 {
                     resultSpline = (searchList[j]);
                     Debug.Log("Connect : " + target.name + " --> " + searchList[j].name);
@@ -140,16 +140,16 @@ public class CurvySplineConnector : MonoBehaviour
 
         if (connectType == CurvySplineConnectorType.LastConnectLast)
         {
-            tempTransform = target.LastVisibleControlPoint.transform;
+            endPoint = target.LastVisibleControlPoint.transform;
             for (int j = 0; j < searchList.Count; j++)
             {
                 if (searchList[j] == null || searchList[j] == target) continue;
 
                 searchList[j].RefreshImmediately(true, true, false);
-                temp = tempTransform.position - searchList[j].LastVisibleControlPoint.transform.position;
-                if (ignoreHeighOffset) temp.y = 0;
+                offset = endPoint.position - searchList[j].LastVisibleControlPoint.transform.position;
+                if (ignoreHeighOffset) offset.y = 0;
 
-                if (temp.magnitude < connectMaxOffset)
+                if (offset.magnitude < connectMaxOffset)
                 {
                     resultSpline = (searchList[j]);
                     Debug.Log("Connect : " + target.name + " --> " + searchList[j].name);
@@ -160,16 +160,16 @@ public class CurvySplineConnector : MonoBehaviour
 
         if (connectType == CurvySplineConnectorType.FirstConnectFirst)
         {
-            tempTransform = target.FirstVisibleControlPoint.transform;
+            endPoint = target.FirstVisibleControlPoint.transform;
             for (int j = 0; j < searchList.Count; j++)
             {
                 if (searchList[j] == null || searchList[j] == target) continue;
 
                 searchList[j].RefreshImmediately(true, true, false);
-                temp = tempTransform.position - searchList[j].FirstVisibleControlPoint.transform.position;
-                if (ignoreHeighOffset) temp.y = 0;
+                offset = endPoint.position - searchList[j].FirstVisibleControlPoint.transform.position;
+                if (ignoreHeighOffset) offset.y = 0;
 
-                if (temp.magnitude < connectMaxOffset)
+                if (offset.magnitude < connectMaxOffset)
                 {
                     resultSpline = (searchList[j]);
                     Debug.Log("Connect : " + target.name + " --> " + searchList[j].name);

@@ -25,7 +25,7 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
             return;
         }
 
-        int count = targetCurvySpline.ControlPointCount;
+        int pointCount = targetCurvySpline.ControlPointCount;
 
         // A closed spline repeats the first point at the end so the last quad closes the loop.
         int roundOffset = targetCurvySpline.Closed ? 1 : 0;
@@ -36,50 +36,50 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
         // For example 4 points on a closed spline gives (4+1)*2 = 10 vertices.
         Vector3[] vertices = new Vector3[(targetCurvySpline.ControlPointCount + roundOffset) * 2];
         Vector2[] uv1 = new Vector2[vertices.Length];
-        Vector4[] uv4 = new Vector4[vertices.Length];
-        Vector4 tangets = new Vector4(1, 0, 0, 1);
+        Vector4[] tangents = new Vector4[vertices.Length];
+        Vector4 tangent = new Vector4(1, 0, 0, 1);
         Vector3[] normals = new Vector3[vertices.Length];
         Vector3 normalDirect = new Vector3(0, 1, 0);
 
-        Vector3 temp = Vector2.zero;
-        float tempCuv = 0;
+        Vector3 edge = Vector2.zero;
+        float uDistance = 0;
         //计算顶点坐标
         for (int i = 0; i < vertices.Length; i++)
         {
-            int tempIndex = i / 2;
+            int pointIndex = i / 2;
 
             if (i % 2 == 0)
             {
                 // The modulo wraps the extra closing column back to point 0.
-                vertices[i] = targetCurvySpline.transform.InverseTransformPoint(targetCurvySpline.ControlPoints[tempIndex % count].Position);
+                vertices[i] = targetCurvySpline.transform.InverseTransformPoint(targetCurvySpline.ControlPoints[pointIndex % pointCount].Position);
             }
             else
             {
                 // The height is added after the local conversion along the spline's local up.
-                vertices[i] = targetCurvySpline.transform.InverseTransformPoint(targetCurvySpline.ControlPoints[tempIndex % count].Position) + Vector3.up * fenceHeight;
+                vertices[i] = targetCurvySpline.transform.InverseTransformPoint(targetCurvySpline.ControlPoints[pointIndex % pointCount].Position) + Vector3.up * fenceHeight;
             }
 
             if (i == 0)
             {
-                temp = Vector3.zero;
+                edge = Vector3.zero;
             }
             else
             {
-                temp = vertices[i] - vertices[i - 1];
+                edge = vertices[i] - vertices[i - 1];
             }
 
             {
                 if (i % 2 == 0) uv1[i].y = 0 + textureUVOffset.y;
-                else uv1[i].y = (temp.y / textureUnitSize.y) + textureUVOffset.y;
+                else uv1[i].y = (edge.y / textureUnitSize.y) + textureUVOffset.y;
 
                 // Y is removed so U grows only with horizontal distance along the fence.
-                temp.y = 0;
-                tempCuv += (temp.magnitude / textureUnitSize.x);
+                edge.y = 0;
+                uDistance += (edge.magnitude / textureUnitSize.x);
 
-                uv1[i].x = tempCuv + textureUVOffset.x;
+                uv1[i].x = uDistance + textureUVOffset.x;
             }
 
-            uv4[i] = tangets;
+            tangents[i] = tangent;
             normals[i] = normalDirect;
 
         }
@@ -93,7 +93,7 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
             // Two triangles per quad: for example 3 open points give 2 quads, 4 triangles and 12
             // indices.
             int[] frontTrigles = new int[(targetCurvySpline.ControlPointCount - 1 + roundOffset) * 2 * 3];
-            for (int i = 0, count1 = (targetCurvySpline.ControlPointCount - 1 + roundOffset) * 2; i < count1; i++)
+            for (int i = 0, triangleCount = (targetCurvySpline.ControlPointCount - 1 + roundOffset) * 2; i < triangleCount; i++)
             {
                 int index = i / 2;
                 if (i % 2 == 0)
@@ -117,7 +117,7 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
         if ((normalDirection & NormalDirection.Back) != 0)
         {
             int[] backTriangles = new int[(targetCurvySpline.ControlPointCount - 1 + roundOffset) * 2 * 3];
-            for (int i = 0, count2 = (targetCurvySpline.ControlPointCount - 1 + roundOffset) * 2; i < count2; i++)
+            for (int i = 0, triangleCount = (targetCurvySpline.ControlPointCount - 1 + roundOffset) * 2; i < triangleCount; i++)
             {
                 int index = i / 2;
                 if (i % 2 == 0)
@@ -144,7 +144,7 @@ public class CurvySplineFenceMaker : CurvySplineMeshMaker
         //组合所有属性
         targetMesh.vertices = vertices;
         targetMesh.uv = uv1;
-        targetMesh.tangents = uv4;
+        targetMesh.tangents = tangents;
         // Vertices are assigned before triangles because Unity checks the indices against the
         // vertex count.
         targetMesh.triangles = triangles.ToArray();

@@ -54,9 +54,9 @@ public class ItemFollowSpline : MonoBehaviour
         set
         {
             // Only the sign is kept: zero or above means forward.
-            bool _f = (value >= 0);
-            if (_f != Forward)
-                Forward = _f;
+            bool isForward = (value >= 0);
+            if (isForward != Forward)
+                Forward = isForward;
         }
     }
 
@@ -146,13 +146,13 @@ public class ItemFollowSpline : MonoBehaviour
             return;
         if (Application.isPlaying)
         {
-            int _curDir = Dir;
+            int direction = Dir;
             bool isCatchException = false;
             // A throwing sample or a NaN position stops the run, re-enables the spline and
             // restarts from InitialF 0.1 s later.
             try
             {
-                Spline.MoveFast(ref mTF, ref _curDir, Speed * (UpdateIn == CurvyUpdateMethod.FixedUpdate ? Time.fixedUnscaledDeltaTime : Time.unscaledDeltaTime), Clamping);
+                Spline.MoveFast(ref mTF, ref direction, Speed * (UpdateIn == CurvyUpdateMethod.FixedUpdate ? Time.fixedUnscaledDeltaTime : Time.unscaledDeltaTime), Clamping);
                 getInterpolatedSourcePosition(Spline, mTF, out targetPos, out targetTan, out targetUp);
             }
             catch (System.Exception)
@@ -170,9 +170,9 @@ public class ItemFollowSpline : MonoBehaviour
                 return;
             }
 
-            // MoveFast can change the direction through _curDir, so it is written back into
+            // MoveFast can change the direction it is given, so it is written back into
             // Forward.
-            Dir = _curDir;
+            Dir = direction;
             // TF at or above 0.99 counts as arrival; MoveOver clears isMoving, so it fires once
             // per run.
             if (Clamping == CurvyClamping.Clamp && mTF >= .99f)

@@ -70,15 +70,15 @@ public class FootPrintCreater : MonoBehaviour
 		RaycastHit hitData;
 		if (Physics.Raycast(ray, out hitData, 1f, layer))
 		{
-			GameObject obj = manager.createFootPrint();
+			GameObject footPrintObject = manager.createFootPrint();
 			// Lifted 0.1 above the hit point so the print does not z-fight with the ground.
-			obj.transform.position = hitData.point+new Vector3(0,0.1f,0);
-			float rotaPar = transform.rotation.eulerAngles.y;
-			obj.transform.up = hitData.normal;
+			footPrintObject.transform.position = hitData.point+new Vector3(0,0.1f,0);
+			float heading = transform.rotation.eulerAngles.y;
+			footPrintObject.transform.up = hitData.normal;
 			// Aligning up to the ground normal changes the yaw, so this turns it back to this
 			// object's Y heading.
-			obj.transform.Rotate(0,-(obj.transform.rotation.eulerAngles.y-rotaPar),0,Space.Self);
-			obj.transform.localScale = scaleSize;
+			footPrintObject.transform.Rotate(0,-(footPrintObject.transform.rotation.eulerAngles.y-heading),0,Space.Self);
+			footPrintObject.transform.localScale = scaleSize;
 		}
 	}
 

@@ -35,14 +35,14 @@ public class FootPrintFollow : MonoBehaviour
 		// Casts 1 unit down; on a miss no print is taken from the pool.
 		if (Physics.Raycast(ray, out hitData, 1f, layer))
 		{
-			GameObject obj = manager.createFootPrint();
+			GameObject footPrintObject = manager.createFootPrint();
 			// The 0.1 lift keeps the print from z-fighting with the surface.
-			obj.transform.position = hitData.point+new Vector3(0,0.1f,0);
-			float rotaPar = transform.rotation.eulerAngles.y;
-			obj.transform.up = hitData.normal;
+			footPrintObject.transform.position = hitData.point+new Vector3(0,0.1f,0);
+			float heading = transform.rotation.eulerAngles.y;
+			footPrintObject.transform.up = hitData.normal;
 			// Brings the yaw back to this object's heading after the tilt to the ground normal.
-			obj.transform.Rotate(0,-(obj.transform.rotation.eulerAngles.y-rotaPar),0,Space.Self);
-			obj.transform.localScale = scaleSize;
+			footPrintObject.transform.Rotate(0,-(footPrintObject.transform.rotation.eulerAngles.y-heading),0,Space.Self);
+			footPrintObject.transform.localScale = scaleSize;
 		}
 	}
 

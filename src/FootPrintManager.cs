@@ -94,25 +94,25 @@ public class FootPrintManager : MonoBehaviour
 	public GameObject createFootPrint()
 	{
 		
-		GameObject obj=null;
+		GameObject footPrintObject=null;
 		
 		if (footPrintPool.Count < poolSize)
 		{
-			obj = Instantiate(footModel);
+			footPrintObject = Instantiate(footModel);
 		}
 		else
 		{
-			obj = footPrintPool[0];
+			footPrintObject = footPrintPool[0];
 			footPrintPool.RemoveAt(0);
 		}
 		
-		footPrintPool.Add(obj);
-		return obj;
+		footPrintPool.Add(footPrintObject);
+		return footPrintObject;
 	}
 
-	public void addFootPrint(GameObject obj)
+	public void addFootPrint(GameObject footPrintObject)
 	{
-		footPrintPool.Add(obj);
+		footPrintPool.Add(footPrintObject);
 	}
 
 	public void reduceFootPrint()

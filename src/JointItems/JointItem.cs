@@ -160,11 +160,11 @@ namespace JointItems
             return false;
         }
 
-        public virtual bool CheckEndActionFlag(ref float value, float LowLimit, float highLimit)
+        public virtual bool CheckEndActionFlag(ref float value, float lowLimit, float highLimit)
         {
-            float minValue = Mathf.Min(LowLimit, highLimit);
-            float maxValue = Mathf.Max(LowLimit, highLimit);
-            bool LimitFlag = true;
+            float minValue = Mathf.Min(lowLimit, highLimit);
+            float maxValue = Mathf.Max(lowLimit, highLimit);
+            bool limitReached = true;
             // Only the sign of the movement matters here, so a value already at a bound but moving
             // away from it is not treated as finished.
             float delta = StepDelta() * actionDirection;
@@ -178,10 +178,10 @@ namespace JointItems
             }
             else
             {
-                LimitFlag = false;
+                limitReached = false;
             }
 
-            return LimitFlag;
+            return limitReached;
         }
 
         /// <summary>
@@ -280,15 +280,15 @@ namespace JointItems
 
             if (targetDirection != 0)
             {
-                float tempPercent = GetPercentValue();
+                float currentPercent = GetPercentValue();
                 // A request to move further toward a limit already reached (0 or 100 percent)
                 // becomes a stop.
-                if (targetDirection * Math.Sign(actionSpeed) > 0 && tempPercent == 100)
+                if (targetDirection * Math.Sign(actionSpeed) > 0 && currentPercent == 100)
                 {
                     targetDirection = 0;
                 }
 
-                if (targetDirection * Math.Sign(actionSpeed) < 0 && tempPercent == 0)
+                if (targetDirection * Math.Sign(actionSpeed) < 0 && currentPercent == 0)
                 {
                     targetDirection = 0;
                 }
@@ -454,18 +454,18 @@ namespace JointItems
         public bool InActionState()
         {
             bool result = true;
-            float currentValue = GetPercentValue();
+            float currentPercent = GetPercentValue();
             if (actionDirection == 0)
             {
                 result = false;
             }
 
-            if (currentValue == 100)
+            if (currentPercent == 100)
             {
                 result = false;
             }
 
-            if (currentValue == 0)
+            if (currentPercent == 0)
             {
                 result = false;
             }
@@ -721,7 +721,7 @@ namespace JointItems
         {
             // An unreachable target in the given direction, so the joints keep moving until they
             // hit a limit.
-            float np = float.MaxValue * direction;
+            float unreachableValue = float.MaxValue * direction;
 
             for (int i = 0; i < itemList.Count; i++)
             {
@@ -733,7 +733,7 @@ namespace JointItems
                     }
                     else
                     {
-                        itemList[i].SetActionDirection(direction, np);
+                        itemList[i].SetActionDirection(direction, unreachableValue);
                     }
                 }
             }

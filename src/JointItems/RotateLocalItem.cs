@@ -13,7 +13,7 @@ namespace JointItems
         /// A full 360 turn with unlimit set wraps around instead of stopping, so it never ends on
         /// its own.
         /// </summary>
-        public override bool CheckEndActionFlag(ref float value, float LowLimit, float highLimit)
+        public override bool CheckEndActionFlag(ref float value, float lowLimit, float highLimit)
         {
             if (CheckRotationLoop())
             {
@@ -21,7 +21,7 @@ namespace JointItems
                 return false;
             }
 
-            return base.CheckEndActionFlag(ref value, LowLimit, highLimit);
+            return base.CheckEndActionFlag(ref value, lowLimit, highLimit);
         }
 
         public override void SetCurrentValue(float value)

@@ -77,26 +77,26 @@ public class GameObjectSelector : MonoBehaviour
         // Drops everything up to the last dot, e.g. "UnityEngine.Audio.AudioMixer" becomes
         // "AudioMixer"; a name without a dot stays whole.
         targetTypeName = targetTypeName.Substring(targetTypeName.LastIndexOf(".") + 1);//位置加1排除"."
-        string res = string.Empty;
-        string filterFlag = "t:";
+        string filter = string.Empty;
+        string filterPrefix = "t:";
         if (Enum.IsDefined(typeof(AssetType), targetTypeName))
         {
-            res = filterFlag + targetTypeName;
+            filter = filterPrefix + targetTypeName;
         }
         else if (targetTypeName == "MonoBehaviour" || targetTypeName == "MonoScript")
         {
             // Script types map to Script, and GameObject maps to Prefab.
-            res = filterFlag + GameObjectSelector.AssetType.Script;
+            filter = filterPrefix + GameObjectSelector.AssetType.Script;
         }
         else if (targetTypeName == "GameObject")
         {
-            res = filterFlag + GameObjectSelector.AssetType.Prefab;
+            filter = filterPrefix + GameObjectSelector.AssetType.Prefab;
         }
         else
         {
-            res = filterFlag + targetTypeName;
+            filter = filterPrefix + targetTypeName;
         }
-        return res + " ";
+        return filter + " ";
     }
 
     /// <summary>
@@ -176,35 +176,35 @@ public class GameObjectSelector : MonoBehaviour
     /// </summary>
     public static bool IsParentContain(List<Transform> list, Transform targetTransform)
     {
-        bool res = false;
+        bool contains = false;
         if (targetTransform != null)
         {
             if (list.Contains(targetTransform))
             {
-                res = true;
+                contains = true;
             }
-            if (!res)
+            if (!contains)
             {
-                res = IsParentContain(list, targetTransform.parent);
+                contains = IsParentContain(list, targetTransform.parent);
             }
         }
-        return res;
+        return contains;
     }
 
     public static void RenameWithChildCount(GameObject targetGameObject)
     {
         string name = targetGameObject.name;
-        int nameId = indexOfCountId(name);
-        int lengthNum = targetGameObject.transform.childCount.ToString().Length;
-        if (nameId != -1)
+        int colonIndex = indexOfCountId(name);
+        int digitCount = targetGameObject.transform.childCount.ToString().Length;
+        if (colonIndex != -1)
         {
             // Replaces an existing ":number" suffix with the child count, zero-padded to its own
             // digit count, so padding never adds digits.
-            name = name.Substring(0, nameId) + ":" + targetGameObject.transform.childCount.ToString("D" + lengthNum);
+            name = name.Substring(0, colonIndex) + ":" + targetGameObject.transform.childCount.ToString("D" + digitCount);
         }
         else
         {
-            name = name + ":" + targetGameObject.transform.childCount.ToString("D" + lengthNum);
+            name = name + ":" + targetGameObject.transform.childCount.ToString("D" + digitCount);
         }
 
         targetGameObject.name = name;
@@ -212,8 +212,8 @@ public class GameObjectSelector : MonoBehaviour
 
     static public int indexOfCountId(string str)
     {
-        int res = -1;
-        int tempValue = -1;
+        int colonIndex = -1;
+        int countId = -1;
         // Scans the whole string and keeps the leftmost ':' whose remaining text parses as an
         // integer.
         for (int i = str.Length - 1; i >= 0; i--)
@@ -221,14 +221,14 @@ public class GameObjectSelector : MonoBehaviour
             if (str[i] == ':' && i + 1 < str.Length)
             {
                 string subStr = str.Substring(i + 1);
-                if (int.TryParse(subStr, out tempValue))
+                if (int.TryParse(subStr, out countId))
                 {
-                    res = i;
+                    colonIndex = i;
                 }
             }
 
         }
-        return res;
+        return colonIndex;
     }
 
     public static GameObject FirstOrLastChildren(Transform root, int index)

@@ -32,32 +32,32 @@ public class MaterialReplace : MonoBehaviour
     public void Replace()
     {
 
-        List<Component> list = selector.targetSelector.results;
-        for (int i = 0; i < list.Count; i++)
+        List<Component> results = selector.targetSelector.results;
+        for (int i = 0; i < results.Count; i++)
         {
             // Every result is assumed to be a Renderer; any other component casts to null.
-            Renderer r = list[i] as Renderer;
-            Material[] array = r.sharedMaterials;
+            Renderer renderer = results[i] as Renderer;
+            Material[] materials = renderer.sharedMaterials;
             // Pairs old and new materials by index, so newMaterials needs at least as many entries
             // as oldMaterials.
             for (int j = 0; j < oldMaterials.Count; j++)
             {
-                ReplaceMaterial(ref array, oldMaterials[j], newMaterials[j]);
+                ReplaceMaterial(ref materials, oldMaterials[j], newMaterials[j]);
             }
             // Writes back sharedMaterials, which changes the renderer's shared slots rather than
             // per-instance copies.
-            r.sharedMaterials = array;
+            renderer.sharedMaterials = materials;
         }
 
     }
 
-    public void ReplaceMaterial(ref Material[] array, Material oldMaterial, Material newMaterial)
+    public void ReplaceMaterial(ref Material[] materials, Material oldMaterial, Material newMaterial)
     {
-        for (int i = 0; i < array.Length; i++)
+        for (int i = 0; i < materials.Length; i++)
         {
-            if (array[i] == oldMaterial)
+            if (materials[i] == oldMaterial)
             {
-                array[i] = newMaterial;
+                materials[i] = newMaterial;
             }
         }
     }

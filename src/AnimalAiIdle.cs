@@ -26,16 +26,16 @@ public class AnimalAiIdle : MonoBehaviour {
 
     public void playAnimation() {
         if (aniObj!=null && !aniObj.isPlaying) {
-            int rd = UnityEngine.Random.Range(0, clips.Count);
-            aniObj.CrossFade(clips[rd].name);
+            int clipIndex = UnityEngine.Random.Range(0, clips.Count);
+            aniObj.CrossFade(clips[clipIndex].name);
             laugh();
         }
     }
 
     public void laugh() {
         // The int upper bound is excluded, so the sound has a 1 in 29 chance per new clip.
-        int laughRd = UnityEngine.Random.Range(1,30);
-        if (!audio.isPlaying && laughRd == 2)
+        int laughRoll = UnityEngine.Random.Range(1,30);
+        if (!audio.isPlaying && laughRoll == 2)
         {
             audio.Play();
         }

@@ -28,25 +28,25 @@ public class DinosaurAnimation : MonoBehaviour
     public void playRandomAnimation()
     {
         // Integer Range excludes 5, so values 1 to 4 map to the four cases.
-        int ran = UnityEngine.Random.Range(1, 5);
-        AnimatorStateInfo info= animator.GetCurrentAnimatorStateInfo(0);
-        switch (ran)
+        int idleChoice = UnityEngine.Random.Range(1, 5);
+        AnimatorStateInfo stateInfo= animator.GetCurrentAnimatorStateInfo(0);
+        switch (idleChoice)
         {
             case 1:
                 // Skips a cross-fade into the state already playing, so it does not restart.
-                if(!info.IsName("idle_01"))
+                if(!stateInfo.IsName("idle_01"))
                 animator.CrossFade("idle_01", 0.5f);
                 break;
             case 2:
-                if (!info.IsName("idle_02"))
+                if (!stateInfo.IsName("idle_02"))
                     animator.CrossFade("idle_02", 0.5f);
                 break;
             case 3:
-                if (!info.IsName("idle_03"))
+                if (!stateInfo.IsName("idle_03"))
                     animator.CrossFade("idle_03", 0.5f);
                 break;
             case 4:
-                if (!info.IsName("idle_eat"))
+                if (!stateInfo.IsName("idle_eat"))
                     animator.CrossFade("idle_eat", 0.5f);
                 break;
         }

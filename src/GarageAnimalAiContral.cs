@@ -41,8 +41,8 @@ public class GarageAnimalAiContral : MonoBehaviour {
     public void ChangeState() {
         // Range(0,10) gives 0 to 9, so idleWeight 6 picks idle 6 times in 10; 10 or more always
         // picks idle, 0 or less never.
-        int iWeight = Random.Range(0,10);
-        if (iWeight < idleWeight)
+        int roll = Random.Range(0,10);
+        if (roll < idleWeight)
         {
             isIdleState = true;
             isWalkState = false;
@@ -59,8 +59,8 @@ public class GarageAnimalAiContral : MonoBehaviour {
         }
     }
 
-    public void isWalk(bool iswalk) {
-        if (iswalk)
+    public void isWalk(bool walk) {
+        if (walk)
         {
             this.GetComponent<SteeringForWander>().enabled = true;
             this.GetComponent<AILocomotion>().enabled = true;

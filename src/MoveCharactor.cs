@@ -10,7 +10,7 @@ public class MoveCharactor : MonoBehaviour {
     public float xspeed = 1f;
     public float rotateSpeed = 1f;
     public GameObject tripleFire;
-    private GameObject triplefire;
+    private GameObject tripleFireInstance;
     // Use this for initialization
     void Start () {
         cc = GetComponent<CharacterController>();
@@ -38,28 +38,28 @@ public class MoveCharactor : MonoBehaviour {
         else if (Input.GetAxis("Vertical") > 0.01)
         {
             ani.CrossFade("run");
-            Vector3 tr = transform.TransformDirection(Vector3.forward);
-            print(tr.ToString());
+            Vector3 direction = transform.TransformDirection(Vector3.forward);
+            print(direction.ToString());
             ani.CrossFade("run");
-            cc.SimpleMove(xspeed * tr);
+            cc.SimpleMove(xspeed * direction);
         }
         else if (Input.GetAxis("Vertical") < -0.01)
         {
-            Vector3 tr = transform.TransformDirection(Vector3.back);
+            Vector3 direction = transform.TransformDirection(Vector3.back);
             ani.CrossFade("moveBackward");
             // Backward movement runs at 80% of xspeed.
-            cc.SimpleMove(xspeed * 0.8f * tr);
+            cc.SimpleMove(xspeed * 0.8f * direction);
         }
         else if (Input.GetAxis("Fire1") > 0.001f)
         {
             // Only one TripleFire is created, parented under tripleFire at zero local offset and
             // rotation; further Fire1 input creates none while it exists.
-            if (triplefire== null)
+            if (tripleFireInstance== null)
             {
-                triplefire = (GameObject)Instantiate(Resources.Load("TripleFire"));
-                triplefire.transform.parent = tripleFire.transform;
-                triplefire.transform.localPosition = Vector3.zero;
-                triplefire.transform.localEulerAngles = Vector3.zero;
+                tripleFireInstance = (GameObject)Instantiate(Resources.Load("TripleFire"));
+                tripleFireInstance.transform.parent = tripleFire.transform;
+                tripleFireInstance.transform.localPosition = Vector3.zero;
+                tripleFireInstance.transform.localEulerAngles = Vector3.zero;
             }
             ani.CrossFade("multiShot");
         }

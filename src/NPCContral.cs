@@ -73,10 +73,10 @@ public class NPCContral : MonoBehaviour
     /// <summary>
     /// Grabs the food.
     /// </summary>
-    /// <param name="obj">Object.</param>
-    public void grabFood(GameObject obj)
+    /// <param name="food">Food.</param>
+    public void grabFood(GameObject food)
     {
-        dis = obj;
+        dis = food;
         if (sayHelloIK)
         {
             noSayHelloIK();
@@ -177,14 +177,14 @@ public class NPCContral : MonoBehaviour
         dis.transform.parent.GetComponent<FoodPositionNode>().MissionComplete();
     }
 
-    public void playNPCWalkAni(GameObject obj)
+    public void playNPCWalkAni(GameObject target)
     {
         while (true)
         {
-            vec = (obj.transform.position - this.transform.position).normalized;
+            vec = (target.transform.position - this.transform.position).normalized;
             cc.SimpleMove(vec * speed);
             // On the ground plane, as in Update: SimpleMove does not climb to a target's height.
-            if (Vector3.Distance(new Vector3(obj.transform.position.x, 0, obj.transform.position.z), new Vector3(this.transform.position.x, 0, this.transform.position.z)) <= 0.1f)
+            if (Vector3.Distance(new Vector3(target.transform.position.x, 0, target.transform.position.z), new Vector3(this.transform.position.x, 0, this.transform.position.z)) <= 0.1f)
             {
                 break;
             }

@@ -7,7 +7,7 @@ using UnityStandardAssets.CrossPlatformInput;
 public class BackLight : MonoBehaviour {
 
 	public RCCCarControllerV2 targetCar;
-	SpriteRenderer sprender;
+	SpriteRenderer spriteRenderer;
 	public bool isRight = false;
     public Color currentColor;
 	// Use this for initialization
@@ -19,11 +19,11 @@ public class BackLight : MonoBehaviour {
 		{
 			targetCar = transform.root.GetComponent<RCCCarControllerV2>();
 		}
-		sprender = this.GetComponent<SpriteRenderer>();
-        currentColor = sprender.color;
+		spriteRenderer = this.GetComponent<SpriteRenderer>();
+        currentColor = spriteRenderer.color;
         // Starts fully transparent.
         currentColor.a = 0;
-        sprender.color = currentColor;
+        spriteRenderer.color = currentColor;
 		
 	
 		}
@@ -63,7 +63,7 @@ public class BackLight : MonoBehaviour {
 		
 		void ToggleLight(bool lightFlag)
 		{
-            currentColor = sprender.color;
+            currentColor = spriteRenderer.color;
             if (lightFlag) {
                 // Covers 5·deltaTime of the remaining gap each frame, about 8% at 60 fps;
                 // Mathf.Lerp clamps t, so alpha never overshoots.
@@ -72,7 +72,7 @@ public class BackLight : MonoBehaviour {
             else {
                 currentColor.a = Mathf.Lerp(currentColor.a, 0f, 5f * Time.deltaTime);
             }
-			sprender.color = currentColor;
+			spriteRenderer.color = currentColor;
 
 		}
 }

@@ -5,13 +5,13 @@ using UnityEngine;
 /// oldCameraName, not whatever view was live before.
 /// </summary>
 public class CameraTriggrt : MonoBehaviour {
-	SmoothFollow scamera;
+	SmoothFollow followCamera;
 
 	public string cameraName = "Cam2";
 	string oldCameraName = "Dinosaur_BackFar";
 	// Use this for initialization
 	void Start () {
-		scamera = GameObject.FindGameObjectWithTag("LanvozaCamera").GetComponent<SmoothFollow>();
+		followCamera = GameObject.FindGameObjectWithTag("LanvozaCamera").GetComponent<SmoothFollow>();
 	}
 
 
@@ -19,7 +19,7 @@ public class CameraTriggrt : MonoBehaviour {
     {
         if (other.transform.root.tag == "Player")
         {
-            scamera.ChangeCameraByName(oldCameraName, true);
+            followCamera.ChangeCameraByName(oldCameraName, true);
         }
     }
 
@@ -28,7 +28,7 @@ public class CameraTriggrt : MonoBehaviour {
 	{
 		if(other.transform.root.tag=="Player")
 		{
-			scamera.ChangeCameraByName(cameraName,true);
+			followCamera.ChangeCameraByName(cameraName,true);
 		}
 	}
 }

@@ -34,8 +34,8 @@ public class DinosourMachineCon : VehicleMachineCtrl
     public override void Init()
     {
         base.Init();
-        DinosaurUI carParkUI = VehicleUI as DinosaurUI;
-        carParkUI.cameraButton.onClick.AddListener(CameraNextChange);
+        DinosaurUI dinosaurUI = VehicleUI as DinosaurUI;
+        dinosaurUI.cameraButton.onClick.AddListener(CameraNextChange);
         UserVehicles.GetSington().RegisterVehicle(this);
         UserVehicles.GetSington().ChangeVehicle(gameObject);
         ModeParticleSystem_Happy.gameObject.SetActive(false);
@@ -231,11 +231,11 @@ public class DinosourMachineCon : VehicleMachineCtrl
         GetComponent<Rigidbody>().velocity = Vector3.zero;
         GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
         var fallTime = 0.5f;
-        var target = new Vector3(transform.position.x, transform.position.y+100, transform.position.z);
-        var _cage = Instantiate(cagePrefab, target, transform.rotation);
-        _cage.transform.localScale = cageScale;
+        var spawnPosition = new Vector3(transform.position.x, transform.position.y+100, transform.position.z);
+        var cage = Instantiate(cagePrefab, spawnPosition, transform.rotation);
+        cage.transform.localScale = cageScale;
         // The landing plays the hit via PlayHeat, which is skipped if already in Attack.
-        _cage.transform.DOMoveY(transform.position.y+cagePositionOffet.y, fallTime).OnComplete(() =>
+        cage.transform.DOMoveY(transform.position.y+cagePositionOffet.y, fallTime).OnComplete(() =>
         {
                         MasterAudio.PlaySound("CageDown");
             dinosaursControl.animator.SetTrigger("heat");
@@ -243,7 +243,7 @@ public class DinosourMachineCon : VehicleMachineCtrl
         });
         DOVirtual.DelayedCall(_showTime, () =>
         {
-            Destroy(_cage);
+            Destroy(cage);
 
         });
     }

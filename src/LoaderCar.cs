@@ -40,8 +40,8 @@ public class LoaderCar : MissionNode{
     }
     public void loaderCar() {
         // The int upper bound is excluded, so one of Bus/car1 to Bus/car6 is loaded.
-        int rd = UnityEngine.Random.Range(1,7);
-        car = (GameObject)Instantiate(Resources.Load("Bus/car"+ rd));
+        int carNumber = UnityEngine.Random.Range(1,7);
+        car = (GameObject)Instantiate(Resources.Load("Bus/car"+ carNumber));
         CarParkGameRule.single.userCar = car.GetComponent<RCCCarControllerV2>();
         // The marker and its direction indicator are hidden once a car takes their place.
         this.GetComponent<MeshRenderer>().enabled = false;

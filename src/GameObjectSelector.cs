@@ -210,17 +210,17 @@ public class GameObjectSelector : MonoBehaviour
         targetGameObject.name = name;
     }
 
-    static public int indexOfCountId(string str)
+    static public int indexOfCountId(string name)
     {
         int colonIndex = -1;
         int countId = -1;
         // Scans the whole string and keeps the leftmost ':' whose remaining text parses as an
         // integer.
-        for (int i = str.Length - 1; i >= 0; i--)
+        for (int i = name.Length - 1; i >= 0; i--)
         {
-            if (str[i] == ':' && i + 1 < str.Length)
+            if (name[i] == ':' && i + 1 < name.Length)
             {
-                string subStr = str.Substring(i + 1);
+                string subStr = name.Substring(i + 1);
                 if (int.TryParse(subStr, out countId))
                 {
                     colonIndex = i;

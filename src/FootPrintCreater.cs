@@ -1,4 +1,5 @@
 using UnityEngine;
+using TypeSafe;
 
 /// <summary>
 /// Stamps footprints on alternate sides; the manager's isLeft flag decides which side goes next.
@@ -29,8 +30,8 @@ public class FootPrintCreater : MonoBehaviour
 		// Returns at once when nowScene is "scene2", so no prints are made there.
 		if(Main.Sington().GetUserData().nowScene=="scene2")
 			return;
-		// Only colliders on layer 23 start a step.
-		if (other.gameObject.layer == 23)
+		// Only colliders on the FootPrintTrigger layer start a step.
+		if (other.gameObject.layer == (int)SRLayers.FootPrintTrigger)
 		{
 			
 			if (isleft)
@@ -69,15 +70,15 @@ public class FootPrintCreater : MonoBehaviour
 		RaycastHit hitData;
 		if (Physics.Raycast(ray, out hitData, 1f, layer))
 		{
-			GameObject obj = manager.createFootPrint();
+			GameObject footPrintObject = manager.createFootPrint();
 			// Lifted 0.1 above the hit point so the print does not z-fight with the ground.
-			obj.transform.position = hitData.point+new Vector3(0,0.1f,0);
-			float rotaPar = transform.rotation.eulerAngles.y;
-			obj.transform.up = hitData.normal;
+			footPrintObject.transform.position = hitData.point+new Vector3(0,0.1f,0);
+			float heading = transform.rotation.eulerAngles.y;
+			footPrintObject.transform.up = hitData.normal;
 			// Aligning up to the ground normal changes the yaw, so this turns it back to this
 			// object's Y heading.
-			obj.transform.Rotate(0,-(obj.transform.rotation.eulerAngles.y-rotaPar),0,Space.Self);
-			obj.transform.localScale = scaleSize;
+			footPrintObject.transform.Rotate(0,-(footPrintObject.transform.rotation.eulerAngles.y-heading),0,Space.Self);
+			footPrintObject.transform.localScale = scaleSize;
 		}
 	}
 

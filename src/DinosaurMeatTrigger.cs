@@ -23,7 +23,7 @@ public class DinosaurMeatTrigger : MonoBehaviour
     void OnTriggerEnter(Collider collider)
     {
         // The dinosaur layer with a solid collider only, so the dinosaur's own trigger volumes are ignored.
-        if (collider.gameObject.layer == SRLayers.dinosaur.index && !collider.isTrigger)
+        if (collider.gameObject.layer == (int)SRLayers.dinosaur && !collider.isTrigger)
         {
                 // The fade hides the jump to the new position.
                 FadeEffect.DoFade(0.6f, null, string.Empty, 0.6f);
